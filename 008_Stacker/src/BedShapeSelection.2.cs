@@ -12,7 +12,13 @@ namespace Stacker
             // A closed form is disposed, so a new instance is created in place of reusing the dead
             // one.
             if (_instance == null || _instance.IsDisposed)
+            {
+                // The new instance is connected to the plug-in the closed one served.
+                Stacker manager = _instance?.manager;
                 _instance = new BedShapeSelection();
+                if (manager != null)
+                    _instance.Connect(manager);
+            }
 
             return _instance;
         }

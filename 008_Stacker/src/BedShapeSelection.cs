@@ -43,16 +43,16 @@ namespace Stacker
                         copyExt.Items.Add(i + 1);
                 }
                 dittoExtruders.Items.Clear();
-                for (int i = 1; i < manager.host.NumExtruder; i++)
+                for (int i = 0; i < manager.host.NumExtruder; i++)
                 {
-                        // The list holds extruder counts from 2 to NumExtruder, so index ditto-1
-                        // selects the item ditto+1. For example, with 3 extruders the items are
-                        // [2, 3] and ditto 1 selects 2.
+                        // The list holds extruder counts from 1 (off) to NumExtruder, so index
+                        // ditto-1 selects the item ditto. For example, with 3 extruders the items
+                        // are [1, 2, 3] and ditto 1 selects 1.
                         dittoExtruders.Items.Add(i + 1);
                 }
                 // Setting SelectedIndex raises SelectedIndexChanged, which writes the selected
-                // item's value into activeShape.ditto.
-                if (manager.shapes.activeShape.ditto < manager.host.NumExtruder)
+                // item's value, the stored count itself, back into activeShape.ditto.
+                if (manager.shapes.activeShape.ditto <= manager.host.NumExtruder)
                     dittoExtruders.SelectedIndex = manager.shapes.activeShape.ditto-1;
                 else
                 {

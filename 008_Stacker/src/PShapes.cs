@@ -17,7 +17,14 @@ namespace Stacker
        
         public void Import(IRegMemoryFolder key)
         {
-            printableShapes = key.valueGenericClass(printableShapes, regassemblyArray);
+            printableShapes = key.valueGenericClass(new List<PShape>(), regassemblyArray);
+            // A printer with no stored shapes starts with one shape at PShape.Import's defaults.
+            if (printableShapes.Count == 0)
+            {
+                activeShape = new PShape();
+                activeShape.Import(key);
+                printableShapes.Add(activeShape);
+            }
             // The stored index selects the active entry. activeShape is the same object as that
             // list element, so edits to it change the list entry.
             activeShape = printableShapes[key.valueInt(regactiveKey)];
@@ -33,27 +40,19 @@ namespace Stacker
 
         public void CopyTo(int ext)
         {
-            float a, b, c, d;
+            // ext is the 1-based extruder number of the copy list; slots up to it that do not
+            // exist yet start as copies of the active shape.
+            ext--;
+            while (printableShapes.Count <= ext)
+                printableShapes.Add(new PShape { id = activeShape.id, ditto = activeShape.ditto, mirror = activeShape.mirror });
 
-            // The target's own fields are read before the slot is replaced, since after the
-            // assignment the slot refers to the activeShape object.
-            bool mir = printableShapes[ext].mirror;
-            int dit = printableShapes[ext].ditto;
-            string id = printableShapes[ext].id;
-
-            a = printableShapes[ext].xMin;
-            b = printableShapes[ext].xMax;
-            c = printableShapes[ext].yMin;
-            d = printableShapes[ext].yMax;
-            printableShapes[ext] = activeShape;
-            printableShapes[ext].xMin = a;
-            printableShapes[ext].xMax = b;
-            printableShapes[ext].yMin = c;
-            printableShapes[ext].yMax = d;
-            printableShapes[ext].mirror = mir;
-            printableShapes[ext].ditto = dit;
-            printableShapes[ext].id =id;
-
+            // The target keeps its own mirror, ditto and id and takes the active shape's area,
+            // into its own object, so the active shape is left as it is.
+            PShape target = printableShapes[ext];
+            target.xMin = activeShape.xMin;
+            target.xMax = activeShape.xMax;
+            target.yMin = activeShape.yMin;
+            target.yMax = activeShape.yMax;
         }
        
     }

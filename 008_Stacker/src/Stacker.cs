@@ -93,6 +93,8 @@ namespace Stacker
 
             // Register an event for the connection.
             host.Connection.eventConnectionChange += ConnectionChanged;
+            // The host calls the callback when it saves the printer settings and when it closes.
+            host.RegisterPrinterSettingsChange(new ProfileCallback(this));
         }
 
 

@@ -1,0 +1,196 @@
+// Stand-in of the host program's main window: it loads the plug-ins, holds the active printer, the connection,
+// the toolstrip, the tabs and the log, and implements the plugin API's IHost.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using RepetierHostExtender.interfaces;
+using RepetierHostExtender.utils;
+
+namespace RepetierHost.model
+{
+    public class ThreeDSettings : I3DSettings
+    {
+        public bool ShowBed { get; set; } = true;
+        public Color PrinterBase { get; set; } = Color.FromArgb(168, 168, 255);
+        public Color PrinterFrame { get; set; } = Color.Black;
+    }
+
+    public class Main : Form, IHost
+    {
+        public static Main main;
+        public readonly List<IHostPlugin> plugins = new List<IHostPlugin>();
+        readonly List<ICallOnPrinterSettingsChange> printerSettingsCallbacks = new List<ICallOnPrinterSettingsChange>();
+        readonly Dictionary<string, List<FunctionStringObject>> namedEvents = new Dictionary<string, List<FunctionStringObject>>();
+        public readonly PrinterModel printer = new PrinterModel();
+        public readonly PrinterConnection connection;
+        public readonly ThreeDSettings threeDSettings = new ThreeDSettings();
+        readonly ToolStrip toolStrip = new ToolStrip { Name = "toolStrip" };
+        readonly ToolStripButton connectButton = new ToolStripButton("Connect");
+        readonly ToolStripComboBox printerCombo = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+        public readonly TabControl leftTabs = new TabControl { Dock = DockStyle.Fill };
+        public readonly TabControl documentTabs = new TabControl { Dock = DockStyle.Fill };
+        readonly TextBox logBox = new TextBox { Dock = DockStyle.Fill, Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical };
+
+        public Main(string[] args)
+        {
+            main = this;
+            Trans.host = this;
+            Text = "Host";
+            Size = new Size(1200, 800);
+            connection = new PrinterConnection(this);
+            printer.Load(RegMemoryFolder.Root.GetString("activePrinter", "Default"));
+
+            connectButton.Click += (s, e) => { if (connection.connector.IsConnected()) connection.connector.Disconnect(); else connection.connector.Connect(); };
+            connection.eventConnectionChange += msg => connectButton.Text = connection.connector.IsConnected() ? "Disconnect" : "Connect";
+            toolStrip.Items.Add(connectButton);
+            toolStrip.Items.Add(new ToolStripButton("Printer Settings", null, (s, e) => ShowPrinterSettings()));
+            toolStrip.Items.Add(printerCombo);
+            UpdatePrinterList();
+            printerCombo.SelectedIndexChanged += (s, e) => { if ((string)printerCombo.SelectedItem != printer.settings.Name) SelectPrinter((string)printerCombo.SelectedItem); };
+
+            SplitContainer main3 = new SplitContainer { Dock = DockStyle.Fill, Orientation = Orientation.Horizontal, SplitterDistance = 560 };
+            SplitContainer leftRight = new SplitContainer { Dock = DockStyle.Fill, SplitterDistance = 380 };
+            leftRight.Panel1.Controls.Add(leftTabs);
+            leftRight.Panel2.Controls.Add(documentTabs);
+            main3.Panel1.Controls.Add(leftRight);
+            main3.Panel2.Controls.Add(logBox);
+            Controls.Add(main3);
+            Controls.Add(toolStrip);
+
+            string dir = Path.Combine(Application.StartupPath, "plugins");
+            List<Assembly> found = new List<Assembly>();
+            if (Directory.Exists(dir))
+                foreach (string sub in Directory.GetDirectories(dir))
+                    foreach (string dll in Directory.GetFiles(sub, "*.dll"))
+                        Try("load " + dll, () => found.Add(Assembly.LoadFrom(dll)));
+            LoadPlugins(found.ToArray());
+        }
+
+        /// <summary>Creates each IHostPlugin class of the assemblies and calls its PreInitalize.</summary>
+        public void LoadPlugins(params Assembly[] assemblies)
+        {
+            List<IHostPlugin> loaded = new List<IHostPlugin>();
+            foreach (Assembly a in assemblies)
+                Try("scan " + a.GetName().Name, () =>
+                {
+                    foreach (Type t in a.GetTypes())
+                        if (typeof(IHostPlugin).IsAssignableFrom(t) && t.IsClass && !t.IsAbstract)
+                            loaded.Add((IHostPlugin)Activator.CreateInstance(t));
+                });
+            plugins.AddRange(loaded);
+            foreach (IHostPlugin p in loaded)
+                Try("PreInitalize " + p, () => p.PreInitalize(this));
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            foreach (IHostPlugin p in plugins)
+                Try("PostInitialize " + p, p.PostInitialize);
+            foreach (IHostPlugin p in plugins)
+                Try("FinializeInitialize " + p, p.FinializeInitialize);
+            printer.FireChanged(true);
+        }
+
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            SavePrinterCallbacks();
+            base.OnFormClosing(e);
+        }
+
+        void Try(string what, Action a)
+        {
+            try { a(); }
+            catch (Exception ex) { LogError(what + ": " + ex); }
+        }
+
+        public void LogInfo(string text) => logBox.AppendText(text + Environment.NewLine);
+        public void LogError(string text) => LogInfo("Error: " + text);
+
+        #region Printer
+
+        void UpdatePrinterList()
+        {
+            printerCombo.Items.Clear();
+            foreach (string name in RegMemoryFolder.Root.Sub("printer").folders())
+                printerCombo.Items.Add(name);
+            if (!printerCombo.Items.Contains(printer.settings.Name))
+                printerCombo.Items.Add(printer.settings.Name);
+            printerCombo.SelectedItem = printer.settings.Name;
+        }
+
+        public void SelectPrinter(string name)
+        {
+            printer.Load(name);
+            RegMemoryFolder.Root.SetString("activePrinter", name);
+            UpdatePrinterList();
+            printer.FireChanged(true);
+        }
+
+        void SavePrinterCallbacks()
+        {
+            foreach (ICallOnPrinterSettingsChange c in printerSettingsCallbacks)
+                c.SaveSettings(printer.settings.Name, printer.Registry);
+        }
+
+        /// <summary>The OK of the Printer Settings window: stores the settings and tells the plug-ins.</summary>
+        public void ApplyPrinterSettings(PrinterSettings s)
+        {
+            bool changed = s.Name != printer.settings.Name;
+            printer.settings = s;
+            printer.Save();
+            RegMemoryFolder.Root.SetString("activePrinter", s.Name);
+            SavePrinterCallbacks();
+            UpdatePrinterList();
+            printer.FireChanged(changed);
+        }
+
+        void ShowPrinterSettings()
+        {
+            PrinterSettings copy = printer.settings.Clone();
+            using (Form f = new Form { Text = "Printer Settings", Size = new Size(420, 520), StartPosition = FormStartPosition.CenterParent })
+            {
+                Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
+                f.Controls.Add(new PropertyGrid { Dock = DockStyle.Fill, SelectedObject = copy });
+                f.Controls.Add(ok);
+                f.AcceptButton = ok;
+                if (f.ShowDialog(this) == DialogResult.OK)
+                    ApplyPrinterSettings(copy);
+            }
+        }
+
+        #endregion
+
+        #region IHost
+
+        public int ScaleMode => RegMemoryFolder.Root.valueInt("scaleMode", 0);
+        public ToolStrip GetToolstrip() => toolStrip;
+        public IPrinter ActivePrinter => printer;
+        public I3DSettings ThreeDSettings => threeDSettings;
+        public IPrinterConnection Connection => connection;
+        public int NumExtruder => printer.settings.NumberOfExtruders;
+        public int ActiveExtruderId => 0;
+
+        public void RegisterNamedEvent(string name, FunctionStringObject handler)
+        {
+            if (!namedEvents.TryGetValue(name, out List<FunctionStringObject> list))
+                namedEvents[name] = list = new List<FunctionStringObject>();
+            list.Add(handler);
+        }
+
+        /// <summary>Calls every handler registered for the named event.</summary>
+        public void FireNamedEvent(string name, object obj)
+        {
+            if (namedEvents.TryGetValue(name, out List<FunctionStringObject> list))
+                foreach (FunctionStringObject f in list)
+                    f(name, obj);
+        }
+
+        public void RegisterPrinterSettingsChange(ICallOnPrinterSettingsChange callback) => printerSettingsCallbacks.Add(callback);
+
+        #endregion
+    }
+}

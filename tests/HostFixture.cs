@@ -1,0 +1,59 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using RepetierHost.model;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    /// <summary>Starts the host stand-in on a fresh printer of its own, with the given plug-in assemblies.</summary>
+    public static class HostFixture
+    {
+        static HostFixture()
+        {
+            if (Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH") == null)
+                Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Path.GetTempPath(), "host-tests-" + Guid.NewGuid()));
+        }
+
+        public static string NewPrinter(int extruders = 1)
+        {
+            string name = "Test-" + Guid.NewGuid();
+            RegMemoryFolder.Root.Sub("printer").Sub(name).SetString("NumberOfExtruders", extruders.ToString());
+            RegMemoryFolder.Root.SetString("activePrinter", name);
+            return name;
+        }
+
+        public static Main Start(params Assembly[] plugins)
+        {
+            Main main = new Main(new string[0]);
+            main.LoadPlugins(plugins);
+            main.Show();
+            Application.DoEvents();
+            return main;
+        }
+
+        /// <summary>Raises a control's Validating event, as leaving it does.</summary>
+        public static void Validate(Control c) =>
+            typeof(Control).GetMethod("OnValidating", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new CancelEventArgs() });
+
+        /// <summary>Runs an action that shows a message box, and closes the box.</summary>
+        public static void AnswerMessageBox(Action a)
+        {
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f.GetType().Name.Contains("MessageBox")) { t.Stop(); f.Close(); return; }
+            };
+            t.Start();
+            a();
+            t.Dispose();
+        }
+
+        public static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true)[0];
+    }
+}
