@@ -70,7 +70,7 @@ namespace RepairTool
             await FixTextureContentTypeAsync(package);
 
             System.Console.WriteLine("Storing repaired model ...");
-            await package.SaveModelToPackageAsync(model);
+            // The model part already holds the repaired model; saving the model again would drop the texture fix.
 
             // Prepare to write out to file
             var repairedFolder = await StorageFolder.GetFolderFromPathAsync(repairInfo.Directory.ToString());
