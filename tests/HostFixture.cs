@@ -15,8 +15,8 @@ namespace Tests
     {
         static HostFixture()
         {
-            if (Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH") == null)
-                Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Path.GetTempPath(), "host-tests-" + Guid.NewGuid()));
+            RegMemoryFolder.BasePath = @"Software\PluginHostTests";
+            Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(RegMemoryFolder.BasePath, false);
         }
 
         public static string NewPrinter(int extruders = 1)

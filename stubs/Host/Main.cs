@@ -27,6 +27,7 @@ namespace RepetierHost.model
         public readonly PrinterModel printer = new PrinterModel();
         public readonly PrinterConnection connection;
         public readonly ThreeDSettings threeDSettings = new ThreeDSettings();
+        public readonly ThreeDView threeDView;
         readonly ToolStrip toolStrip = new ToolStrip { Name = "toolStrip" };
         readonly ToolStripButton connectButton = new ToolStripButton("Connect");
         readonly ToolStripComboBox printerCombo = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
@@ -51,8 +52,13 @@ namespace RepetierHost.model
             UpdatePrinterList();
             printerCombo.SelectedIndexChanged += (s, e) => { if ((string)printerCombo.SelectedItem != printer.settings.Name) SelectPrinter((string)printerCombo.SelectedItem); };
 
-            SplitContainer main3 = new SplitContainer { Dock = DockStyle.Fill, Orientation = Orientation.Horizontal, SplitterDistance = 560 };
-            SplitContainer leftRight = new SplitContainer { Dock = DockStyle.Fill, SplitterDistance = 380 };
+            threeDView = new ThreeDView(this);
+            TabPage view = new TabPage("3D") { Name = "3D" };
+            view.Controls.Add(threeDView);
+            documentTabs.TabPages.Add(view);
+
+            SplitContainer main3 = new SplitContainer { Size = ClientSize, Dock = DockStyle.Fill, Orientation = Orientation.Horizontal, SplitterDistance = 560 };
+            SplitContainer leftRight = new SplitContainer { Size = ClientSize, Dock = DockStyle.Fill, SplitterDistance = 380 };
             leftRight.Panel1.Controls.Add(leftTabs);
             leftRight.Panel2.Controls.Add(documentTabs);
             main3.Panel1.Controls.Add(leftRight);

@@ -1,5 +1,5 @@
 // Stand-in of the host's registry folders: values live under one base key of the Windows registry API,
-// which Mono keeps in files (MONO_REGISTRY_PATH points it elsewhere).
+// which Mono keeps in files under the user's home (~/.mono/registry).
 using System.Globalization;
 using System.IO;
 using System.Xml.Serialization;
@@ -10,7 +10,8 @@ namespace RepetierHost.model
 {
     public class RegMemoryFolder : IRegMemoryFolder
     {
-        public const string BasePath = @"Software\PluginHost";
+        /// <summary>The base key under HKEY_CURRENT_USER; tests set one of their own.</summary>
+        public static string BasePath = @"Software\PluginHost";
         static readonly CultureInfo inv = CultureInfo.InvariantCulture;
         readonly string path;
 
