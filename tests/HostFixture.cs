@@ -19,6 +19,18 @@ namespace Tests
             Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(RegMemoryFolder.BasePath, false);
         }
 
+        /// <summary>The repository's root, three folders above tests/bin/Debug.</summary>
+        public static readonly string RepoRoot = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(HostFixture).Assembly.Location), "../../.."));
+
+        /// <summary>Copies a file of the built program (bin/...) to the same place beside the test host, where the
+        /// parts look for it (Application.StartupPath is the test host's folder).</summary>
+        public static void BesideHost(string path)
+        {
+            string target = Path.Combine(Application.StartupPath, path);
+            Directory.CreateDirectory(Path.GetDirectoryName(target));
+            File.Copy(Path.Combine(RepoRoot, "bin", path), target, true);
+        }
+
         public static string NewPrinter(int extruders = 1)
         {
             string name = "Test-" + Guid.NewGuid();

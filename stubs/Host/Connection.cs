@@ -1,5 +1,6 @@
 // Stand-in of the host's printer connection, with its default connector: a simulated printer (a device stand-in).
 using System.Collections.Generic;
+using System.Linq;
 using RepetierHostExtender.interfaces;
 
 namespace RepetierHost.model
@@ -10,6 +11,7 @@ namespace RepetierHost.model
         public readonly List<PrinterConnectorBase> connectors = new List<PrinterConnectorBase>();
         public PrinterConnectorBase connector { get; set; }
         public event OnConnectionChange eventConnectionChange;
+        public event OnResponse eventResponse;
 
         public PrinterConnection(Main main)
         {
@@ -29,6 +31,8 @@ namespace RepetierHost.model
         /// <summary>A line the printer answered.</summary>
         public void Response(string line)
         {
+            LogLevel level = LogLevel.DEFAULT;
+            eventResponse?.Invoke(line, ref level);
             main.LogInfo("< " + line);
         }
 
@@ -39,14 +43,34 @@ namespace RepetierHost.model
         }
     }
 
-    /// <summary>Device stand-in: a printer that keeps every line it receives and answers each with "ok".</summary>
+    /// <summary>Device stand-in: a printer that keeps every line it receives and answers each with "ok".
+    /// Like Marlin it reports its settings on M503, takes their set commands and stores them on M500
+    /// (in the host's registry).</summary>
     public class SimulatedPrinter : PrinterConnectorBase
     {
         readonly PrinterConnection con;
         bool connected;
         public readonly List<string> received = new List<string>();
+        static readonly string[,] defaults = {
+            { "Steps per unit:", "M92 X80.00 Y80.00 Z400.00 E93.00" },
+            { "Maximum feedrates (units/s):", "M203 X500.00 Y500.00 Z5.00 E25.00" },
+            { "Maximum Acceleration (units/s2):", "M201 X9000 Y9000 Z100 E10000" },
+            { "Acceleration (units/s2): P<print_accel> T<travel_accel>", "M204 P3000.00 T3000.00" },
+            { "PID settings:", "M301 P22.20 I1.08 D114.00" } };
+        /// <summary>Per setting command, its parameters in order (letter, value).</summary>
+        readonly Dictionary<string, List<KeyValuePair<char, string>>> settings = new Dictionary<string, List<KeyValuePair<char, string>>>();
+        readonly RegMemoryFolder eeprom = RegMemoryFolder.Root.Sub("simulatedPrinter");
 
-        public SimulatedPrinter(PrinterConnection con) { this.con = con; }
+        public SimulatedPrinter(PrinterConnection con)
+        {
+            this.con = con;
+            for (int i = 0; i < defaults.GetLength(0); i++)
+            {
+                string command = defaults[i, 1].Split(' ')[0];
+                settings[command] = new List<KeyValuePair<char, string>>();
+                Set(eeprom.GetString(command, defaults[i, 1]));
+            }
+        }
 
         public override string Name => "Simulated printer";
         public override bool IsConnected() => connected;
@@ -61,9 +85,40 @@ namespace RepetierHost.model
             connected = false;
             con.FireConnectionChange("Disconnected");
         }
+
+        /// <summary>Takes the parameters of a setting command into the settings; other commands are ignored.</summary>
+        void Set(string command)
+        {
+            string[] parts = command.Split(new[] { ' ' }, System.StringSplitOptions.RemoveEmptyEntries);
+            if (parts.Length == 0 || !settings.TryGetValue(parts[0], out List<KeyValuePair<char, string>> values))
+                return;
+            foreach (string p in parts.Skip(1))
+            {
+                int i = values.FindIndex(v => v.Key == p[0]);
+                KeyValuePair<char, string> value = new KeyValuePair<char, string>(p[0], p.Substring(1));
+                if (i < 0) values.Add(value); else values[i] = value;
+            }
+        }
+
+        string Line(string command) => command + string.Concat(settings[command].Select(v => " " + v.Key + v.Value));
+
         public override void injectManualCommand(string command)
         {
             received.Add(command);
+            if (command == "M503")
+                for (int i = 0; i < defaults.GetLength(0); i++)
+                {
+                    con.Response("echo:; " + defaults[i, 0]);
+                    con.Response("echo:  " + Line(defaults[i, 1].Split(' ')[0]));
+                }
+            else if (command == "M500")
+            {
+                foreach (string c in settings.Keys)
+                    eeprom.SetString(c, Line(c));
+                con.Response("echo:Settings Stored");
+            }
+            else
+                Set(command);
             con.Response("ok");
         }
     }

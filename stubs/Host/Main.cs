@@ -172,6 +172,7 @@ namespace RepetierHost.model
 
         #region IHost
 
+        public Form HostWindow => this;
         public int ScaleMode => RegMemoryFolder.Root.valueInt("scaleMode", 0);
         public ToolStrip GetToolstrip() => toolStrip;
         public IPrinter ActivePrinter => printer;

@@ -7,6 +7,9 @@ namespace RepetierHostExtender.interfaces
     public delegate void FunctionStringObject(string name, object obj);
     public delegate void PrinterChangedEvent(IRegMemoryFolder printerKey, bool printerChanged);
     public delegate void OnConnectionChange(string msg);
+    public delegate void OnResponse(string response, ref LogLevel level);
+
+    public enum LogLevel { DEFAULT, INFO, WARNING, ERROR }
 
     public interface IHostPlugin
     {
@@ -22,11 +25,14 @@ namespace RepetierHostExtender.interfaces
         ToolStrip GetToolstrip();
         IPrinter ActivePrinter { get; }
         I3DSettings ThreeDSettings { get; }
+        Form HostWindow { get; }
         IPrinterConnection Connection { get; }
         int NumExtruder { get; }
         int ActiveExtruderId { get; }
         void RegisterNamedEvent(string name, FunctionStringObject handler);
         void RegisterPrinterSettingsChange(ICallOnPrinterSettingsChange callback);
+        void LogInfo(string text);
+        void LogError(string text);
     }
 
     public interface IPrinter
@@ -87,6 +93,8 @@ namespace RepetierHostExtender.interfaces
     {
         PrinterConnectorBase connector { get; }
         event OnConnectionChange eventConnectionChange;
+        /// <summary>Raised for each line the printer answers.</summary>
+        event OnResponse eventResponse;
         void injectManualCommand(string command);
     }
 
