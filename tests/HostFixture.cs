@@ -66,6 +66,26 @@ namespace Tests
             t.Dispose();
         }
 
+        /// <summary>Pumps the message loop until the condition holds or the time is up.</summary>
+        public static bool WaitFor(Func<bool> condition, int seconds = 60)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!condition())
+            {
+                if (DateTime.Now > end) return false;
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return true;
+        }
+
+        /// <summary>Clears static fields a plug-in keeps across host windows, so each test starts anew.</summary>
+        public static void ResetStatics(Type type, params string[] fields)
+        {
+            foreach (string f in fields)
+                type.GetField(f, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static).SetValue(null, null);
+        }
+
         public static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true)[0];
     }
 }

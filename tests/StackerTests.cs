@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 using RepetierHost.model;
 using Stacker;
@@ -38,7 +37,7 @@ namespace Tests
         {
             // The window is a static of the plug-in: each test starts with a new one.
             BedShapeSelection.GetForm().Dispose();
-            typeof(BedShapeSelection).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            ResetStatics(typeof(BedShapeSelection), "_instance");
             main?.Dispose();
         }
 

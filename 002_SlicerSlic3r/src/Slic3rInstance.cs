@@ -74,6 +74,10 @@ namespace SlicerSlic3r
 
         public Slic3rInstance(string name,IHost _host)
         {
+            // All 16 slots are filled before the panel can read them, so a filament folder can be
+            // listed before the first PrinterChanged.
+            for (int i = 0; i < 16; i++)
+                filaments[i] = "";
             host = _host;
             _name = name;
             reg = host.GetRegistryFolder("slicers\\slic3r\\" + name);
@@ -583,6 +587,8 @@ namespace SlicerSlic3r
             // Find executable
             string exec = findSlic3rExecutable();
 			if (exec==null) {
+                // PrepareSlicing put the panel into its slicing state; nothing runs, so it leaves it.
+                _panel.SetSlicing(false);
 				MessageBox.Show(Trans.T("L_SLIC3R_NOT_FOUND"), Trans.T("L_ERROR"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return;
 			}
@@ -752,6 +758,7 @@ namespace SlicerSlic3r
             {
                 host.LogError(e.ToString());
                 procConvert = null;
+                _panel.SetSlicing(false);
                 return;
             }
         }

@@ -7,7 +7,7 @@ namespace RepetierHost.model
 {
     public class PrinterConnection : IPrinterConnection
     {
-        readonly Main main;
+        internal readonly Main main;
         public readonly List<PrinterConnectorBase> connectors = new List<PrinterConnectorBase>();
         public PrinterConnectorBase connector { get; set; }
         public event OnConnectionChange eventConnectionChange;
@@ -101,6 +101,32 @@ namespace RepetierHost.model
         }
 
         string Line(string command) => command + string.Concat(settings[command].Select(v => " " + v.Key + v.Value));
+
+        Queue<string> job;
+        readonly System.Windows.Forms.Timer jobTimer = new System.Windows.Forms.Timer { Interval = 10 };
+
+        /// <summary>Streams the editor's G-code, comments and empty lines left out, a batch of lines per tick.</summary>
+        public override void RunJob()
+        {
+            if (!connected || job != null) return;
+            job = new Queue<string>(con.main.editor.getContent().Split('\n').Select(l => l.Split(';')[0].Trim()).Where(l => l.Length > 0));
+            con.main.LogInfo("Job started: " + job.Count + " lines");
+            jobTimer.Tick += JobTick;
+            jobTimer.Start();
+        }
+
+        void JobTick(object sender, System.EventArgs e)
+        {
+            for (int i = 0; i < 100 && job.Count > 0 && connected; i++)
+                received.Add(job.Dequeue());
+            if (job.Count > 0 && connected) return;
+            jobTimer.Stop();
+            jobTimer.Tick -= JobTick;
+            job = null;
+            con.main.LogInfo("Job finished");
+        }
+
+        public override bool IsJobRunning() => job != null;
 
         public override void injectManualCommand(string command)
         {

@@ -18,7 +18,7 @@ namespace RepetierHost.model
         public Color PrinterFrame { get; set; } = Color.Black;
     }
 
-    public class Main : Form, IHost
+    public partial class Main : Form, IHost
     {
         public static Main main;
         public readonly List<IHostPlugin> plugins = new List<IHostPlugin>();
@@ -44,6 +44,9 @@ namespace RepetierHost.model
             connection = new PrinterConnection(this);
             printer.Load(RegMemoryFolder.Root.GetString("activePrinter", "Default"));
 
+            scene = new Scene(printer);
+            slicerPanel = new SlicerPanel(this);
+            toolStrip.Items.Add(new ToolStripButton("Load", null, (s, e) => ShowLoadDialog()) { Name = "loadButton" });
             connectButton.Click += (s, e) => { if (connection.connector.IsConnected()) connection.connector.Disconnect(); else connection.connector.Connect(); };
             connection.eventConnectionChange += msg => connectButton.Text = connection.connector.IsConnected() ? "Disconnect" : "Connect";
             toolStrip.Items.Add(connectButton);
@@ -53,9 +56,10 @@ namespace RepetierHost.model
             printerCombo.SelectedIndexChanged += (s, e) => { if ((string)printerCombo.SelectedItem != printer.settings.Name) SelectPrinter((string)printerCombo.SelectedItem); };
 
             threeDView = new ThreeDView(this);
-            TabPage view = new TabPage("3D") { Name = "3D" };
-            view.Controls.Add(threeDView);
-            documentTabs.TabPages.Add(view);
+            AddTab(documentTabs, "3D", "3D", threeDView);
+            AddTab(documentTabs, "GCodeEditor", "G-Code", editor);
+            AddTab(leftTabs, "Objects", "Objects", modelList);
+            AddTab(leftTabs, "Slicer", "Slicer", slicerPanel);
 
             SplitContainer main3 = new SplitContainer { Size = ClientSize, Dock = DockStyle.Fill, Orientation = Orientation.Horizontal, SplitterDistance = 560 };
             SplitContainer leftRight = new SplitContainer { Size = ClientSize, Dock = DockStyle.Fill, SplitterDistance = 380 };
@@ -73,6 +77,22 @@ namespace RepetierHost.model
                     foreach (string dll in Directory.GetFiles(sub, "*.dll"))
                         Try("load " + dll, () => found.Add(Assembly.LoadFrom(dll)));
             LoadPlugins(found.ToArray());
+            Load += (s, e) => { foreach (string file in args) LoadModel(file); };
+        }
+
+        static void AddTab(TabControl tabs, string name, string text, Control content)
+        {
+            TabPage page = new TabPage(text) { Name = name };
+            page.Controls.Add(content);
+            tabs.TabPages.Add(page);
+        }
+
+        /// <summary>Selects the tab of a host component; a name the host lacks is ignored.</summary>
+        public void ShowHostComponent(string name, bool show)
+        {
+            foreach (TabControl tabs in new[] { leftTabs, documentTabs })
+                if (show && tabs.TabPages.ContainsKey(name))
+                    tabs.SelectedTab = tabs.TabPages[name];
         }
 
         /// <summary>Creates each IHostPlugin class of the assemblies and calls its PreInitalize.</summary>
@@ -98,11 +118,12 @@ namespace RepetierHost.model
                 Try("PostInitialize " + p, p.PostInitialize);
             foreach (IHostPlugin p in plugins)
                 Try("FinializeInitialize " + p, p.FinializeInitialize);
-            printer.FireChanged(true);
+            FirePrinterChanged(true);
         }
 
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
+            IsClosingApplication = true;
             SavePrinterCallbacks();
             base.OnFormClosing(e);
         }
@@ -113,8 +134,9 @@ namespace RepetierHost.model
             catch (Exception ex) { LogError(what + ": " + ex); }
         }
 
-        public void LogInfo(string text) => logBox.AppendText(text + Environment.NewLine);
+        public void LogInfo(string text) => this.InvokeIfRequired(c => logBox.AppendText(text + Environment.NewLine));
         public void LogError(string text) => LogInfo("Error: " + text);
+        public void LogExternal(string text) => LogInfo(text);
 
         #region Printer
 
@@ -133,7 +155,14 @@ namespace RepetierHost.model
             printer.Load(name);
             RegMemoryFolder.Root.SetString("activePrinter", name);
             UpdatePrinterList();
-            printer.FireChanged(true);
+            FirePrinterChanged(true);
+        }
+
+        /// <summary>Tells the plug-ins about the active printer: its change event, then the host's PrinterChanged.</summary>
+        public void FirePrinterChanged(bool printerChanged)
+        {
+            printer.FireChanged(printerChanged);
+            PrinterChanged?.Invoke(printer);
         }
 
         void SavePrinterCallbacks()
@@ -151,7 +180,7 @@ namespace RepetierHost.model
             RegMemoryFolder.Root.SetString("activePrinter", s.Name);
             SavePrinterCallbacks();
             UpdatePrinterList();
-            printer.FireChanged(changed);
+            FirePrinterChanged(changed);
         }
 
         void ShowPrinterSettings()
@@ -173,6 +202,21 @@ namespace RepetierHost.model
         #region IHost
 
         public Form HostWindow => this;
+        public event OnPrinterSelected PrinterChanged;
+        public event FunctionVoid languageChanged;
+        public IRegMemoryFolder GetRegistryFolder(string path) => RegMemoryFolder.Root.Sub(path);
+        public string WorkingDirectory => Directory.CreateDirectory(RegMemoryFolder.Root.GetString("workdir",
+            Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "PluginHost", "work"))).FullName;
+        public bool IsMono => Type.GetType("Mono.Runtime") != null;
+        public bool IsClosingApplication { get; private set; }
+        public bool ShowHelpBubbles => true;
+        public SizeF WindowScaleFactor
+        {
+            get
+            {
+                using (Graphics g = CreateGraphics()) return new SizeF(g.DpiX / 96f, g.DpiY / 96f);
+            }
+        }
         public int ScaleMode => RegMemoryFolder.Root.valueInt("scaleMode", 0);
         public ToolStrip GetToolstrip() => toolStrip;
         public IPrinter ActivePrinter => printer;

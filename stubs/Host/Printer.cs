@@ -24,6 +24,8 @@ namespace RepetierHost.model
         public float DumpAreaWidth { get; set; }
         public float DumpAreaDepth { get; set; }
         public int NumberOfExtruders { get; set; } = 1;
+        [Description("One extruder whose nozzle mixes the filaments of all its feeds.")]
+        public bool MixingExtruder { get; set; }
 
         public PrinterSettings Clone() => (PrinterSettings)MemberwiseClone();
     }
@@ -58,6 +60,9 @@ namespace RepetierHost.model
 
         public void FireChanged(bool printerChanged) => eventPrinterChanged?.Invoke(Registry, printerChanged);
 
+        public string PrinterName => settings.Name;
+        public int NumberOfExtruder => settings.NumberOfExtruders;
+        public bool IsMixingExtruder => settings.MixingExtruder;
         public int PrinterType => settings.PrinterType;
         public float PrintAreaWidth => settings.PrintAreaWidth;
         public float PrintAreaDepth => settings.PrintAreaDepth;

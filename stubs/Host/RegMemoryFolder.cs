@@ -2,6 +2,7 @@
 // which Mono keeps in files under the user's home (~/.mono/registry).
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Xml.Serialization;
 using Microsoft.Win32;
 using RepetierHostExtender.interfaces;
@@ -19,11 +20,27 @@ namespace RepetierHost.model
         public static RegMemoryFolder Root => new RegMemoryFolder("");
         public RegMemoryFolder Sub(string name) => new RegMemoryFolder(path == "" ? name : path + "\\" + name);
 
-        RegistryKey Open() => Registry.CurrentUser.CreateSubKey(path == "" ? BasePath : BasePath + "\\" + path);
+        /// <summary>Mono keeps key names in lower case, so each folder also stores its name as written.</summary>
+        const string NameValue = "(name)";
+
+        RegistryKey Open()
+        {
+            RegistryKey k = Registry.CurrentUser.CreateSubKey(path == "" ? BasePath : BasePath + "\\" + path);
+            if (path != "" && k.GetValue(NameValue) == null)
+                k.SetValue(NameValue, path.Substring(path.LastIndexOf('\\') + 1));
+            return k;
+        }
+
+        public IRegMemoryFolder GetSubfolder(string name) => Sub(name);
+        public void DeleteThisFolder() => Registry.CurrentUser.DeleteSubKeyTree(BasePath + "\\" + path, false);
 
         public string[] folders()
         {
-            using (RegistryKey k = Open()) return k.GetSubKeyNames();
+            using (RegistryKey k = Open())
+                return k.GetSubKeyNames().Select(n =>
+                {
+                    using (RegistryKey sub = k.OpenSubKey(n)) return sub.GetValue(NameValue) as string ?? n;
+                }).ToArray();
         }
         public string GetString(string key, string def)
         {
@@ -33,6 +50,19 @@ namespace RepetierHost.model
         {
             using (RegistryKey k = Open()) k.SetValue(key, value);
         }
+
+        public int GetInt(string key, int def) => valueInt(key, def);
+        public void SetInt(string key, int value) => put(key, value);
+        public bool GetBool(string key, bool def) => bool.TryParse(GetString(key, null), out bool v) ? v : def;
+        public void SetBool(string key, bool value) => SetString(key, value.ToString());
+        public double GetDouble(string key, double def) =>
+            double.TryParse(GetString(key, null), NumberStyles.Float, inv, out double v) ? v : def;
+        public void SetDouble(string key, double value) => SetString(key, value.ToString("R", inv));
+
+        // Native window positions exist on Windows only: here a window has none to store or restore.
+        public string WindowPosString(System.IntPtr handle, bool withState) => "0|0|0|0|0";
+        public string StoreWindowPos(string name, System.IntPtr handle, bool withState) => WindowPosString(handle, withState);
+        public string RestoreWindowPos(string name, System.IntPtr handle) => GetString(name, WindowPosString(handle, true));
 
         public float valueFloat(string key, float def) =>
             float.TryParse(GetString(key, null), NumberStyles.Float, inv, out float v) ? v : def;

@@ -8,6 +8,10 @@ namespace RepetierHostExtender.interfaces
     public delegate void PrinterChangedEvent(IRegMemoryFolder printerKey, bool printerChanged);
     public delegate void OnConnectionChange(string msg);
     public delegate void OnResponse(string response, ref LogLevel level);
+    public delegate void OnPrinterSelected(IPrinter printer);
+    public delegate void FunctionVoid();
+    public delegate void FunctionString(string text);
+    public delegate void FunctionInt(int value);
 
     public enum LogLevel { DEFAULT, INFO, WARNING, ERROR }
 
@@ -18,7 +22,7 @@ namespace RepetierHostExtender.interfaces
         void FinializeInitialize();
     }
 
-    public interface IHost
+    public partial interface IHost
     {
         /// <summary>0, 1 or 2: the image size the toolbar uses (32, 48, 64 pixels).</summary>
         int ScaleMode { get; }
@@ -33,12 +37,28 @@ namespace RepetierHostExtender.interfaces
         void RegisterPrinterSettingsChange(ICallOnPrinterSettingsChange callback);
         void LogInfo(string text);
         void LogError(string text);
+        /// <summary>Output of an external program, such as a slicer.</summary>
+        void LogExternal(string text);
+        /// <summary>A folder of the host's registry, e.g. "slicers\\slic3r".</summary>
+        IRegMemoryFolder GetRegistryFolder(string path);
+        /// <summary>Raised with the active printer at the start, when it changes and when its settings are stored.</summary>
+        event OnPrinterSelected PrinterChanged;
+        event FunctionVoid languageChanged;
+        /// <summary>A folder for temporary files, such as the slicers' input and output.</summary>
+        string WorkingDirectory { get; }
+        bool IsMono { get; }
+        bool IsClosingApplication { get; }
+        bool ShowHelpBubbles { get; }
+        SizeF WindowScaleFactor { get; }
     }
 
     public interface IPrinter
     {
         IRegMemoryFolder Registry { get; }
         event PrinterChangedEvent eventPrinterChanged;
+        string PrinterName { get; }
+        int NumberOfExtruder { get; }
+        bool IsMixingExtruder { get; }
         int PrinterType { get; }
         float PrintAreaWidth { get; }
         float PrintAreaDepth { get; }
@@ -61,6 +81,22 @@ namespace RepetierHostExtender.interfaces
         void put(string key, float value);
         void put(string key, int value);
         void put(string key, object value);
+        string GetString(string key, string def);
+        void SetString(string key, string value);
+        int GetInt(string key, int def);
+        void SetInt(string key, int value);
+        bool GetBool(string key, bool def);
+        void SetBool(string key, bool value);
+        double GetDouble(string key, double def);
+        void SetDouble(string key, double value);
+        IRegMemoryFolder GetSubfolder(string name);
+        /// <summary>The names of the subfolders.</summary>
+        string[] folders();
+        void DeleteThisFolder();
+        /// <summary>Window positions of native windows, which exist on Windows only: "x|y|width|height|state".</summary>
+        string WindowPosString(System.IntPtr handle, bool withState);
+        string StoreWindowPos(string name, System.IntPtr handle, bool withState);
+        string RestoreWindowPos(string name, System.IntPtr handle);
     }
 
     public interface ICallOnPrinterSettingsChange
@@ -106,5 +142,8 @@ namespace RepetierHostExtender.interfaces
         public abstract bool Connect();
         public abstract void Disconnect();
         public abstract void injectManualCommand(string command);
+        /// <summary>Prints the G-code of the host's editor.</summary>
+        public abstract void RunJob();
+        public abstract bool IsJobRunning();
     }
 }
