@@ -27,7 +27,7 @@ namespace RepetierHost.model
         public readonly PrinterModel printer = new PrinterModel();
         public readonly PrinterConnection connection;
         public readonly ThreeDSettings threeDSettings = new ThreeDSettings();
-        public readonly ThreeDView threeDView;
+        public readonly RenderView threeDView;
         readonly ToolStrip toolStrip = new ToolStrip { Name = "toolStrip" };
         readonly ToolStripButton connectButton = new ToolStripButton("Connect");
         readonly ToolStripComboBox printerCombo = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
@@ -55,11 +55,13 @@ namespace RepetierHost.model
             UpdatePrinterList();
             printerCombo.SelectedIndexChanged += (s, e) => { if ((string)printerCombo.SelectedItem != printer.settings.Name) SelectPrinter((string)printerCombo.SelectedItem); };
 
-            threeDView = new ThreeDView(this);
+            threeDView = new RenderView(this);
             AddTab(documentTabs, "3D", "3D", threeDView);
             AddTab(documentTabs, "GCodeEditor", "G-Code", editor);
             AddTab(leftTabs, "Objects", "Objects", modelList);
             AddTab(leftTabs, "Slicer", "Slicer", slicerPanel);
+            WatchTabs(leftTabs);
+            WatchTabs(documentTabs);
 
             SplitContainer main3 = new SplitContainer { Size = ClientSize, Dock = DockStyle.Fill, Orientation = Orientation.Horizontal, SplitterDistance = 560 };
             SplitContainer leftRight = new SplitContainer { Size = ClientSize, Dock = DockStyle.Fill, SplitterDistance = 380 };
@@ -78,21 +80,6 @@ namespace RepetierHost.model
                         Try("load " + dll, () => found.Add(Assembly.LoadFrom(dll)));
             LoadPlugins(found.ToArray());
             Load += (s, e) => { foreach (string file in args) LoadModel(file); };
-        }
-
-        static void AddTab(TabControl tabs, string name, string text, Control content)
-        {
-            TabPage page = new TabPage(text) { Name = name };
-            page.Controls.Add(content);
-            tabs.TabPages.Add(page);
-        }
-
-        /// <summary>Selects the tab of a host component; a name the host lacks is ignored.</summary>
-        public void ShowHostComponent(string name, bool show)
-        {
-            foreach (TabControl tabs in new[] { leftTabs, documentTabs })
-                if (show && tabs.TabPages.ContainsKey(name))
-                    tabs.SelectedTab = tabs.TabPages[name];
         }
 
         /// <summary>Creates each IHostPlugin class of the assemblies and calls its PreInitalize.</summary>

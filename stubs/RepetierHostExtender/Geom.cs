@@ -57,3 +57,11 @@ namespace RepetierHostExtender.geom
         public override string ToString() => Name;
     }
 }
+
+namespace RepetierHostExtender.geom
+{
+    /// <summary>One of the host's 3D views (printing, G-code preview, objects).</summary>
+    public class ThreeDView
+    {
+    }
+}

@@ -17,7 +17,7 @@ namespace RepetierHost.model
         public double Phi { get; set; } = 0.8;
     }
 
-    public class ThreeDView : PictureBox
+    public class RenderView : PictureBox
     {
         readonly Main main;
         GameWindow window;
@@ -28,7 +28,7 @@ namespace RepetierHost.model
         public Matrix4 projection, modelview;
         readonly Timer timer = new Timer { Interval = 500 };
 
-        public ThreeDView(Main main)
+        public RenderView(Main main)
         {
             this.main = main;
             Dock = DockStyle.Fill;
