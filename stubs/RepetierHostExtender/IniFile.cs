@@ -1,22 +1,39 @@
 // Stand-in of the host's plugin API: the ini files the slicers read and write. Keys before any [section]
 // header form the section "", which is all a flat `key = value` file has.
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
 
 namespace RepetierHostExtender.utils
 {
-    public class IniSection
+    public partial class IniSection
     {
         public string name;
         /// <summary>The keys in file order with their values.</summary>
         public Dictionary<string, string> entries = new Dictionary<string, string>();
 
         public IniSection(string name) { this.name = name; }
+
+        public string StringValue(string key, string def = null) => entries.TryGetValue(key, out string v) ? v : def;
+        public int IntValue(string key, int def) =>
+            int.TryParse(StringValue(key), NumberStyles.Integer, CultureInfo.InvariantCulture, out int v) ? v : def;
+        public double DoubleValue(string key, double def) =>
+            double.TryParse(StringValue(key), NumberStyles.Float, CultureInfo.InvariantCulture, out double v) ? v : def;
+        /// <summary>"1" or "true" (any case) is true.</summary>
+        public bool BoolValue(string key, bool def)
+        {
+            string v = StringValue(key);
+            return v == null ? def : v == "1" || v.ToLowerInvariant() == "true";
+        }
+        public void SetStringValue(string key, string value) => entries[key] = value;
+        public void SetIntValue(string key, int value) => entries[key] = value.ToString(CultureInfo.InvariantCulture);
+        public void SetDoubleValue(string key, double value) => entries[key] = value.ToString("R", CultureInfo.InvariantCulture);
+        public void SetBoolValue(string key, bool value) => entries[key] = value ? "1" : "0";
     }
 
-    public class IniFile
+    public partial class IniFile
     {
         public Dictionary<string, IniSection> sections = new Dictionary<string, IniSection>();
 
