@@ -20,7 +20,7 @@ namespace Tests
         {
             BesideHost("plugins/RRFirmwares/marlineeprom.xml");
             // Each test starts with the simulated printer's factory settings.
-            Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(RegMemoryFolder.BasePath + "\\simulatedPrinter", false);
+            RegMemoryFolder.Root.Sub("simulatedPrinter").DeleteThisFolder();
             main = Start(typeof(RRFirmwaresPlugin).Assembly);
             main.GetToolstrip().Items["eepromButton"].PerformClick();
             form = Application.OpenForms.OfType<EEPROMMarlin2Form>().Last();

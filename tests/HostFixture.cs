@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using RepetierHost.model;
@@ -8,12 +9,20 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
+namespace System.Runtime.CompilerServices
+{
+    [AttributeUsage(AttributeTargets.Method)]
+    sealed class ModuleInitializerAttribute : Attribute { }
+}
+
 namespace Tests
 {
     /// <summary>Starts the host stand-in on a fresh printer of its own, with the given plug-in assemblies.</summary>
     public static class HostFixture
     {
-        static HostFixture()
+        /// <summary>Runs when the test assembly loads, before any test touches the registry.</summary>
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void UseTestRegistry()
         {
             RegMemoryFolder.BasePath = @"Software\PluginHostTests";
             Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(RegMemoryFolder.BasePath, false);
@@ -60,6 +69,24 @@ namespace Tests
             {
                 foreach (Form f in Application.OpenForms)
                     if (f.GetType().Name.Contains("MessageBox")) { t.Stop(); f.Close(); return; }
+            };
+            t.Start();
+            a();
+            t.Dispose();
+        }
+
+        /// <summary>Runs an action that opens a dialog and answers it: its text box, if it has one, takes the text,
+        /// then the button of the given name, or the dialog's accept button, is clicked.</summary>
+        public static void AnswerDialog(Action a, string button = null, string text = null)
+        {
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(o => o.Modal || button != null && o.Controls.Find(button, true).Length > 0);
+                if (f == null) return;
+                t.Stop();
+                if (text != null) f.Controls.OfType<TextBox>().First().Text = text;
+                (button == null ? f.AcceptButton : (IButtonControl)f.Controls.Find(button, true)[0]).PerformClick();
             };
             t.Start();
             a();

@@ -113,6 +113,7 @@ namespace RepetierHost.model
             con.main.LogInfo("Job started: " + job.Count + " lines");
             jobTimer.Tick += JobTick;
             jobTimer.Start();
+            con.main.FireNamedEvent("core:updateJobButtons", null);
         }
 
         void JobTick(object sender, System.EventArgs e)
@@ -124,14 +125,31 @@ namespace RepetierHost.model
             jobTimer.Tick -= JobTick;
             job = null;
             con.main.LogInfo("Job finished");
+            con.main.FireNamedEvent("core:updateJobButtons", null);
         }
 
         public override bool IsJobRunning() => job != null;
 
+        /// <summary>The files on the printer's SD card with their lines.</summary>
+        public readonly Dictionary<string, List<string>> sdCard = new Dictionary<string, List<string>>();
+        List<string> sdWriting;
+
         public override void injectManualCommand(string command)
         {
             received.Add(command);
-            if (command == "M503")
+            if (sdWriting != null && command != "M29")
+                sdWriting.Add(command);
+            else if (command.StartsWith("M28 "))
+            {
+                sdCard[command.Substring(4).Trim()] = sdWriting = new List<string>();
+                con.Response("Writing to file: " + command.Substring(4).Trim());
+            }
+            else if (command == "M29")
+            {
+                sdWriting = null;
+                con.Response("Done saving file.");
+            }
+            else if (command == "M503")
                 for (int i = 0; i < defaults.GetLength(0); i++)
                 {
                     con.Response("echo:; " + defaults[i, 0]);

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
+using RepetierHostExtender.basic;
 using RepetierHostExtender.interfaces;
 using RepetierHostExtender.utils;
 
@@ -16,6 +17,10 @@ namespace RepetierHost.model
         public bool ShowBed { get; set; } = true;
         public Color PrinterBase { get; set; } = Color.FromArgb(168, 168, 255);
         public Color PrinterFrame { get; set; } = Color.Black;
+        public bool ShowTravelMoves { get; set; } = RegMemoryFolder.Root.Sub("3D").GetBool("showTravelMoves", false);
+
+        /// <summary>Stores the settings in the host's registry.</summary>
+        public void FormToRegistry() => RegMemoryFolder.Root.Sub("3D").SetBool("showTravelMoves", ShowTravelMoves);
     }
 
     public partial class Main : Form, IHost
@@ -41,10 +46,17 @@ namespace RepetierHost.model
             Trans.host = this;
             Text = "Host";
             Size = new Size(1200, 800);
+            Custom.WorkDirectory = WorkingDirectory;
+            IniFile custom = new IniFile();
+            custom.Read(Path.Combine(Application.StartupPath, "custom.ini"));
+            foreach (IniSection section in custom.sections.Values)
+                foreach (KeyValuePair<string, string> value in section.entries)
+                    Custom.values[value.Key] = value.Value;
             connection = new PrinterConnection(this);
             printer.Load(RegMemoryFolder.Root.GetString("activePrinter", "Default"));
 
             scene = new Scene(printer);
+            editor.TextChanged += (s, e) => RebuildPreview();
             slicerPanel = new SlicerPanel(this);
             toolStrip.Items.Add(new ToolStripButton("Load", null, (s, e) => ShowLoadDialog()) { Name = "loadButton" });
             connectButton.Click += (s, e) => { if (connection.connector.IsConnected()) connection.connector.Disconnect(); else connection.connector.Connect(); };
@@ -56,7 +68,6 @@ namespace RepetierHost.model
             printerCombo.SelectedIndexChanged += (s, e) => { if ((string)printerCombo.SelectedItem != printer.settings.Name) SelectPrinter((string)printerCombo.SelectedItem); };
 
             threeDView = new RenderView(this);
-            AddTab(documentTabs, "3D", "3D", threeDView);
             AddTab(documentTabs, "GCodeEditor", "G-Code", editor);
             AddTab(leftTabs, "Objects", "Objects", modelList);
             AddTab(leftTabs, "Slicer", "Slicer", slicerPanel);
@@ -66,7 +77,11 @@ namespace RepetierHost.model
             SplitContainer main3 = new SplitContainer { Size = ClientSize, Dock = DockStyle.Fill, Orientation = Orientation.Horizontal, SplitterDistance = 560 };
             SplitContainer leftRight = new SplitContainer { Size = ClientSize, Dock = DockStyle.Fill, SplitterDistance = 380 };
             leftRight.Panel1.Controls.Add(leftTabs);
-            leftRight.Panel2.Controls.Add(documentTabs);
+            // The 3D view stays in sight between the left tabs and the document tabs.
+            SplitContainer viewDocuments = new SplitContainer { Size = new Size(ClientSize.Width - 384, ClientSize.Height), Dock = DockStyle.Fill, SplitterDistance = 420 };
+            viewDocuments.Panel1.Controls.Add(threeDView);
+            viewDocuments.Panel2.Controls.Add(documentTabs);
+            leftRight.Panel2.Controls.Add(viewDocuments);
             main3.Panel1.Controls.Add(leftRight);
             main3.Panel2.Controls.Add(logBox);
             Controls.Add(main3);
@@ -206,8 +221,10 @@ namespace RepetierHost.model
         }
         public int ScaleMode => RegMemoryFolder.Root.valueInt("scaleMode", 0);
         public ToolStrip GetToolstrip() => toolStrip;
-        public IPrinter ActivePrinter => printer;
-        public I3DSettings ThreeDSettings => threeDSettings;
+        public PrinterModel ActivePrinter => printer;
+        IPrinter IHost.ActivePrinter => printer;
+        public ThreeDSettings ThreeDSettings => threeDSettings;
+        I3DSettings IHost.ThreeDSettings => threeDSettings;
         public IPrinterConnection Connection => connection;
         public int NumExtruder => printer.settings.NumberOfExtruders;
         public int ActiveExtruderId => 0;

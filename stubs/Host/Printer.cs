@@ -58,6 +58,8 @@ namespace RepetierHost.model
                 Registry.SetString(p.Name, Convert.ToString(p.GetValue(settings), CultureInfo.InvariantCulture));
         }
 
+        public string ExtruderName(int extruder) => "Extruder " + (extruder + 1);
+
         public void FireChanged(bool printerChanged) => eventPrinterChanged?.Invoke(Registry, printerChanged);
 
         public string PrinterName => settings.Name;

@@ -1,10 +1,12 @@
 // Stand-in of the host's registry folders: values live under one base key of the Windows registry API,
 // which Mono keeps in files under the user's home (~/.mono/registry).
+using System;
 using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Xml.Serialization;
 using Microsoft.Win32;
+using RepetierHostExtender.basic;
 using RepetierHostExtender.interfaces;
 
 namespace RepetierHost.model
@@ -23,33 +25,30 @@ namespace RepetierHost.model
         /// <summary>Mono keeps key names in lower case, so each folder also stores its name as written.</summary>
         const string NameValue = "(name)";
 
-        RegistryKey Open()
+        /// <summary>The host's base key. Mono gives all handles of one key a shared state that closing any of them
+        /// ends, so this handle, which Custom.BaseKey shares, is never closed.</summary>
+        public static RegistryKey BaseKey => Custom.BaseKey ?? (Custom.BaseKey = Registry.CurrentUser.CreateSubKey(BasePath));
+
+        T Use<T>(Func<RegistryKey, T> f)
         {
-            RegistryKey k = Registry.CurrentUser.CreateSubKey(path == "" ? BasePath : BasePath + "\\" + path);
-            if (path != "" && k.GetValue(NameValue) == null)
-                k.SetValue(NameValue, path.Substring(path.LastIndexOf('\\') + 1));
-            return k;
+            if (path == "") return f(BaseKey);
+            using (RegistryKey k = BaseKey.CreateSubKey(path))
+            {
+                if (k.GetValue(NameValue) == null)
+                    k.SetValue(NameValue, path.Substring(path.LastIndexOf('\\') + 1));
+                return f(k);
+            }
         }
 
         public IRegMemoryFolder GetSubfolder(string name) => Sub(name);
-        public void DeleteThisFolder() => Registry.CurrentUser.DeleteSubKeyTree(BasePath + "\\" + path, false);
+        public void DeleteThisFolder() => BaseKey.DeleteSubKeyTree(path, false);
 
-        public string[] folders()
+        public string[] folders() => Use(k => k.GetSubKeyNames().Select(n =>
         {
-            using (RegistryKey k = Open())
-                return k.GetSubKeyNames().Select(n =>
-                {
-                    using (RegistryKey sub = k.OpenSubKey(n)) return sub.GetValue(NameValue) as string ?? n;
-                }).ToArray();
-        }
-        public string GetString(string key, string def)
-        {
-            using (RegistryKey k = Open()) return k.GetValue(key) as string ?? def;
-        }
-        public void SetString(string key, string value)
-        {
-            using (RegistryKey k = Open()) k.SetValue(key, value);
-        }
+            using (RegistryKey sub = k.OpenSubKey(n)) return sub.GetValue(NameValue) as string ?? n;
+        }).ToArray());
+        public string GetString(string key, string def) => Use(k => k.GetValue(key) as string ?? def);
+        public void SetString(string key, string value) => Use(k => { k.SetValue(key, value); return true; });
 
         public int GetInt(string key, int def) => valueInt(key, def);
         public void SetInt(string key, int value) => put(key, value);

@@ -79,7 +79,7 @@ namespace RepetierHost.model
             GL.Clear(ClearBufferMask.ColorBufferBit | ClearBufferMask.DepthBufferBit);
             float size = Math.Max(printer.PrintAreaWidth, printer.PrintAreaDepth);
             Vector3 center = new Vector3(printer.BedLeft + printer.PrintAreaWidth / 2, printer.BedFront + printer.PrintAreaDepth / 2, 0);
-            Vector3 eye = center + 1.6f * size * new Vector3(0, -(float)Math.Sin(cam.Phi), (float)Math.Cos(cam.Phi));
+            Vector3 eye = center + 1.6f * size * Math.Max(1, height / (float)width) * new Vector3(0, -(float)Math.Sin(cam.Phi), (float)Math.Cos(cam.Phi));
             projection = Matrix4.CreatePerspectiveFieldOfView((float)Math.PI / 4, width / (float)height, 1, 10 * size);
             modelview = Matrix4.LookAt(eye, center, cam.Phi == 0 ? Vector3.UnitY : Vector3.UnitZ);
             GL.MatrixMode(MatrixMode.Projection);

@@ -10,25 +10,6 @@ using RepetierHostExtender.utils;
 
 namespace RepetierHost.model
 {
-    /// <summary>The G-code editor: a text view of the G-code that was sliced or loaded.</summary>
-    public class GCodeEditor : TextBox
-    {
-        public GCodeEditor()
-        {
-            Multiline = true;
-            ScrollBars = ScrollBars.Both;
-            WordWrap = false;
-            MaxLength = 0;
-            Dock = DockStyle.Fill;
-            Font = new System.Drawing.Font(System.Drawing.FontFamily.GenericMonospace, 9);
-        }
-
-        /// <summary>The name the save dialog suggests.</summary>
-        public string PreferredSaveName { get; set; } = "";
-        public void setContent(string text) => Text = text;
-        public string getContent() => Text;
-    }
-
     /// <summary>The host component "Slicer": the registered slicers' instances, the active one's panel and setup,
     /// and the Slice and Kill buttons.</summary>
     public class SlicerPanel : UserControl, ISlicerPanel
@@ -138,7 +119,7 @@ namespace RepetierHost.model
     {
         public readonly Scene scene;
         public readonly SlicerPanel slicerPanel;
-        public readonly GCodeEditor editor = new GCodeEditor { Name = "editor" };
+        public readonly RepetierEditor editor = new RepetierEditor { Name = "editor" };
         readonly ListBox modelList = new ListBox { Dock = DockStyle.Fill };
 
         public ISlicerPanel SlicerPanel => slicerPanel;

@@ -78,8 +78,21 @@ namespace RepetierHostExtender.basic
     public static class Custom
     {
         public static readonly Dictionary<string, string> values = new Dictionary<string, string>();
+        /// <summary>The host's registry key, under which all its settings live.</summary>
+        public static Microsoft.Win32.RegistryKey BaseKey;
+        /// <summary>The host's folder for its working files.</summary>
+        public static string WorkDirectory = "";
 
         public static bool GetBool(string name, bool def) =>
             values.TryGetValue(name, out string v) ? v == "1" || v.ToLowerInvariant() == "true" : def;
+        public static int GetInteger(string name, int def) =>
+            values.TryGetValue(name, out string v) && int.TryParse(v, NumberStyles.Integer, CultureInfo.InvariantCulture, out int i) ? i : def;
+
+        /// <summary>The version of the factory data last installed from the host's data file; -999 when none was.</summary>
+        public static int InstalledDataVersion
+        {
+            get => BaseKey.GetValue("installedDataVersion") is int v ? v : -999;
+            set => BaseKey.SetValue("installedDataVersion", value);
+        }
     }
 }

@@ -29,5 +29,7 @@ namespace RepetierHostExtender.interfaces
         void HideHostComponent(string name);
         /// <summary>Whether the component's tab is the selected one of its tab row.</summary>
         bool IsComponentVisible(string name);
+        /// <summary>The 3D view of the G-code preview.</summary>
+        ThreeDView GCodePreviewView { get; }
     }
 }

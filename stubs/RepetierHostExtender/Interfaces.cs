@@ -145,5 +145,11 @@ namespace RepetierHostExtender.interfaces
         /// <summary>Prints the G-code of the host's editor.</summary>
         public abstract void RunJob();
         public abstract bool IsJobRunning();
+        /// <summary>True for a connection to a print server rather than to a printer.</summary>
+        public virtual bool ServerConnection => false;
+        /// <summary>Whether the printer behind the connection takes a new job.</summary>
+        public virtual bool PrinterAccessible => IsConnected();
+        /// <summary>Sends the G-code of the host's editor to the print server; a connection to a printer has none.</summary>
+        public virtual void UploadCurrentGCode() { }
     }
 }

@@ -1,7 +1,7 @@
 namespace BrisaRo.view.utils
 {
     using Ionic.Zip;
-    using BrisaRoExtender.basic;
+    using RepetierHostExtender.basic;
     using System;
     using System.Collections.Generic;
     using System.IO;
