@@ -895,6 +895,7 @@ namespace RepetierServerConnector {
             this.tabFiles.Size = new System.Drawing.Size(421, 131);
             this.tabFiles.TabIndex = 2;
             this.tabFiles.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.tabFiles_DrawItem);
+            this.tabFiles.SelectedIndexChanged += new System.EventHandler(this.tabFiles_SelectedIndexChanged);
             // 
             // tabWaiting
             // 

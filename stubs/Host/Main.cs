@@ -71,6 +71,7 @@ namespace RepetierHost.model
             main3.Panel2.Controls.Add(logBox);
             Controls.Add(main3);
             Controls.Add(toolStrip);
+            AddConnectorChoice();
 
             string dir = Path.Combine(Application.StartupPath, "plugins");
             List<Assembly> found = new List<Assembly>();

@@ -8,11 +8,11 @@ using RepetierHostExtender.interfaces;
 namespace RepetierHost.model
 {
     /// <summary>What the Printer Settings window edits.</summary>
-    public class PrinterSettings
+    public partial class PrinterSettings
     {
         [Description("A new name saves the settings as a new printer.")]
         public string Name { get; set; } = "Default";
-        [Description("0: rectangular bed, 1: circular bed, 2: rectangular bed with dump area.")]
+        [Description("0: rectangular bed, 1: rectangular bed with dump area, 2: circular bed (DeltaRadius, DeltaHeight).")]
         public int PrinterType { get; set; }
         public float PrintAreaWidth { get; set; } = 200;
         public float PrintAreaDepth { get; set; } = 200;
@@ -30,7 +30,7 @@ namespace RepetierHost.model
         public PrinterSettings Clone() => (PrinterSettings)MemberwiseClone();
     }
 
-    public class PrinterModel : IPrinter
+    public partial class PrinterModel : IPrinter
     {
         public PrinterSettings settings = new PrinterSettings();
         public RegMemoryFolder Registry { get; private set; }
@@ -61,14 +61,14 @@ namespace RepetierHost.model
         public void FireChanged(bool printerChanged) => eventPrinterChanged?.Invoke(Registry, printerChanged);
 
         public string PrinterName => settings.Name;
-        public int NumberOfExtruder => settings.NumberOfExtruders;
+        public int NumberOfExtruder { get => settings.NumberOfExtruders; set => settings.NumberOfExtruders = value; }
         public bool IsMixingExtruder => settings.MixingExtruder;
-        public int PrinterType => settings.PrinterType;
-        public float PrintAreaWidth => settings.PrintAreaWidth;
-        public float PrintAreaDepth => settings.PrintAreaDepth;
-        public float PrintAreaHeight => settings.PrintAreaHeight;
-        public float BedLeft => settings.BedLeft;
-        public float BedFront => settings.BedFront;
+        public int PrinterType { get => settings.PrinterType; set => settings.PrinterType = value; }
+        public float PrintAreaWidth { get => settings.PrintAreaWidth; set => settings.PrintAreaWidth = value; }
+        public float PrintAreaDepth { get => settings.PrintAreaDepth; set => settings.PrintAreaDepth = value; }
+        public float PrintAreaHeight { get => settings.PrintAreaHeight; set => settings.PrintAreaHeight = value; }
+        public float BedLeft { get => settings.BedLeft; set => settings.BedLeft = value; }
+        public float BedFront { get => settings.BedFront; set => settings.BedFront = value; }
         public float DumpAreaLeft => settings.DumpAreaLeft;
         public float DumpAreaFront => settings.DumpAreaFront;
         public float DumpAreaWidth => settings.DumpAreaWidth;

@@ -11,7 +11,7 @@ using RepetierHostExtender.utils;
 namespace RepetierHost.model
 {
     /// <summary>The G-code editor: a text view of the G-code that was sliced or loaded.</summary>
-    public class GCodeEditor : TextBox
+    public class GCodeEditor : TextBox, IGCodeEditor
     {
         public GCodeEditor()
         {

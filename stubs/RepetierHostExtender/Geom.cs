@@ -61,7 +61,7 @@ namespace RepetierHostExtender.geom
 namespace RepetierHostExtender.geom
 {
     /// <summary>One of the host's 3D views (printing, G-code preview, objects).</summary>
-    public class ThreeDView
+    public partial class ThreeDView
     {
     }
 }

@@ -52,19 +52,19 @@ namespace RepetierHostExtender.interfaces
         SizeF WindowScaleFactor { get; }
     }
 
-    public interface IPrinter
+    public partial interface IPrinter
     {
         IRegMemoryFolder Registry { get; }
         event PrinterChangedEvent eventPrinterChanged;
         string PrinterName { get; }
-        int NumberOfExtruder { get; }
+        int NumberOfExtruder { get; set; }
         bool IsMixingExtruder { get; }
-        int PrinterType { get; }
-        float PrintAreaWidth { get; }
-        float PrintAreaDepth { get; }
-        float PrintAreaHeight { get; }
-        float BedLeft { get; }
-        float BedFront { get; }
+        int PrinterType { get; set; }
+        float PrintAreaWidth { get; set; }
+        float PrintAreaDepth { get; set; }
+        float PrintAreaHeight { get; set; }
+        float BedLeft { get; set; }
+        float BedFront { get; set; }
         float DumpAreaLeft { get; }
         float DumpAreaFront { get; }
         float DumpAreaWidth { get; }
@@ -135,7 +135,7 @@ namespace RepetierHostExtender.interfaces
     }
 
     /// <summary>The way to a printer: the host's own simulated printer or a connector a plug-in adds.</summary>
-    public abstract class PrinterConnectorBase
+    public abstract partial class PrinterConnectorBase
     {
         public abstract string Name { get; }
         public abstract bool IsConnected();
