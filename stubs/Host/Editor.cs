@@ -1,12 +1,13 @@
 // Stand-in of the host's G-code editor: a text view of the G-code, with the preview's layer and colour settings.
 using System;
 using System.Windows.Forms;
+using RepetierHostExtender.interfaces;
 
 namespace RepetierHost.model
 {
     public enum GCodeVisualizationMode { Extruder, Speed }
 
-    public class RepetierEditor : TextBox
+    public class RepetierEditor : TextBox, IGCodeEditor
     {
         int showMode, maxLayer, showMinLayer, showMaxLayer;
         GCodeVisualizationMode visualizationMode;
