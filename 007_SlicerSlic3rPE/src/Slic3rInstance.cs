@@ -166,7 +166,7 @@ namespace SlicerSlic3rPE
         #region settings
         public string executable = "";            // is Slic3r C++ starter
         public string configDirectory = "";       // User settings directory for Slic3r
-        public int version = 2;                   // Version of Slic3r
+        public int version = 8;                   // Version of the command line, 8 for PrusaSlicer 2.x
         private String _name = "unknown";         // Profile name in Repetier
 
         // Settings for the current profile/model
@@ -735,7 +735,7 @@ namespace SlicerSlic3rPE
             _panel.SetAction(Trans.T("L_EXPORTING_MODEL_FOR_SLICING"));
             // Get extruders
             IniFile printIni = new IniFile();
-            printIni.Read(Slic3rDirectory + Path.DirectorySeparatorChar + "print" + Path.DirectorySeparatorChar + print + ".ini");
+            printIni.Read(Slic3rDirectory + Path.DirectorySeparatorChar + "print" + Path.DirectorySeparatorChar + (print.Name.EndsWith(" (U)") ? print.Name.Substring(0, print.Name.Length - 4) : print.Name) + ".ini");
             String infillOverride = printIni.GetValue("infill_extruder");
             String perimeterExtruder = printIni.GetValue("perimeter_extruder");
             if (infillOverride != perimeterExtruder && infillOverride.Length > 0)
@@ -1104,7 +1104,7 @@ namespace SlicerSlic3rPE
                 }
                 if (outLine.Data.IndexOf("=> ") >= 0)
                 {
-                    _panel.SetAction(outLine.Data.Substring(3));
+                    _panel.SetAction(outLine.Data.Substring(outLine.Data.IndexOf("=> ") + 3));
                 }
                 // Asks only while no conversion process is tracked. That is the state
                 // ConversionExited and KillSlicing leave behind.

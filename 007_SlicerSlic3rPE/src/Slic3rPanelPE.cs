@@ -446,10 +446,9 @@ namespace SlicerSlic3rPE
                         {
                             foreach (string m in IniFile.SplitString(compatible, ';'))
                             {
-                                // User presets compare against the full name including its "
-                                // (U)"/" (S)" suffix; system presets below compare against pname
-                                // without it.
-                                if (m == instance.printerSettings.Name)
+                                // Like the system presets below, user presets compare against
+                                // pname, the printer's name without its " (U)"/" (S)" suffix.
+                                if (m == pname)
                                 {
                                     ok = true;
                                     break;
@@ -558,7 +557,7 @@ namespace SlicerSlic3rPE
                         {
                             foreach (string m in IniFile.SplitString(compatible, ';'))
                             {
-                                if (m == instance.printerSettings.Name)
+                                if (m == pname)
                                 {
                                     ok = true;
                                     break;

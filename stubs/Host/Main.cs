@@ -58,7 +58,7 @@ namespace RepetierHost.model
             threeDView = new RenderView(this);
             AddTab(documentTabs, "3D", "3D", threeDView);
             AddTab(documentTabs, "GCodeEditor", "G-Code", editor);
-            AddTab(leftTabs, "Objects", "Objects", modelList);
+            AddTab(documentTabs, "Objects", "Objects", modelList);
             AddTab(leftTabs, "Slicer", "Slicer", slicerPanel);
             WatchTabs(leftTabs);
             WatchTabs(documentTabs);

@@ -15,9 +15,11 @@ namespace RepetierHost.model
     {
         static readonly CultureInfo inv = CultureInfo.InvariantCulture;
         readonly IPrinter printer;
-        public readonly List<ThreeDModel> models = new List<ThreeDModel>();
+        /// <summary>The loaded models (TopoGroup), telling the controls bound to Groups of each one added.</summary>
+        public readonly System.ComponentModel.BindingList<ThreeDModel> models = new System.ComponentModel.BindingList<ThreeDModel>();
 
         public Scene(IPrinter printer) { this.printer = printer; }
+        public System.Collections.IList Groups => models;
 
         public bool[] UsedExtruders()
         {
@@ -41,7 +43,7 @@ namespace RepetierHost.model
         /// <summary>Reads a binary or ASCII STL file and puts the model on the bed's centre.</summary>
         public ThreeDModel Load(string file)
         {
-            ThreeDModel m = new ThreeDModel { Name = Path.GetFileNameWithoutExtension(file) };
+            ThreeDModel m = new TopoGroup { Name = Path.GetFileNameWithoutExtension(file) };
             Dictionary<string, int> index = new Dictionary<string, int>();
             List<int> corners = new List<int>();
             Action<float, float, float> vertex = (x, y, z) =>

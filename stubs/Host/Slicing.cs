@@ -94,6 +94,7 @@ namespace RepetierHost.model
             if (instance == ActiveSlicer && (instance == null || area.Controls.Contains(instance.Panel))) return;
             area.Controls.Clear();
             ActiveSlicer = instance;
+            main.FireNamedEvent("core:slicerChanged", instance);
             if (instance == null) return;
             reg.SetString("active", instance.SlicerName + "/" + instance.Name);
             Control panel = instance.Panel;

@@ -42,6 +42,7 @@ namespace RepetierHostExtender.geom
         /// <summary>The extruder the model prints with, 0 for the first.</summary>
         public int extruder;
         public Dictionary<string, IModelMetadata> meta = new Dictionary<string, IModelMetadata>();
+        public bool Selected;
 
         public RHBoundingBox BoundingBox
         {
@@ -61,7 +62,7 @@ namespace RepetierHostExtender.geom
 namespace RepetierHostExtender.geom
 {
     /// <summary>One of the host's 3D views (printing, G-code preview, objects).</summary>
-    public class ThreeDView
+    public partial class ThreeDView
     {
     }
 }

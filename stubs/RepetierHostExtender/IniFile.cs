@@ -40,7 +40,7 @@ namespace RepetierHostExtender.utils
         public IniSection AssertSection(string name)
         {
             if (!sections.TryGetValue(name, out IniSection s))
-                sections[name] = s = new IniSection(name);
+                sections[name] = s = new IniSection(name, this);
             return s;
         }
 
@@ -48,6 +48,7 @@ namespace RepetierHostExtender.utils
         /// meant for plays no part in reading.</summary>
         public void Read(string path, int extruder = -1)
         {
+            name = Path.GetFileNameWithoutExtension(path);
             if (!File.Exists(path)) return;
             IniSection section = AssertSection("");
             foreach (string raw in File.ReadAllLines(path))

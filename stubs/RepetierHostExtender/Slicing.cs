@@ -51,11 +51,14 @@ namespace RepetierHostExtender.interfaces
         /// <summary>Has the active instance read its configurations again.</summary>
         void UpdateSelection();
         void SetInfillExtruder(int extruder);
+        ISlicerInstance ActiveSlicer { get; }
     }
 
     public interface IScene
     {
         /// <summary>Per extruder of the printer, whether a model prints with it.</summary>
         bool[] UsedExtruders();
+        /// <summary>The loaded models (TopoGroup), e.g. as a combo box's DataSource.</summary>
+        IList Groups { get; }
     }
 }
