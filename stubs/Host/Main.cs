@@ -69,7 +69,7 @@ namespace RepetierHost.model
 
             threeDView = new RenderView(this);
             AddTab(documentTabs, "GCodeEditor", "G-Code", editor);
-            AddTab(leftTabs, "Objects", "Objects", modelList);
+            AddTab(documentTabs, "Objects", "Objects", modelList);
             AddTab(leftTabs, "Slicer", "Slicer", slicerPanel);
             WatchTabs(leftTabs);
             WatchTabs(documentTabs);

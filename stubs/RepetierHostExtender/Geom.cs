@@ -42,6 +42,7 @@ namespace RepetierHostExtender.geom
         /// <summary>The extruder the model prints with, 0 for the first.</summary>
         public int extruder;
         public Dictionary<string, IModelMetadata> meta = new Dictionary<string, IModelMetadata>();
+        public bool Selected;
 
         public RHBoundingBox BoundingBox
         {
