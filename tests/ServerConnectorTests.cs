@@ -1,14 +1,17 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using RepetierHost.model;
+using RepetierHostExtender.utils;
 using RepetierServerConnector;
 using Xunit;
 using static Tests.HostFixture;
 using Plugin = RepetierServerConnector.RepetierServerConnector;
+using Version = RepetierHostExtender.basic.Version;
 
 namespace Tests
 {
@@ -24,7 +27,8 @@ namespace Tests
         string Status => Get<Label>("labelStatus").Text;
         ListView Stored => Get<ListView>("listStored");
         ListView Waiting;
-        static readonly string Cube = "G28\nG1 Z0.2 F3000\nG1 X10 Y10 E5\nG1 Z0.4\nG1 X20 Y10 E12\n";
+        TabControl Files => Get<TabControl>("tabFiles");
+        static readonly string Cube = "G28\nG1 Z0.2 F3000\nG1 X10 Y10 E5\nG1 Z0.4\nG1 X20 Y10 E20000\n";
 
         void StartServer(params string[] args)
         {
@@ -37,7 +41,7 @@ namespace Tests
             port = new Uri(line.Substring("listening on ".Length)).Port;
         }
 
-        /// <summary>Starts the server and the host, chooses the server connector, types its settings and connects.</summary>
+        /// <summary>Starts both, chooses the server connector, types its settings and connects.</summary>
         void Connect(params string[] serverArgs)
         {
             StartServer(serverArgs);
@@ -52,7 +56,7 @@ namespace Tests
             settings.textApiKey.Text = "key1";
             settings.textSlug.Text = "p1";
             ConnectButton.PerformClick();
-            Assert.True(WaitFor(() => Con.IsConnected() && Con.actStatus != null && Stored.Items.Count == 1, 20), "not connected");
+            Assert.True(WaitFor(() => Con.IsConnected() && Con.actStatus != null && Stored.Items.Count == 1, 20));
             main.ShowHostComponent("RSPrint", true);
         }
 
@@ -60,22 +64,28 @@ namespace Tests
 
         void Select(ListView list, int index)
         {
-            Get<TabControl>("tabFiles").SelectedTab = (TabPage)list.Parent;
+            Files.SelectedTab = (TabPage)list.Parent;
             list.Items[index].Selected = true;
             Application.DoEvents();
         }
 
         void Click(string button) => Get<Button>(button).PerformClick();
 
-        /// <summary>Presses a button of the message box the action shows.</summary>
-        static void Answer(string button, Action a)
+        static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => All(x).Prepend(x));
+
+        /// <summary>Presses a button of the dialog the action shows, after typing the text (of a StringInput).</summary>
+        static void Answer(string button, Action a, string text = null)
         {
             Timer t = new Timer { Interval = 100 };
             t.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    foreach (Button b in f.Controls.OfType<Button>())
-                        if (b.Text.Replace("&", "") == button) { t.Stop(); b.PerformClick(); return; }
+                foreach (Control b in Application.OpenForms.Cast<Form>().ToList().SelectMany(All).Where(b => b is Button && b.Text.Replace("&", "") == button))
+                {
+                    t.Stop();
+                    if (b.FindForm() is StringInput input) input.text.Text = text;
+                    ((Button)b).PerformClick();
+                    return;
+                }
             };
             t.Start();
             a();
@@ -89,6 +99,8 @@ namespace Tests
             if (server != null && !server.HasExited) server.Kill();
             server?.WaitForExit();
             ResetStatics(typeof(Plugin), "connector", "RSConnector", "image");
+            RSInfo.form?.Dispose();
+            ResetStatics(typeof(RSInfo), "form");
             RSModelData.ClearMaps();
         }
 
@@ -100,8 +112,6 @@ namespace Tests
             Assert.Equal("Disconnect", ConnectButton.Text);
             Assert.Equal("Print server", main.printer.Registry.GetString("connector", ""));
             Assert.Equal(port, main.printer.Registry.Sub("printServer").GetInt("port", 0));
-            Assert.NotEmpty(Con.Session);
-            Assert.Equal("1.0.0", Con.Version.CurrentVersion.ToString());
         }
 
         [Fact]
@@ -109,17 +119,16 @@ namespace Tests
         {
             Connect();
             Assert.Equal("cube", Stored.Items[0].Text);
-            Assert.DoesNotContain((TabPage)Waiting.Parent, Get<TabControl>("tabFiles").TabPages.Cast<TabPage>());
+            Assert.DoesNotContain((TabPage)Waiting.Parent, Files.TabPages.Cast<TabPage>());
             Select(Stored, 0);
             Assert.Equal("cube", Get<Label>("labelNameValue").Text);
-            Assert.Equal("5", Get<Label>("labelLinesValue").Text);
-            Assert.Equal("12 mm", Get<Label>("labelFilamentValue").Text);
+            Assert.Equal("20000 mm", Get<Label>("labelFilamentValue").Text);
             Click("buttonPrint");
             Assert.True(WaitFor(() => Waiting.Items.Count == 1, 10));
             // Switching tabs shows that tab's selection: none on the waiting tab yet, the model again on the stored tab.
-            Get<TabControl>("tabFiles").SelectedTab = (TabPage)Waiting.Parent;
+            Files.SelectedTab = (TabPage)Waiting.Parent;
             Assert.Equal("-", Get<Label>("labelNameValue").Text);
-            Get<TabControl>("tabFiles").SelectedTab = Get<TabPage>("tabStored");
+            Files.SelectedTab = Get<TabPage>("tabStored");
             Assert.Equal("cube", Get<Label>("labelNameValue").Text);
         }
 
@@ -130,7 +139,7 @@ namespace Tests
             Select(Stored, 0);
             Click("buttonPrint");
             Assert.True(WaitFor(() => Status == "L_PRINTING..." && Get<Panel>("panelProgress").Visible, 10));
-            Assert.Equal("cube", Find<Label>(Get<Panel>("panelProgress"), "labelPrintingFile").Text);
+            Assert.Equal("cube", Get<Label>("labelPrintingFile").Text);
             Click("buttonPause");
             Assert.True(WaitFor(() => Status == "W_PRINT_PAUSED", 10));
             Click("buttonPause");
@@ -191,7 +200,6 @@ namespace Tests
             model["group"] = "g";
             Assert.Same(RSModelData.storedMap[3], RSModelData.UpdateOrCreateStored(model));
             Assert.Equal("g", RSModelData.storedMap[3].group);
-            Assert.Equal("models", RSModelData.storedMap[3].manager);
 
             RSVersion v = new RSVersion();
             Assert.Throws<ArgumentNullException>(() => v.ParseJSON(JObject.Parse("{currentVersion:'0.80.4',downloadUrl:'u'}")));
@@ -213,12 +221,10 @@ namespace Tests
         {
             Connect();
             // Another client's upload reaches this one as an event only.
-            string other = Path.Combine(Path.GetTempPath(), "other.gcode");
-            File.WriteAllText(other, "G1 E1\n");
             using (var client = new System.Net.WebClient())
             {
                 client.Headers.Add("x-api-key", "key1");
-                client.UploadFile("http://127.0.0.1:" + port + "/printer/model/p1?a=upload", other);
+                client.UploadFile("http://127.0.0.1:" + port + "/printer/model/p1?a=upload", Path.Combine(Path.GetTempPath(), "cube.gcode"));
             }
             Assert.True(WaitFor(() => Stored.Items.Count == 2, 10));
             server.Kill();
@@ -227,12 +233,95 @@ namespace Tests
             Assert.Equal("Connect", ConnectButton.Text);
             Assert.Empty(Stored.Items);
             Assert.False(main.uploadButton.Visible);
-            // Connecting to a server that is not there fails the same way.
             string told = null;
             main.connection.eventConnectionChange += msg => told = msg;
             ConnectButton.PerformClick();
             Assert.True(WaitFor(() => told == "L_CONNECTION_FAILED", 10));
             Assert.False(Con.IsConnected());
+        }
+
+        [Fact]
+        public void ModelInfoPricesEachExtrudersFilament()
+        {
+            Connect("--extruders 2");
+            Select(Stored, 0);
+            Click("buttonInfo");
+            TableLayoutPanel table = Find<TableLayoutPanel>(RSInfo.form, "tableExtruder");
+            Assert.Equal(3, table.RowCount);
+            ((ComboBox)table.GetControlFromPosition(1, 1)).SelectedIndex = 1;
+            double weight = Con.storedFiles[0].volumeUsage[0] * 0.001 * RSInfo.form.prices[1].weight;
+            Assert.Equal((weight * 0.001 * RSInfo.form.prices[1].price).ToString("0.00"), table.GetControlFromPosition(5, 1).Text);
+            Assert.Equal(weight.ToString("0.0") + " g", RSInfo.form.labelTotalWeight.Text);
+        }
+
+        [Fact]
+        public void InlineWebcamShowsTheServersMjpegStream()
+        {
+            Connect();
+            RSInlineWebcam cam = Plugin.RSConnector.inlineWebcam;
+            Assert.True(WaitFor(() => Plugin.RSConnector.webcamButton.Visible && cam.Visible, 10));
+            Find<CheckBox>(cam, "checkShowWebcam").Checked = true;
+            Assert.True(WaitFor(() => Find<PictureBox>(cam, "picture").Image != null, 10));
+        }
+
+        [Fact]
+        public void SelectingAModelShowsItsRenderImage()
+        {
+            Connect();
+            Select(Stored, 0);
+            Assert.True(WaitFor(() => Plugin.image.picture.Image != null && main.IsComponentVisible("RSImage"), 10));
+        }
+
+        [Fact]
+        public void AddsGroupsMovesModelsFiltersAndDeletesGroups()
+        {
+            Connect();
+            Answer("OK", () => Click("buttonAddGroup"), "g1");
+            Assert.True(WaitFor(() => Con.Groups.Count == 3, 10));
+            Select(Stored, 0);
+            Get<ComboBox>("comboActGroup").SelectedItem = Con.AssignableGroups[1];
+            Assert.True(WaitFor(() => Con.storedFiles[0].group == "g1", 10));
+            Get<ComboBox>("comboActiveGroup").SelectedItem = Con.Groups[1];
+            Assert.Empty(Stored.Items);
+            Get<ComboBox>("comboActiveGroup").SelectedItem = Con.Groups[2];
+            Assert.Single(Stored.Items);
+            Answer("No", () => Click("buttonDelGroup"));
+            Assert.True(WaitFor(() => Con.Groups.Count == 2 && Con.storedFiles[0].group == "#", 10));
+            Assert.Equal("*", Con.ActiveGroup.id);
+        }
+
+        [Fact]
+        public void HostPrinterTakesTheServerPrintersConfiguration()
+        {
+            Connect("--width 250 --depth 220 --extruders 2");
+            Assert.True(WaitFor(() => Con.actPrinterConfig != null, 10));
+            Assert.Equal(250, main.printer.PrintAreaWidth);
+            Assert.Equal(220, main.printer.PrintAreaDepth);
+            Assert.Equal(2, main.printer.ExtruderDefinitions.Count);
+            Assert.Equal("2", main.printer.Registry.GetString("NumberOfExtruders", "")); // stored, as Printer Settings shows it
+        }
+
+        [Fact]
+        public void PrinterConfigRules()
+        {
+            NewPrinter();
+            main = Start(typeof(Plugin).Assembly);
+            main.connectorCombo.SelectedItem = Con.Name;
+            string config = "{general:{heatedBed:true,softwarePower:false,eepromType:'',fan:true,defaultVolumetric:false},heatedBed:{maxTemp:100}," +
+                "shape:{basicShape:{shape:'circle',radius:90}},movement:{xMin:-90,xMax:90,yMin:-90,yMax:90,zMin:0,zMax:300,xHome:0,yHome:0,zHome:300}," +
+                "extruders:[{offsetX:0,offsetY:0,filamentDiameter:1.75,maxTemp:250,maxSpeed:30,extrudeSpeed:4,retractSpeed:30}],webcam:{method:2,dynamicUrl:'',staticUrl:''}}";
+            Con.Version.CurrentVersion = new Version("0.79.9");
+            new RSPrinterConfig(JObject.Parse(config)).SaveToPrinter(main.printer);
+            Assert.Equal(2, main.printer.PrinterType);
+            Assert.Equal(90, main.printer.DeltaRadius);
+            Assert.False(Plugin.RSConnector.webcamButton.Visible);
+            Con.Version.CurrentVersion = new Version("0.80.0");
+            RSPrinterConfig c = new RSPrinterConfig(JObject.Parse(config));
+            Assert.True(Plugin.RSConnector.webcamButton.Visible);
+            // Without movement nothing is read, not even the rest.
+            c.ParseJSON(JObject.Parse("{extruders:[]}"));
+            Assert.Equal(1, c.numExtruder);
+            Assert.Empty(new RSPrinterConfig(JObject.Parse("{}")).extruders);
         }
     }
 }

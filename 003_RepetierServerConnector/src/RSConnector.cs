@@ -16,7 +16,7 @@ namespace RepetierServerConnector
         public TextBox textApiKey = new TextBox { Name = "textApiKey", Dock = DockStyle.Fill };
         public TextBox textSlug = new TextBox { Name = "textSlug", Dock = DockStyle.Fill };
         public Button webcamButton = new Button { Name = "webcamButton", AutoSize = true, Visible = false };
-        public RSInlineWebcam inlineWebcam = new RSInlineWebcam { Name = "inlineWebcam", Visible = false };
+        public RSInlineWebcam inlineWebcam = new RSInlineWebcam { Name = "inlineWebcam", Dock = DockStyle.Top, Visible = false };
         private readonly Label labelHost = new Label(), labelPort = new Label(), labelApiKey = new Label(), labelSlug = new Label();
         private bool showing;
 
@@ -31,8 +31,9 @@ namespace RepetierServerConnector
             AddRow(table, labelSlug, textSlug);
             table.Controls.Add(webcamButton, 0, table.RowCount);
             table.SetColumnSpan(webcamButton, 2);
-            table.Controls.Add(inlineWebcam, 0, table.RowCount + 1);
-            table.SetColumnSpan(inlineWebcam, 2);
+            // The stream's picture stays hidden until the user asks for it.
+            inlineWebcam.CloseWebcam();
+            Controls.Add(inlineWebcam);
             Controls.Add(table);
             AutoSize = true;
             AutoSizeMode = AutoSizeMode.GrowAndShrink;

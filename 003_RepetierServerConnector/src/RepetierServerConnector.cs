@@ -24,6 +24,7 @@ namespace RepetierServerConnector
             host.AddPrinterConnector(connector);
             printTab = new ServerPrint();
             host.RegisterHostComponent(printTab);
+            host.RegisterHostComponent(image);
             printTab.Connect(connector, host);
             // Each printer keeps its own server settings.
             host.PrinterChanged += p =>

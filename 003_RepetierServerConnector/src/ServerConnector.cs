@@ -39,8 +39,13 @@ namespace RepetierServerConnector
         public List<RSModelData> waitingFiles = new List<RSModelData>();
         /// <summary>"*" (all) and the server's groups: the filter of the stored list.</summary>
         public readonly BindingList<RSGCodeGroup> Groups = new BindingList<RSGCodeGroup>();
-        /// <summary>The server's groups, where a model can be moved to.</summary>
-        public readonly BindingList<RSGCodeGroup> AssignableGroups = new BindingList<RSGCodeGroup>();
+        /// <summary>The server's groups, where a model can be moved to: a new list on each change, so the
+        /// combo showing the last one keeps its selection until it is given the new one.</summary>
+        public List<RSGCodeGroup> AssignableGroups { get; private set; } = new List<RSGCodeGroup>();
+        /// <summary>The temperatures of the last stateList answer.</summary>
+        public List<RSStateTemp> extruderTemps = new List<RSStateTemp>();
+        public List<RSStateTemp> bedTemps = new List<RSStateTemp>();
+        private readonly RSGCodeGroup allGroups = new RSGCodeGroup("*");
         private RSGCodeGroup activeGroup;
         public event EventHandler ActiveGroupChanged;
         private ServerPrint printTab;
@@ -53,10 +58,10 @@ namespace RepetierServerConnector
 
         public ServerConnector()
         {
-            Groups.Add(new RSGCodeGroup("*"));
+            Groups.Add(allGroups);
             Groups.Add(new RSGCodeGroup("#"));
             AssignableGroups.Add(Groups[1]);
-            activeGroup = Groups[0];
+            activeGroup = allGroups;
             LoadSettings();
         }
 
@@ -198,6 +203,9 @@ namespace RepetierServerConnector
             SendRequest("listPrinter", new JObject());
             SendRequest("listModels", new JObject());
             SendRequest("listJobs", new JObject());
+            SendRequest("listModelGroups", new JObject());
+            SendRequest("getPrinterConfig", new JObject());
+            SendRequest("stateList", new JObject());
             printTab?.UpdateStatus();
         }
 
@@ -222,6 +230,8 @@ namespace RepetierServerConnector
             storedFiles = new List<RSModelData>();
             waitingFiles = new List<RSModelData>();
             RSModelData.ClearMaps();
+            RepetierServerConnector.RSConnector?.inlineWebcam.CloseWebcam();
+            RSWebcam.HideCamera();
             if (printTab == null) return;
             printTab.ShowDetailsFor(null);
             printTab.UpdateStored();
@@ -298,6 +308,19 @@ namespace RepetierServerConnector
                     waitingFiles = ((JArray)o["data"]).Select(m => RSModelData.UpdateOrCreateWaiting((JObject)m)).ToList();
                     printTab?.UpdateWaiting();
                     break;
+                case "listModelGroups":
+                    SetGroups(((JArray)o["groupNames"]).Select(g => (string)g));
+                    break;
+                case "getPrinterConfig":
+                    actPrinterConfig = new RSPrinterConfig(o);
+                    actPrinterConfig.SaveToPrinter(Trans.host.ActivePrinter);
+                    break;
+                case "stateList":
+                    JObject state = o[Slug] as JObject;
+                    if (state == null) break;
+                    extruderTemps = Temps(state["extruder"]);
+                    bedTemps = Temps(state["heatedBeds"]);
+                    break;
             }
         }
 
@@ -317,6 +340,10 @@ namespace RepetierServerConnector
                     break;
                 case "printerListChanged":
                     SendRequest("listPrinter", new JObject());
+                    SendRequest("stateList", new JObject());
+                    break;
+                case "modelGroupListChanged":
+                    SendRequest("listModelGroups", new JObject());
                     break;
                 case "jobStarted":
                     RLog.info(Trans.T("L_JOB_STARTED") + " " + (string)data?["name"]);
@@ -326,9 +353,40 @@ namespace RepetierServerConnector
                     break;
             }
         }
+
+        private static List<RSStateTemp> Temps(JToken list)
+        {
+            List<RSStateTemp> temps = new List<RSStateTemp>();
+            foreach (JObject t in (JArray)list)
+            {
+                RSStateTemp temp = new RSStateTemp();
+                temp.ParseJSON(t);
+                temps.Add(temp);
+            }
+            return temps;
+        }
         #endregion
 
         #region Groups
+        /// <summary>
+        /// Takes the server's group names; the active group stays unless it is gone, then all
+        /// groups are shown.
+        /// </summary>
+        private void SetGroups(IEnumerable<string> names)
+        {
+            string active = activeGroup.id;
+            List<RSGCodeGroup> groups = names.Select(n => AssignableGroups.FirstOrDefault(g => g.id == n) ?? new RSGCodeGroup(n)).ToList();
+            AssignableGroups = groups;
+            Groups.RaiseListChangedEvents = false;
+            Groups.Clear();
+            Groups.Add(allGroups);
+            foreach (RSGCodeGroup g in groups) Groups.Add(g);
+            Groups.RaiseListChangedEvents = true;
+            Groups.ResetBindings();
+            ActiveGroup = Groups.FirstOrDefault(g => g.id == active) ?? allGroups;
+            printTab?.UpdateStored();
+        }
+
         public void AddModelGroup(string name)
         {
             JObject o = new JObject();
