@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
@@ -61,32 +62,23 @@ namespace Tests
         public static void Validate(Control c) =>
             typeof(Control).GetMethod("OnValidating", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new CancelEventArgs() });
 
-        /// <summary>Runs an action that shows a message box, and closes the box.</summary>
-        public static void AnswerMessageBox(Action a)
-        {
-            Timer t = new Timer { Interval = 100 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms)
-                    if (f.GetType().Name.Contains("MessageBox")) { t.Stop(); f.Close(); return; }
-            };
-            t.Start();
-            a();
-            t.Dispose();
-        }
+        static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => All(x).Prepend(x));
 
-        /// <summary>Runs an action that opens a dialog and answers it: its text box, if it has one, takes the text,
-        /// then the button of the given name, or the dialog's accept button, is clicked.</summary>
-        public static void AnswerDialog(Action a, string button = null, string text = null)
+        /// <summary>Runs an action that opens a dialog or message box and answers it: the dialog's text box, if it has
+        /// one, takes the text, then the button whose text or name is given is clicked, or with none given the accept
+        /// button of the dialog.</summary>
+        public static void Answer(string button, Action a, string text = null)
         {
             Timer t = new Timer { Interval = 100 };
             t.Tick += (s, e) =>
             {
-                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(o => o.Modal || button != null && o.Controls.Find(button, true).Length > 0);
-                if (f == null) return;
+                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(o => o.Modal);
+                IButtonControl b = button == null ? f?.AcceptButton : Application.OpenForms.Cast<Form>().ToList().SelectMany(All)
+                    .OfType<Button>().FirstOrDefault(o => o.Text.Replace("&", "") == button || o.Name == button);
+                if (b == null) return;
                 t.Stop();
-                if (text != null) f.Controls.OfType<TextBox>().First().Text = text;
-                (button == null ? f.AcceptButton : (IButtonControl)f.Controls.Find(button, true)[0]).PerformClick();
+                if (text != null) All(((Control)b).FindForm()).OfType<TextBox>().First().Text = text;
+                b.PerformClick();
             };
             t.Start();
             a();

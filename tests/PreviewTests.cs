@@ -77,11 +77,11 @@ namespace Tests
             main.LastSaveGCodeFolder = dir;
             main.editor.PreferredSaveName = "cube.gcode";
             main.saveJobDialog.InitialDirectory = dir;
-            AnswerDialog(() => Get<Button>("buttonSaveToFile").PerformClick());
+            Answer(null, () => Get<Button>("buttonSaveToFile").PerformClick());
             Assert.Equal(GCode, File.ReadAllText(Path.Combine(dir, "cube.gcode")));
 
             Device.Connect();
-            AnswerDialog(() => Get<Button>("buttonSaveForSDPrint").PerformClick(), null, "cube.gco");
+            Answer(null, () => Get<Button>("buttonSaveForSDPrint").PerformClick(), "cube.gco");
             Assert.Equal(13, Device.sdCard["cube.gco"].Count);
             Assert.Equal("G1 X10 Y0 E5 F1200", Device.sdCard["cube.gco"][3]);
 
@@ -145,7 +145,7 @@ namespace Tests
             WriteZip("<r><folder name=\"factory\"><value name=\"a\" type=\"string\">new</value><value name=\"b\" type=\"string\">added</value></folder></r>");
             Custom.values["useHostDataFile"] = "1";
             Custom.values["dataVersion"] = "3";
-            AnswerDialog(() => Start(), "buttonInstall");
+            Answer("buttonInstall", () => Start());
             Assert.Equal("mine", RegMemoryFolder.Root.Sub("factory").GetString("a", null));
             Assert.Equal("added", RegMemoryFolder.Root.Sub("factory").GetString("b", null));
             Assert.Equal("mine", File.ReadAllText(Path.Combine(work, "presets", "p.txt")));

@@ -169,7 +169,7 @@ namespace Tests
             try
             {
                 main.LoadModel(Path.Combine(RepoRoot, "tests/data/cube.stl"));
-                AnswerMessageBox(() => main.slicerPanel.buttonSlice.PerformClick());
+                Answer("OK", () => main.slicerPanel.buttonSlice.PerformClick());
             }
             finally { Environment.SetEnvironmentVariable("PATH", path); }
             Assert.True(main.slicerPanel.buttonSlice.Enabled);

@@ -120,7 +120,7 @@ namespace Tests
             Assert.Equal(new object[] { 2 }, new object[] { copyExt.Items[0] });
             copyExt.SelectedIndex = 0;
             PShape active = Plugin.shapes.activeShape;
-            AnswerMessageBox(() => Find<Button>(form, "buttonCopy").PerformClick());
+            Answer("OK", () => Find<Button>(form, "buttonCopy").PerformClick());
             PShape target = Plugin.shapes.printableShapes[1];
             Assert.NotSame(active, target);
             Assert.Same(active, Plugin.shapes.printableShapes[0]);

@@ -791,6 +791,9 @@ namespace SlicerSlic3r
             if (procConvert == null) return; // already killed
             try
             {
+                // Exited can come before the last output lines are read; waiting for the end of the output
+                // hands every line to OutputDataHandler while procConvert still marks the run as a slice.
+                procConvert.WaitForExit();
                 procConvert.Close();
                 procConvert = null;
                 string gcode = StlToGCode(slicefile);

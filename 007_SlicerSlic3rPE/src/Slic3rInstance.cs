@@ -1030,6 +1030,9 @@ namespace SlicerSlic3rPE
             if (procConvert == null) return;
             try
             {
+                // Exited can come before the last output lines are read; waiting for the end of the output
+                // hands every line to OutputDataHandler while procConvert still marks the run as a slice.
+                procConvert.WaitForExit();
                 procConvert.Close();
                 procConvert = null;
                 String file = StlToGCode(slicefile);
