@@ -1,4 +1,4 @@
-// Stand-in of the print server (Repetier-Server) that part 003 talks to, written from issues 8 and 9
+// Stand-in of the print server that part 003 talks to, written from issues 8 and 9
 // and from the part's callers: one printer, its models, jobs and state kept in memory.
 //
 //   dotnet bin/PrintServer/PrintServer.dll --port N --apikey KEY --slug SLUG [--name NAME]
