@@ -86,6 +86,16 @@ namespace Tests
                 type.GetField(f, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static).SetValue(null, null);
         }
 
+        /// <summary>Loads the cube and slices it with the active slicer instance; gives the G-code of the editor.</summary>
+        public static string SliceCube(Main main)
+        {
+            main.LoadModel(Path.Combine(RepoRoot, "tests/data/cube.stl"));
+            main.editor.setContent("");
+            main.slicerPanel.buttonSlice.PerformClick();
+            Assert.True(WaitFor(() => main.editor.getContent().Length > 0 && main.slicerPanel.buttonSlice.Enabled), "slicing did not finish");
+            return main.editor.getContent();
+        }
+
         public static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true)[0];
     }
 }

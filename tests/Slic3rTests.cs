@@ -60,15 +60,6 @@ namespace Tests
 
         string[] Items(string combo) => Find<ComboBox>(Panel, combo).Items.Cast<string>().ToArray();
 
-        string SliceCube()
-        {
-            main.LoadModel(Path.Combine(RepoRoot, "tests/data/cube.stl"));
-            main.editor.setContent("");
-            main.slicerPanel.buttonSlice.PerformClick();
-            Assert.True(WaitFor(() => main.editor.getContent().Length > 0 && main.slicerPanel.buttonSlice.Enabled), "slicing did not finish");
-            return main.editor.getContent();
-        }
-
         [Fact]
         public void InstancesComeFromStoredFoldersOrTheFoundExecutableAndCanBeRemoved()
         {
@@ -125,7 +116,7 @@ namespace Tests
         public void SliceCubeGivesGCodeWithTheProfilesLayerHeight()
         {
             Start();
-            string gcode = SliceCube();
+            string gcode = SliceCube(main);
             Assert.Contains("; layer_height = 0.3", gcode);
             Assert.Contains("G1 Z0.650", gcode);
             Assert.Contains("composition.gcode", main.editor.PreferredSaveName);
@@ -142,7 +133,7 @@ namespace Tests
 
             Find<TextFloat>(Panel, "textLayerHeight").Text = "0.25";
             Find<CheckBox>(Panel, "checkSupport").Checked = true;
-            string gcode = SliceCube();
+            string gcode = SliceCube(main);
             Assert.Contains("; layer_height = 0.25", gcode);
             Assert.Contains("; support_material = 1", gcode);
         }
@@ -223,7 +214,7 @@ namespace Tests
             string[] stls = main.scene.Export("stls", config);
             Assert.Equal(new[] { "composition1.stl", "composition2.stl" }, stls.Select(Path.GetFileName));
             Assert.Equal(84 + 50 * 12, new FileInfo(stls[1]).Length);
-            Assert.Equal(new[] { true, true }, main.scene.UsedExtruders());
+            Assert.Equal(new[] { true, true, false }, main.scene.UsedExtruders().Take(3));
         }
     }
 }

@@ -97,7 +97,7 @@ namespace CuraEngine
         public void ReadFromPrint()
         {
             IniFile ini = new IniFile();
-            CuraPrintSettings settings = CuraEngine.PrintSettingsForPath(CuraEngine.CurrentPrinterSettingsFolder + Path.DirectorySeparatorChar + print + ".ini");
+            CuraPrintSettings settings = CuraEngine.PrintSettingsForPath(CuraEngine.CurrentPrinterSettingsFolder + Path.DirectorySeparatorChar + "print" + Path.DirectorySeparatorChar + print + ".ini");
             quality = settings.defaultQuality;
         }
 
@@ -806,7 +806,7 @@ namespace CuraEngine
         public bool PrepareSlicing()
         {
             // Only one slicing run is allowed at a time. procConvert stays non-null until the
-            // process exits or is killed.
+            // process exits, is killed or fails to start.
             if (procConvert != null)
             {
                 MessageBox.Show(Trans.T("L_LAST_SLICE_RUNNING"), Trans.T("L_ERROR"), MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -917,6 +917,8 @@ namespace CuraEngine
             catch (Exception ex)
             {
                 host.LogError(ex.ToString());
+                procConvert = null;
+                _panel.SetSlicing(false);
             }
         }
 

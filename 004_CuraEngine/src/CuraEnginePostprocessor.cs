@@ -21,7 +21,7 @@ namespace CuraEngine
             fs.Clear();
             foreach (string fn in cura.filaments)
             {
-                fs.Add(CuraEngine.FilamentSettingsForPath(CuraEngine.CurrentPrinterSettingsFolder + Path.DirectorySeparatorChar + "filament" + Path.DirectorySeparatorChar + fn + ".ini"));
+                fs.Add(CuraEngine.FilamentSettingsForPath(CuraEngine.CurrentPrinterSettingsFolder + Path.DirectorySeparatorChar + "filament" + Path.DirectorySeparatorChar + (fn == "" ? "Default" : fn) + ".ini"));
             }
             return null;
         }

@@ -9,7 +9,7 @@ using System.Text;
 using System.Windows.Forms;
 using RepetierHostExtender.basic;
 using RepetierHostExtender.utils;
-using ColorSlider;
+using MB.Controls;
 using RepetierHostExtender.interfaces;
 
 namespace CuraEngine

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing.Design;
 using System.Drawing;
-using ColorSlider;
+using MB.Controls;
 using RepetierHostExtender;
 using RepetierHostExtender.interfaces;
 using RepetierHostExtender.utils;

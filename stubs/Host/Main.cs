@@ -105,6 +105,7 @@ namespace RepetierHost.model
                 Try("PostInitialize " + p, p.PostInitialize);
             foreach (IHostPlugin p in plugins)
                 Try("FinializeInitialize " + p, p.FinializeInitialize);
+            pluginsInitialized = true;
             FirePrinterChanged(true);
         }
 

@@ -8,7 +8,7 @@ using RepetierHostExtender.interfaces;
 namespace RepetierHost.model
 {
     /// <summary>What the Printer Settings window edits.</summary>
-    public class PrinterSettings
+    public partial class PrinterSettings
     {
         [Description("A new name saves the settings as a new printer.")]
         public string Name { get; set; } = "Default";
@@ -30,7 +30,7 @@ namespace RepetierHost.model
         public PrinterSettings Clone() => (PrinterSettings)MemberwiseClone();
     }
 
-    public class PrinterModel : IPrinter
+    public partial class PrinterModel : IPrinter
     {
         public PrinterSettings settings = new PrinterSettings();
         public RegMemoryFolder Registry { get; private set; }

@@ -21,7 +21,7 @@ namespace RepetierHost.model
 
         public bool[] UsedExtruders()
         {
-            bool[] used = new bool[Math.Max(1, printer.NumberOfExtruder)];
+            bool[] used = new bool[Math.Max(16, printer.NumberOfExtruder)];
             foreach (ThreeDModel m in models)
                 used[Math.Min(m.extruder, used.Length - 1)] = true;
             return used;

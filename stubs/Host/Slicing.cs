@@ -31,7 +31,7 @@ namespace RepetierHost.model
 
     /// <summary>The host component "Slicer": the registered slicers' instances, the active one's panel and setup,
     /// and the Slice and Kill buttons.</summary>
-    public class SlicerPanel : UserControl, ISlicerPanel
+    public partial class SlicerPanel : UserControl, ISlicerPanel
     {
         readonly Main main;
         readonly List<ISlicer> slicers = new List<ISlicer>();
@@ -147,8 +147,11 @@ namespace RepetierHost.model
         public void RegisterSlicer(ISlicer slicer) => slicerPanel.AddSlicer(slicer);
         public void SetSlicing(bool slicing) => slicerPanel.SetSlicing(slicing);
 
+        /// <summary>Raised by OnLoad once the plug-ins are initialized; the instance shown before learns the printer then.</summary>
+        bool pluginsInitialized;
+
         /// <summary>Raises the host's PrinterChanged alone, for a slicer instance that just took its panel.</summary>
-        public void FirePrinterSelected() => PrinterChanged?.Invoke(printer);
+        public void FirePrinterSelected() { if (pluginsInitialized) PrinterChanged?.Invoke(printer); }
 
         public void LoadModel(string file)
         {
@@ -171,12 +174,13 @@ namespace RepetierHost.model
             inst.Slice(files, Path.ChangeExtension(files[0], ".gcode"));
         }
 
-        /// <summary>Loads the sliced G-code into the editor and tells the instance; a slicer calls it from any thread.</summary>
+        /// <summary>Loads the sliced G-code, run through the postprocessor queue, into the editor and tells the instance; a
+        /// slicer calls it from any thread.</summary>
         public void SlicingFinished(string gcodeFile)
         {
             this.InvokeIfRequired(c =>
             {
-                editor.setContent(File.Exists(gcodeFile) ? File.ReadAllText(gcodeFile) : "");
+                editor.setContent(File.Exists(gcodeFile) ? Postprocess(File.ReadAllText(gcodeFile)) : "");
                 editor.PreferredSaveName = Path.GetFileName(gcodeFile);
                 ShowHostComponent("GCodeEditor", true);
                 ISlicerInstance inst = slicerPanel.ActiveSlicer;

@@ -7,7 +7,7 @@ using RepetierHostExtender.basic;
 namespace RepetierHostExtender.utils
 {
     /// <summary>A text box for a number; Value reads and writes its text.</summary>
-    public class TextFloat : TextBox
+    public partial class TextFloat : TextBox
     {
         readonly ToolTip tip = new ToolTip();
         public bool HasMin { get; set; }

@@ -1,5 +1,6 @@
 // Stand-in of the host's plugin API: the ini files the slicers read and write. Keys before any [section]
-// header form the section "", which is all a flat `key = value` file has.
+// header form the section "", which is all a flat `key = value` file has. A value of several lines is written
+// between lines of three double quotes: `key = """`, its lines, `"""`.
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
@@ -50,9 +51,15 @@ namespace RepetierHostExtender.utils
         {
             if (!File.Exists(path)) return;
             IniSection section = AssertSection("");
+            string block = null;
             foreach (string raw in File.ReadAllLines(path))
             {
                 string line = raw.Trim();
+                if (block != null)
+                {
+                    if (line == "\"\"\"") block = null; else section.entries[block] += raw + "\n";
+                    continue;
+                }
                 if (line.Length == 0 || line.StartsWith("#") || line.StartsWith(";")) continue;
                 if (line.StartsWith("[") && line.EndsWith("]"))
                 {
@@ -62,6 +69,8 @@ namespace RepetierHostExtender.utils
                 int eq = line.IndexOf('=');
                 if (eq > 0)
                     section.entries[line.Substring(0, eq).Trim()] = line.Substring(eq + 1).Trim();
+                if (eq > 0 && line.Substring(eq + 1).Trim() == "\"\"\"")
+                    section.entries[block = line.Substring(0, eq).Trim()] = "";
             }
         }
 
@@ -131,7 +140,10 @@ namespace RepetierHostExtender.utils
             {
                 if (s.name.Length > 0 && headers) sb.Append('[').Append(s.name).Append("]\n");
                 foreach (KeyValuePair<string, string> e in s.entries)
-                    sb.Append(e.Key).Append(" = ").Append(e.Value).Append('\n');
+                    if (e.Value.Contains("\n"))
+                        sb.Append(e.Key).Append(" = \"\"\"\n").Append(e.Value.EndsWith("\n") ? e.Value : e.Value + "\n").Append("\"\"\"\n");
+                    else
+                        sb.Append(e.Key).Append(" = ").Append(e.Value).Append('\n');
             }
             File.WriteAllText(path, sb.ToString());
         }

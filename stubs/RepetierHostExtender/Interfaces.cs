@@ -52,7 +52,7 @@ namespace RepetierHostExtender.interfaces
         SizeF WindowScaleFactor { get; }
     }
 
-    public interface IPrinter
+    public partial interface IPrinter
     {
         IRegMemoryFolder Registry { get; }
         event PrinterChangedEvent eventPrinterChanged;

@@ -46,7 +46,7 @@ namespace RepetierHostExtender.interfaces
         bool IsAutostart { get; }
     }
 
-    public interface ISlicerPanel
+    public partial interface ISlicerPanel
     {
         /// <summary>Has the active instance read its configurations again.</summary>
         void UpdateSelection();
@@ -55,7 +55,7 @@ namespace RepetierHostExtender.interfaces
 
     public interface IScene
     {
-        /// <summary>Per extruder of the printer, whether a model prints with it.</summary>
+        /// <summary>Per extruder, whether a model prints with it: at least 16 entries, however few extruders the printer has.</summary>
         bool[] UsedExtruders();
     }
 }
