@@ -2,3 +2,4 @@
 namespace RepetierHostExtender.info { static class Namespace { } }
 namespace RepetierHostExtender.forms { static class Namespace { } }
 namespace RepetierHostExtender.win { static class Namespace { } }
+namespace RepetierHostExtender.objects { static class Namespace { } }
