@@ -129,7 +129,7 @@ namespace RepetierHost.model
         public void RegisterSlicer(ISlicer slicer) => slicerPanel.AddSlicer(slicer);
         public void SetSlicing(bool slicing) => slicerPanel.SetSlicing(slicing);
 
-        /// <summary>Raised by OnLoad once the plug-ins are initialized; the instance shown before learns the printer then.</summary>
+        /// <summary>Set by OnLoad once the plug-ins are initialized: an instance shown before learns the printer from the PrinterChanged that follows.</summary>
         bool pluginsInitialized;
 
         /// <summary>Raises the host's PrinterChanged alone, for a slicer instance that just took its panel.</summary>
