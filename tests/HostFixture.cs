@@ -41,6 +41,13 @@ namespace Tests
             File.Copy(Path.Combine(RepoRoot, "bin", path), target, true);
         }
 
+        /// <summary>Writes a text file (and a closing newline) under dir, making its folders.</summary>
+        public static void WriteFile(string dir, string file, string text)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(dir, file)));
+            File.WriteAllText(Path.Combine(dir, file), text + "\n");
+        }
+
         public static string NewPrinter(int extruders = 1)
         {
             string name = "Test-" + Guid.NewGuid();

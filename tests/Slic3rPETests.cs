@@ -59,11 +59,7 @@ temperature = 240");
             Write("filament/My PLA.ini", "temperature = 215");
         }
 
-        void Write(string file, string text)
-        {
-            Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(config, file)));
-            File.WriteAllText(Path.Combine(config, file), text + "\n");
-        }
+        void Write(string file, string text) => WriteFile(config, file, text);
 
         void Start(string printer = null, int extruders = 1)
         {

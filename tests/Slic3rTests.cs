@@ -30,11 +30,7 @@ namespace Tests
             Write("filament/pla.ini", "temperature = 205");
         }
 
-        void Write(string file, string text)
-        {
-            Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(config, file)));
-            File.WriteAllText(Path.Combine(config, file), text + "\n");
-        }
+        void Write(string file, string text) => WriteFile(config, file, text);
 
         Main Start(string printer = null)
         {
