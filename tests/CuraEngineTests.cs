@@ -205,11 +205,18 @@ namespace Tests
         }
 
         [Fact]
-        public void AnEngineThatFailsToStartLeavesTheSlicingStateSoTheNextSliceRuns()
+        public void AnEngineThatFailsToStartOrIsNotFoundLeavesTheSlicingStateSoTheNextSliceRuns()
         {
             Start();
-            Instance.executable = Path.Combine(RepoRoot, "tests/data/cube.stl");
             main.LoadModel(Path.Combine(RepoRoot, "tests/data/cube.stl"));
+            string beside = Path.Combine(Application.StartupPath, "plugins/CuraEngine/CuraEngine.exe"), path = Environment.GetEnvironmentVariable("PATH");
+            File.Move(beside, beside + ".away");
+            Environment.SetEnvironmentVariable("PATH", "");
+            Instance.executable = "";
+            try { Answer("OK", () => main.slicerPanel.buttonSlice.PerformClick()); }
+            finally { File.Move(beside + ".away", beside); Environment.SetEnvironmentVariable("PATH", path); }
+            Assert.True(main.slicerPanel.buttonSlice.Enabled);
+            Instance.executable = Path.Combine(RepoRoot, "tests/data/cube.stl");
             main.slicerPanel.buttonSlice.PerformClick();
             Assert.True(main.slicerPanel.buttonSlice.Enabled);
             bool again = false;

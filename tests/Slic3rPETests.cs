@@ -39,6 +39,7 @@ nozzle_diameter = 0.6,0.6
 [print:*common*]
 layer_height = 0.3
 fill_density = 15%
+fill_pattern = gyroid
 compatible_printers_condition = printer_notes=~/.*PRINTER_VENDOR_TEST.*/
 [print:0.10mm FINE]
 inherits = *common*
@@ -169,13 +170,13 @@ temperature = 240");
             Choose("comboSlic3rPrintSettings", "0.30mm DRAFT (S)");
             Get<CheckBox>("checkOverwrite").Checked = true;
             Get<Button>("buttonReadPrint").PerformClick();
+            Get<Button>("buttonReadPrint").PerformClick();
             Assert.Equal("0.3", Get<TextFloat>("textLayerHeight").Text);
             Assert.Equal(15, Get<MB.Controls.ColorSlider>("sliderInfillDensity").Value);
 
             Get<TextFloat>("textLayerHeight").Text = "0.25";
             Get<CheckBox>("checkSupport").Checked = true;
             Get<CheckBox>("checkIroning").Checked = true;
-            Get<ComboBox>("comboInfillPattern").SelectedItem = "gyroid";
             string gcode = SliceCube();
             foreach (string line in new[] { "layer_height = 0.25", "support_material = 1", "ironing = 1", "fill_pattern = gyroid", "fill_density = 15%" })
                 Assert.Contains("; " + line + "\n", gcode);
@@ -210,6 +211,22 @@ temperature = 240");
             Assert.True(Get<Panel>("panelData").Visible && main.slicerPanel.buttonSlice.Enabled);
             WaitFor(() => false, 1);
             Assert.Equal("", main.editor.getContent());
+        }
+
+        [Fact]
+        public void ASliceThatCannotStartOrFindsNoExecutableLeavesTheSlicingState()
+        {
+            Start();
+            main.LoadModel(Path.Combine(RepoRoot, "tests/data/cube.stl"));
+            Instance.executable = Path.Combine(RepoRoot, "tests/data/cube.stl");
+            main.slicerPanel.buttonSlice.PerformClick();
+            Assert.True(main.slicerPanel.buttonSlice.Enabled);
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", "");
+            Instance.executable = "";
+            try { Answer("OK", () => main.slicerPanel.buttonSlice.PerformClick()); }
+            finally { Environment.SetEnvironmentVariable("PATH", path); }
+            Assert.True(main.slicerPanel.buttonSlice.Enabled);
         }
 
         [Fact]

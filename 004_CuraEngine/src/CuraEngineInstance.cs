@@ -833,6 +833,7 @@ namespace CuraEngine
             string executable = findCuraEngineExecutable();
             if (executable == null)
             {
+                _panel.SetSlicing(false);
                 MessageBox.Show(Trans.T("L_CURAENGINE_NOT_FOUND"), Trans.T("L_ERROR"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }

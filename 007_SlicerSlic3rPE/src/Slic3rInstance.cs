@@ -754,6 +754,7 @@ namespace SlicerSlic3rPE
             String prusaSlicer = findSlic3rExecutable();
             if (prusaSlicer == null)
             {
+                _panel.SetSlicing(false);
                 MessageBox.Show(Trans.T("L_SLIC3R_NOT_FOUND"), Trans.T("L_ERROR"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
@@ -1011,6 +1012,7 @@ namespace SlicerSlic3rPE
             {
                 host.LogError(e.ToString());
                 procConvert = null;
+                _panel.SetSlicing(false);
             }
         }
         #endregion

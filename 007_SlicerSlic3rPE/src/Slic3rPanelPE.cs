@@ -818,6 +818,9 @@ namespace SlicerSlic3rPE
 
         public void UpdateButtons()
         {
+            // Trimming the lists can clear a selected pattern through the change handlers, so the
+            // instance's patterns are kept here and set again below.
+            string fill = instance.fillPattern, solid = instance.solidFillPattern, top = instance.topFillPattern, bottom = instance.bottomFillPattern;
             comboInfillPattern.SuspendLayout();
             comboSolidInfillPattern.SuspendLayout();
             comboBottomInfill.SuspendLayout();
@@ -847,6 +850,7 @@ namespace SlicerSlic3rPE
             // ignoreChanges is set while the controls are filled from the instance. The change
             // handlers below still run and call StorePrinterSettings with the same values.
             instance.ignoreChanges = true;
+            instance.fillPattern = fill; instance.solidFillPattern = solid; instance.topFillPattern = top; instance.bottomFillPattern = bottom;
             textLayerHeight.Text = instance.layerHeight;
             // fillDensity is a fraction and the slider shows percent. Example: 0.15 becomes 15.
             sliderInfillDensity.Value = (int) (100 * instance.fillDensity);
