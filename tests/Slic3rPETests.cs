@@ -109,9 +109,13 @@ temperature = 240");
             main = HostFixture.Start(typeof(Slic3rPEPlugin).Assembly);
             Assert.Equal(new[] { "PrusaSlicer" }, main.slicerPanel.Instances.Select(i => i.Name));
             Assert.Equal(8, Instance.version);
+            main.slicerPanel.RemoveActive();
+            main.FirePrinterChanged(true);
+            Assert.Empty(RegMemoryFolder.Root.Sub("slicers\\slic3rpe").folders());
             Dispose();
 
             RegMemoryFolder.Root.Sub("slicers\\slic3rpe\\Second").SetString("configDir", config);
+            RegMemoryFolder.Root.Sub("slicers\\slic3rpe\\PrusaSlicer").SetString("configDir", config);
             main = HostFixture.Start(typeof(Slic3rPEPlugin).Assembly);
             Assert.Equal(new[] { "PrusaSlicer", "Second" }, main.slicerPanel.Instances.Select(i => i.Name).OrderBy(n => n));
             main.slicerPanel.Select(main.slicerPanel.Instances.First(i => i.Name == "PrusaSlicer"));

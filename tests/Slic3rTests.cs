@@ -62,6 +62,9 @@ namespace Tests
             NewPrinter();
             main = HostFixture.Start(typeof(Slic3rPlugin).Assembly);
             Assert.Equal(new[] { "Slic3r" }, main.slicerPanel.Instances.Select(i => i.Name));
+            main.slicerPanel.RemoveActive();
+            main.FirePrinterChanged(true);
+            Assert.Empty(RegMemoryFolder.Root.Sub("slicers\\slic3r").folders());
             Dispose();
 
             RegMemoryFolder.Root.Sub("slicers").DeleteThisFolder();

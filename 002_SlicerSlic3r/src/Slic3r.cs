@@ -74,6 +74,7 @@ namespace SlicerSlic3r
         public void RemoveInstance(ISlicerInstance inst) {
             Slic3rInstance i = (Slic3rInstance)inst;
             i.RemovePrinters();
+            host.PrinterChanged -= i.SelectPrinter;
             // The stored settings folder is deleted after the printers are removed, keyed by the
             // instance name.
             host.GetRegistryFolder("slicers\\slic3r\\" + i.Name).DeleteThisFolder();

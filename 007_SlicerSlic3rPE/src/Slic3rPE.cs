@@ -92,6 +92,7 @@ namespace SlicerSlic3rPE
             // accepted.
             var instance = (Slic3rInstance)inst;
             instance.RemovePrinters();
+            host.PrinterChanged -= instance.SelectPrinter;
             host.GetRegistryFolder("slicers\\slic3rpe\\" + instance.Name).DeleteThisFolder();
             list.Remove(instance);
         }
