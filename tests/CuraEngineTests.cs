@@ -73,6 +73,15 @@ namespace Tests
         }
 
         [Fact]
+        public void TheStoredSlicerIsShownAtStartAfterAnEarlierRegisteredOne()
+        {
+            RegMemoryFolder.Root.Sub("slicer").SetString("active", "CuraEngine/CuraEngine");
+            NewPrinter();
+            main = HostFixture.Start(typeof(SlicerSlic3r.Slic3rPlugin).Assembly, typeof(global::CuraEngine.CuraEngine).Assembly);
+            Assert.IsType<CuraEngineInstance>(main.slicerPanel.ActiveSlicer);
+        }
+
+        [Fact]
         public void PanelChoicesAreStoredPerPrinterAndItsButtonsOpenTheSettings()
         {
             string printer = NewPrinter(2);

@@ -121,6 +121,7 @@ namespace RepetierHost.model
                 Try("PostInitialize " + p, p.PostInitialize);
             foreach (IHostPlugin p in plugins)
                 Try("FinializeInitialize " + p, p.FinializeInitialize);
+            slicerPanel.UpdateList();
             pluginsInitialized = true;
             FirePrinterChanged(true);
         }

@@ -31,6 +31,7 @@ namespace RepetierHost.model
             comboInstances.FormattingEnabled = true;
             comboInstances.Format += (s, e) => e.Value = ((ISlicerInstance)e.ListItem).SlicerName + " - " + ((ISlicerInstance)e.ListItem).Name;
             comboInstances.SelectedIndexChanged += (s, e) => Select(comboInstances.SelectedItem as ISlicerInstance);
+            comboInstances.SelectionChangeCommitted += (s, e) => reg.SetString("active", ActiveSlicer.SlicerName + "/" + ActiveSlicer.Name);
             FlowLayoutPanel bar = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
             bar.Controls.Add(comboInstances);
             AddButton(bar, "Setup", ShowSetup);
@@ -51,13 +52,11 @@ namespace RepetierHost.model
 
         public IEnumerable<ISlicerInstance> Instances => slicers.SelectMany(s => s.GetInstances());
 
-        public void AddSlicer(ISlicer slicer)
-        {
-            slicers.Add(slicer);
-            UpdateList();
-        }
+        public void AddSlicer(ISlicer slicer) => slicers.Add(slicer);
 
-        void UpdateList()
+        /// <summary>Lists the instances and shows the active one, else the stored choice, else the first; the host
+        /// calls it once all slicers are registered.</summary>
+        public void UpdateList()
         {
             comboInstances.Items.Clear();
             foreach (ISlicerInstance i in Instances)
@@ -77,7 +76,6 @@ namespace RepetierHost.model
             ActiveSlicer = instance;
             main.FireNamedEvent("core:slicerChanged", instance);
             if (instance == null) return;
-            reg.SetString("active", instance.SlicerName + "/" + instance.Name);
             Control panel = instance.Panel;
             panel.Dock = instance.PanelDockStyle;
             area.Controls.Add(panel);
