@@ -151,6 +151,15 @@ namespace Tests
             Assert.True(WaitFor(() => Find<TableLayoutPanel>(Panel, "tableFilaments").Controls.OfType<ComboBox>().Single().Items.Count == 2, 5));
         }
 
+        static bool EngineRuns()
+        {
+            using (System.Diagnostics.Process p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pgrep", "-x CuraEngine") { UseShellExecute = false }))
+            {
+                p.WaitForExit();
+                return p.ExitCode == 0;
+            }
+        }
+
         [Fact]
         public void SliceCubeGivesGCodeWithTheProfilesLayerHeightAndStartCodeAndCanBeKilled()
         {
@@ -161,10 +170,20 @@ namespace Tests
             Assert.Contains("G28 ; my start\nM109 S210\n", gcode);
             Assert.Contains("layerThickness = 250", File.ReadAllLines(Path.Combine(main.WorkingDirectory, "cura.ini")));
 
+            string slow = Path.Combine(main.WorkingDirectory, "slow"), path = Environment.GetEnvironmentVariable("PATH");
+            WriteFile(slow, "CuraEngine", "#!/bin/sh\nsleep 60");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(slow, "CuraEngine")).WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", slow + ":" + path);
             main.editor.setContent("");
-            main.slicerPanel.buttonSlice.PerformClick();
+            try
+            {
+                main.slicerPanel.buttonSlice.PerformClick();
+                Assert.True(WaitFor(EngineRuns, 20));
+            }
+            finally { Environment.SetEnvironmentVariable("PATH", path); }
             Find<Button>(main.slicerPanel, "buttonKill").PerformClick();
             Assert.True(main.slicerPanel.buttonSlice.Enabled);
+            Assert.True(WaitFor(() => !EngineRuns(), 5));
             Assert.False(WaitFor(() => main.editor.getContent().Length > 0, 5));
         }
 

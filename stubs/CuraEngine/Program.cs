@@ -259,14 +259,15 @@ static class Program
     /// <summary>Quotes an argument for the process's command line.</summary>
     static string Quote(string arg) => "\"" + arg.Replace("\"", "\\\"") + "\"";
 
-    /// <summary>Runs Debian's engine, found in PATH, and writes its progress in the old form.</summary>
+    /// <summary>Runs Debian's engine, found in PATH, and writes its progress in the old form. util-linux's setpriv
+    /// starts it with a parent-death signal, so that it ends with this program when the part kills it.</summary>
     static int Run(List<string> line)
     {
         string self = Path.GetFullPath(AppDomain.CurrentDomain.BaseDirectory).TrimEnd('/');
         string engine = (Environment.GetEnvironmentVariable("PATH") ?? "").Split(Path.PathSeparator)
             .Where(d => d.Length > 0 && Path.GetFullPath(d).TrimEnd('/') != self)
             .Select(d => Path.Combine(d, "CuraEngine")).FirstOrDefault(File.Exists) ?? "CuraEngine";
-        ProcessStartInfo info = new ProcessStartInfo(engine, string.Join(" ", line.Select(Quote)))
+        ProcessStartInfo info = new ProcessStartInfo("setpriv", "--pdeathsig KILL " + string.Join(" ", line.Prepend(engine).Select(Quote)))
         {
             UseShellExecute = false,
             RedirectStandardOutput = true,
