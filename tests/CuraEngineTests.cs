@@ -146,6 +146,8 @@ namespace Tests
             Get<Button>("buttonSave").PerformClick();
             Assert.Contains("printingTemperature = 205", File.ReadAllLines(Path.Combine(Folder, "filament", "Default.ini")));
             Get<TextBox>("textBedTemperature").Text = "80";
+            Answer(null, () => Get<Button>("buttonSaveAs").PerformClick(), "   ");
+            Assert.DoesNotContain("bedTemperature = 80", File.ReadAllLines(Path.Combine(Folder, "filament", "Default.ini")));
             Answer(null, () => Get<Button>("buttonSaveAs").PerformClick(), "PETG");
             Assert.Contains("bedTemperature = 80", File.ReadAllLines(Path.Combine(Folder, "filament", "PETG.ini")));
             Assert.True(WaitFor(() => Find<TableLayoutPanel>(Panel, "tableFilaments").Controls.OfType<ComboBox>().Single().Items.Count == 2, 5));

@@ -73,7 +73,7 @@ namespace Tests
 
         /// <summary>Runs an action that opens a dialog or message box and answers it: the dialog's text box, if it has
         /// one, takes the text, then the button whose text or name is given is clicked, or with none given the accept
-        /// button of the dialog.</summary>
+        /// button of the dialog; a disabled button cancels the dialog.</summary>
         public static void Answer(string button, Action a, string text = null)
         {
             Timer t = new Timer { Interval = 100 };
@@ -85,7 +85,7 @@ namespace Tests
                 if (b == null) return;
                 t.Stop();
                 if (text != null) All(((Control)b).FindForm()).OfType<TextBox>().First().Text = text;
-                b.PerformClick();
+                (((Control)b).Enabled ? b : ((Control)b).FindForm().CancelButton).PerformClick();
             };
             t.Start();
             a();

@@ -21,12 +21,12 @@ namespace RepetierHostExtender.utils
             Controls.Add(cancel);
             AcceptButton = ok;
             CancelButton = cancel;
-            text.TextChanged += (s, e) => ok.Enabled = !(notEmpty && text.Text.Length == 0) && !text.Text.Any(c => forbidden.IndexOf(c) >= 0);
+            text.TextChanged += (s, e) => ok.Enabled = !(notEmpty && text.Text.Trim().Length == 0) && !text.Text.Any(c => forbidden.IndexOf(c) >= 0);
             text.Text = def;
-            ok.Enabled = !(notEmpty && def.Length == 0);
+            ok.Enabled = !(notEmpty && def.Trim().Length == 0);
         }
 
-        /// <summary>Asks for a text; null when cancelled. OK stays off while the text is empty (if notEmpty)
+        /// <summary>Asks for a text; null when cancelled. OK stays off while the text is empty or only spaces (if notEmpty)
         /// or holds one of the forbidden characters.</summary>
         public static string GetString(string title, string label, string def, bool notEmpty, string forbidden)
         {
