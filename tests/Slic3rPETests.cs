@@ -284,7 +284,12 @@ temperature = 240");
             Assert.False(p.MatchesPrinterCondition("printer_notes=~/VENDOR_PRUSA3D/"));
             Assert.True(p.MatchesPrinterCondition("printer_model!=\"MK3\" or not (printer_model==\"MK2\")"));
             Assert.False(p.MatchesPrinterCondition("not (printer_model==\"MK3\" or nozzle_diameter[0]==1) and printer_model==\"MK3\""));
-            Assert.False(p.MatchesPrinterCondition("! (printer_model==\"MK2\")"));
+            Assert.True(p.MatchesPrinterCondition("printer_notes!~/.*MINI.*/ and not (printer_notes!~/.*PRUSA3D.*/)"));
+            Assert.True(p.MatchesPrinterCondition("nozzle_diameter[0]>=0.4 and nozzle_diameter[0]<=0.4 and nozzle_diameter[1]>0.5 and not (nozzle_diameter[1]<0.6)"));
+            p.entries["single_extruder_multi_material"] = "1";
+            Assert.True(p.MatchesPrinterCondition("single_extruder_multi_material and ! (printer_model==\"MK2\") and ! wipe"));
+            Assert.True(p.MatchesPrinterCondition("num_extruders==2 && num_extruders>1"));
+            Assert.False(p.MatchesPrinterCondition("printer_model>1 or printer_model==\"MK3\""));
         }
 
         [Fact]

@@ -58,10 +58,11 @@ namespace RepetierHostExtender.utils
         }
 
         /// <summary>Evaluates a preset's condition on this printer section's values, e.g.
-        /// <c>printer_notes=~/.*MK3.*/ and not (nozzle_diameter[0]==0.6 or printer_model!="MK2")</c>: comparisons
-        /// with ==, != and =~ /regex/ (matching the whole value), joined by and, or, not and parentheses; name[i]
-        /// is the i-th of a comma-separated value. Numbers compare as numbers. A condition with anything else
-        /// (other operators) matches no printer.</summary>
+        /// <c>printer_notes=~/.*MK3.*/ and not (nozzle_diameter[0]>=0.6 or printer_model!="MK2") and ! single_extruder_multi_material</c>:
+        /// comparisons with ==, !=, =~ and !~ /regex/ (matching the whole value), and &lt;, &gt;, &lt;=, &gt;= of
+        /// numbers; a bare setting is true where its value is 1; joined by and (or &amp;&amp;), or, not (or !) and
+        /// parentheses. name[i] is the i-th of a comma-separated value, and num_extruders the number of nozzle_diameter
+        /// values. Numbers compare as numbers. A condition with anything else (other operators) matches no printer.</summary>
         public bool MatchesPrinterCondition(string condition)
         {
             try { return new Condition(condition, this).Evaluate(); }
@@ -70,7 +71,8 @@ namespace RepetierHostExtender.utils
 
         class Condition
         {
-            static readonly Regex token = new Regex(@"\G\s*(==|!=|=~|/(?:\\.|[^/])*/|""[^""]*""|[()\[\]]|[\w.+-]+)");
+            static readonly Regex token = new Regex(@"\G\s*(==|!=|=~|!~|<=|>=|&&|[<>!]|/(?:\\.|[^/])*/|""[^""]*""|[()\[\]]|[\w.+-]+)");
+            static readonly string[] comparisons = { "==", "!=", "=~", "!~", "<", ">", "<=", ">=" };
             readonly List<string> tokens = new List<string>();
             readonly IniSection printer;
             int pos;
@@ -108,35 +110,40 @@ namespace RepetierHostExtender.utils
             bool And()
             {
                 bool r = Unary();
-                while (Peek == "and") { pos++; r &= Unary(); }
+                while (Peek == "and" || Peek == "&&") { pos++; r &= Unary(); }
                 return r;
             }
 
             bool Unary()
             {
-                if (Peek == "not") { pos++; return !Unary(); }
+                if (Peek == "not" || Peek == "!") { pos++; return !Unary(); }
                 if (Peek == "(") { pos++; bool r = Or(); Expect(")"); return r; }
-                string left = Operand(), op = Next();
-                if (op == "=~")
+                string left = Operand();
+                if (!comparisons.Contains(Peek)) return left == "1";
+                string op = Next();
+                if (op == "=~" || op == "!~")
                 {
                     string re = Next();
-                    return Regex.IsMatch(left, @"\A(?:" + re.Substring(1, re.Length - 2) + @")\z");
+                    return Regex.IsMatch(left, @"\A(?:" + re.Substring(1, re.Length - 2) + @")\z") == (op == "=~");
                 }
                 string right = Operand();
-                bool equal = double.TryParse(left, NumberStyles.Float, CultureInfo.InvariantCulture, out double a)
-                    && double.TryParse(right, NumberStyles.Float, CultureInfo.InvariantCulture, out double b) ? a == b : left == right;
+                bool numbers = double.TryParse(left, NumberStyles.Float, CultureInfo.InvariantCulture, out double a)
+                    & double.TryParse(right, NumberStyles.Float, CultureInfo.InvariantCulture, out double b);
+                bool equal = numbers ? a == b : left == right;
                 if (op == "==") return equal;
                 if (op == "!=") return !equal;
-                throw new FormatException("Unknown operator " + op);
+                if (!numbers) throw new FormatException("Not numbers: " + left + op + right);
+                return op == "<" ? a < b : op == ">" ? a > b : op == "<=" ? a <= b : a >= b;
             }
 
-            /// <summary>A quoted string, a number, or a value of the printer: name or name[i].</summary>
+            /// <summary>A quoted string, a number, num_extruders, or a value of the printer: name or name[i].</summary>
             string Operand()
             {
                 string t = Next();
                 if (t.StartsWith("\"")) return t.Substring(1, t.Length - 2);
                 if (char.IsDigit(t[0]) || t[0] == '-' || t[0] == '.') return t;
-                string value = printer.StringValue(t, "");
+                string value = t == "num_extruders" ? printer.StringValue("nozzle_diameter", "").Split(',').Length.ToString(CultureInfo.InvariantCulture)
+                    : printer.StringValue(t, "");
                 if (Peek != "[") return value;
                 pos++;
                 int i = int.Parse(Next(), CultureInfo.InvariantCulture);
