@@ -118,6 +118,7 @@ namespace Tests
             Select(Stored, 0);
             Click("buttonPrint");
             Assert.True(WaitFor(() => Status == "L_PRINTING..." && Get<Panel>("panelProgress").Visible, 10));
+            Assert.True(Stored.Height > 0); // the list keeps room for its rows beside the progress panel
             Assert.Equal("cube", Get<Label>("labelPrintingFile").Text);
             Click("buttonPause");
             Assert.True(WaitFor(() => Status == "W_PRINT_PAUSED", 10));
@@ -241,6 +242,19 @@ namespace Tests
             Assert.True(WaitFor(() => Plugin.RSConnector.webcamButton.Visible && cam.Visible, 10));
             Find<CheckBox>(cam, "checkShowWebcam").Checked = true;
             Assert.True(WaitFor(() => Find<PictureBox>(cam, "picture").Image != null, 10));
+        }
+
+        [Fact]
+        public void WebcamWindowShowsTheStreamWithItsBoxTicked()
+        {
+            Connect();
+            Assert.True(WaitFor(() => Plugin.RSConnector.webcamButton.Visible, 10));
+            Plugin.RSConnector.webcamButton.PerformClick();
+            RSInlineWebcam cam = RSWebcam.form.webcam;
+            PictureBox picture = Find<PictureBox>(cam, "picture");
+            Assert.True(Find<CheckBox>(cam, "checkShowWebcam").Checked);
+            Assert.True(WaitFor(() => picture.Image != null, 10));
+            Assert.True(picture.Parent.ClientRectangle.Contains(picture.Bounds)); // in sight, not shifted off the window's edge
         }
 
         [Fact]

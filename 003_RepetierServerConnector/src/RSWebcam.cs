@@ -18,7 +18,9 @@ namespace RepetierServerConnector
         public RSWebcam()
         {
             Text = Trans.T("L_WEBCAM");
-            ClientSize = new Size(340, 340);
+            // As wide as the webcam's own (font-scaled) width: narrower, its picture, anchored to the
+            // top only, moves left out of sight.
+            ClientSize = new Size(webcam.Width, 340);
             Controls.Add(progress);
             Controls.Add(labelStatus);
             Controls.Add(webcam);
@@ -29,13 +31,13 @@ namespace RepetierServerConnector
             };
         }
 
-        /// <summary>Opens the window, or brings it to the front, and starts the stream.</summary>
+        /// <summary>Opens the window, or brings it to the front, and ticks its box, which starts the stream.</summary>
         public static void ShowWebcam()
         {
             if (form == null) form = new RSWebcam();
             form.Show();
             form.BringToFront();
-            form.webcam.OpenWebcam();
+            ((CheckBox)form.webcam.Controls.Find("checkShowWebcam", true)[0]).Checked = true;
             RSStatus status = RepetierServerConnector.connector.actStatus;
             if (status != null) form.UpdateInfo(status);
         }

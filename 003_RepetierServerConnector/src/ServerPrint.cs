@@ -86,6 +86,9 @@ namespace RepetierServerConnector {
 
         public ServerPrint() {
             InitializeComponent();
+            // Shorter than designed, the tab scrolls: squeezed to no height, Mono hides the list's
+            // rows until it is resized.
+            AutoScrollMinSize = new Size(0, Height);
             ShowDetailsFor(null);
             panelProgress.Visible = false;
             setLastStoredWidth();
