@@ -255,6 +255,7 @@ namespace Tests
             Assert.True(Find<CheckBox>(cam, "checkShowWebcam").Checked);
             Assert.True(WaitFor(() => picture.Image != null, 10));
             Assert.True(picture.Parent.ClientRectangle.Contains(picture.Bounds)); // in sight, not shifted off the window's edge
+            RSWebcam.HideCamera();
         }
 
         [Fact]
