@@ -172,17 +172,14 @@ namespace Tests
             Assert.Contains("G28 ; my start\nM109 S210\n", gcode);
             Assert.Contains("layerThickness = 250", File.ReadAllLines(Path.Combine(main.WorkingDirectory, "cura.ini")));
 
-            string slow = Path.Combine(main.WorkingDirectory, "slow"), path = Environment.GetEnvironmentVariable("PATH");
-            WriteFile(slow, "CuraEngine", "#!/bin/sh\nsleep 60");
-            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(slow, "CuraEngine")).WaitForExit();
-            Environment.SetEnvironmentVariable("PATH", slow + ":" + path);
+            string slow = Path.Combine(main.WorkingDirectory, "slow");
+            WriteScript(slow, "CuraEngine", "sleep 60");
             main.editor.setContent("");
-            try
+            WithPath(slow + ":" + Environment.GetEnvironmentVariable("PATH"), () =>
             {
                 main.slicerPanel.buttonSlice.PerformClick();
                 Assert.True(WaitFor(EngineRuns, 20));
-            }
-            finally { Environment.SetEnvironmentVariable("PATH", path); }
+            });
             Find<Button>(main.slicerPanel, "buttonKill").PerformClick();
             Assert.True(main.slicerPanel.buttonSlice.Enabled);
             Assert.True(WaitFor(() => !EngineRuns(), 5));
@@ -239,12 +236,11 @@ namespace Tests
         {
             Start();
             main.LoadModel(Path.Combine(RepoRoot, "tests/data/cube.stl"));
-            string beside = Path.Combine(Application.StartupPath, "plugins/CuraEngine/CuraEngine.exe"), path = Environment.GetEnvironmentVariable("PATH");
+            string beside = Path.Combine(Application.StartupPath, "plugins/CuraEngine/CuraEngine.exe");
             File.Move(beside, beside + ".away");
-            Environment.SetEnvironmentVariable("PATH", "");
             Instance.executable = "";
-            try { Answer("OK", () => main.slicerPanel.buttonSlice.PerformClick()); }
-            finally { File.Move(beside + ".away", beside); Environment.SetEnvironmentVariable("PATH", path); }
+            try { WithPath("", () => Answer("OK", () => main.slicerPanel.buttonSlice.PerformClick())); }
+            finally { File.Move(beside + ".away", beside); }
             Assert.True(main.slicerPanel.buttonSlice.Enabled);
             Instance.executable = Path.Combine(RepoRoot, "tests/data/cube.stl");
             main.slicerPanel.buttonSlice.PerformClick();

@@ -48,6 +48,23 @@ namespace Tests
             File.WriteAllText(Path.Combine(dir, file), text + "\n");
         }
 
+        /// <summary>Writes an executable shell script under dir and gives its path.</summary>
+        public static string WriteScript(string dir, string file, string script)
+        {
+            WriteFile(dir, file, "#!/bin/sh\n" + script);
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(dir, file)).WaitForExit();
+            return Path.Combine(dir, file);
+        }
+
+        /// <summary>Runs an action with PATH set to the value, then sets it back.</summary>
+        public static void WithPath(string value, Action a)
+        {
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", value);
+            try { a(); }
+            finally { Environment.SetEnvironmentVariable("PATH", path); }
+        }
+
         public static string NewPrinter(int extruders = 1)
         {
             string name = "Test-" + Guid.NewGuid();

@@ -94,13 +94,7 @@ temperature = 240");
         static double[] Heights(string gcode) => gcode.Split('\n').Where(l => l.StartsWith(";HEIGHT:"))
             .Select(l => double.Parse(l.Substring(8), CultureInfo.InvariantCulture)).ToArray();
 
-        string FakeExecutable(string script)
-        {
-            string fake = Path.Combine(config, "fake-prusa-slicer");
-            File.WriteAllText(fake, "#!/bin/sh\n" + script + "\n");
-            System.Diagnostics.Process.Start("chmod", "+x " + fake).WaitForExit();
-            return fake;
-        }
+        string FakeExecutable(string script) => WriteScript(config, "fake-prusa-slicer", script);
 
         [Fact]
         public void InstancesComeFromStoredFoldersOrTheFoundExecutableAndRemovalDeletesTheirFolders()
@@ -225,11 +219,8 @@ temperature = 240");
             Instance.executable = Path.Combine(RepoRoot, "tests/data/cube.stl");
             main.slicerPanel.buttonSlice.PerformClick();
             Assert.True(main.slicerPanel.buttonSlice.Enabled);
-            string path = Environment.GetEnvironmentVariable("PATH");
-            Environment.SetEnvironmentVariable("PATH", "");
             Instance.executable = "";
-            try { Answer("OK", () => main.slicerPanel.buttonSlice.PerformClick()); }
-            finally { Environment.SetEnvironmentVariable("PATH", path); }
+            WithPath("", () => Answer("OK", () => main.slicerPanel.buttonSlice.PerformClick()));
             Assert.True(main.slicerPanel.buttonSlice.Enabled);
         }
 

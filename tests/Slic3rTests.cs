@@ -141,10 +141,7 @@ namespace Tests
         public void ConfigureRunsSlic3rAndReadsTheListsAgainWhenItCloses()
         {
             Start();
-            string fake = Path.Combine(config, "fake-slic3r");
-            File.WriteAllText(fake, "#!/bin/sh\nexit 0\n");
-            System.Diagnostics.Process.Start("chmod", "+x " + fake).WaitForExit();
-            Instance.executable = fake;
+            Instance.executable = WriteScript(config, "fake-slic3r", "exit 0");
             Write("print/added.ini", "layer_height = 0.2");
             Find<Button>(Panel, "buttonSlic3rConfigure").PerformClick();
             Assert.True(WaitFor(() => Items("comboSlic3rPrintSettings").Contains("added"), 20));
@@ -154,14 +151,8 @@ namespace Tests
         public void WithoutExecutableTheSliceEndsAndThePanelLeavesItsSlicingState()
         {
             Start();
-            string path = Environment.GetEnvironmentVariable("PATH");
-            Environment.SetEnvironmentVariable("PATH", "");
-            try
-            {
-                main.LoadModel(Path.Combine(RepoRoot, "tests/data/cube.stl"));
-                Answer("OK", () => main.slicerPanel.buttonSlice.PerformClick());
-            }
-            finally { Environment.SetEnvironmentVariable("PATH", path); }
+            main.LoadModel(Path.Combine(RepoRoot, "tests/data/cube.stl"));
+            WithPath("", () => Answer("OK", () => main.slicerPanel.buttonSlice.PerformClick()));
             Assert.True(main.slicerPanel.buttonSlice.Enabled);
             Assert.True(Find<Panel>(Panel, "panelData").Visible);
         }
