@@ -98,7 +98,8 @@ namespace Tests
         {
             Connect();
             Assert.Equal("cube", Stored.Items[0].Text);
-            Assert.DoesNotContain((TabPage)Waiting.Parent, Files.TabPages.Cast<TabPage>());
+            // The waiting tab goes with the job list's answer, which may come after the models'.
+            Assert.True(WaitFor(() => !Files.TabPages.Contains((TabPage)Waiting.Parent), 10));
             Select(Stored, 0);
             Assert.Equal("cube", Get<Label>("labelNameValue").Text);
             Assert.Equal("20000 mm", Get<Label>("labelFilamentValue").Text);
