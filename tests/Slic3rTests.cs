@@ -25,7 +25,7 @@ namespace Tests
             RegMemoryFolder.Root.Sub("slicer").DeleteThisFolder();
             Write("printer/p1.ini", "nozzle_diameter = 0.4\nbed_shape = 0x0,200x0,200x200,0x200");
             Write("printer/p2.ini", "nozzle_diameter = 0.4");
-            Write("print/coarse.ini", "layer_height = 0.3\nfill_density = 15%\nfill_pattern = rectilinear");
+            Write("print/coarse.ini", "layer_height = 0.3\nfill_density = 15%\nfill_pattern = cubic");
             Write("print/fine.ini", "layer_height = 0.1\ncompatible_printers = \"p2\";\"p3\"");
             Write("filament/pla.ini", "temperature = 205");
         }
@@ -125,7 +125,10 @@ namespace Tests
         public void OverridesCopiedFromPrintSettingsReachTheCommandLine()
         {
             Start();
+            Find<TextBox>(Instance.Setup, "textExecutable").Text = "/usr/bin/slic3r";
+            Find<NumericUpDown>(Instance.Setup, "numericVersion").Value = 4;
             Find<CheckBox>(Panel, "checkOverwrite").Checked = true;
+            Find<Button>(Panel, "buttonReadPrint").PerformClick();
             Find<Button>(Panel, "buttonReadPrint").PerformClick();
             Assert.Equal("0.3", Find<TextFloat>(Panel, "textLayerHeight").Text);
             Assert.Equal(15, Find<MB.Controls.ColorSlider>(Panel, "sliderInfillDensity").Value);
@@ -135,6 +138,7 @@ namespace Tests
             string gcode = SliceCube(main);
             Assert.Contains("; layer_height = 0.25", gcode);
             Assert.Contains("; support_material = 1", gcode);
+            Assert.Contains("; fill_pattern = cubic", gcode);
         }
 
         [Fact]

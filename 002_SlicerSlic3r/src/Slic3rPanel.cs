@@ -409,6 +409,9 @@ namespace SlicerSlic3r {
         /// Pushes the instance values into the override controls.
         /// </summary>
         public void UpdateButtons() {
+            // Trimming the list can clear a selected pattern through the change handler, so the
+            // instance's pattern is kept here and set again below.
+            string fill = instance.fillPattern;
             while (comboInfillPattern.Items.Count > 8) comboInfillPattern.Items.RemoveAt(comboInfillPattern.Items.Count-1);
             if (instance.version >= 4) {
                 comboInfillPattern.Items.Add("stars");
@@ -420,6 +423,7 @@ namespace SlicerSlic3r {
             // Held while values are copied in, because each control's change handler fires and
             // writes back to the instance.
             instance.ignoreChanges = true;
+            instance.fillPattern = fill;
             textLayerHeight.Text = instance.layerHeight;
             // The stored fraction maps to whole percent, e.g. 0.25 gives 25. The cast drops any
             // fraction of a percent.
