@@ -238,11 +238,13 @@ namespace Tests
         [Fact]
         public void InlineWebcamShowsTheServersMjpegStream()
         {
-            Connect();
+            Connect("--camera-frames 20");
             RSInlineWebcam cam = Plugin.RSConnector.inlineWebcam;
             Assert.True(WaitFor(() => Plugin.RSConnector.webcamButton.Visible && cam.Visible, 10));
-            Find<CheckBox>(cam, "checkShowWebcam").Checked = true;
+            CheckBox box = Find<CheckBox>(cam, "checkShowWebcam");
+            box.Checked = true;
             Assert.True(WaitFor(() => Find<PictureBox>(cam, "picture").Image != null, 10));
+            Assert.True(WaitFor(() => !box.Checked, 10)); // the stream ends in a frame: the webcam closes
         }
 
         [Fact]

@@ -10,6 +10,7 @@ namespace RepetierServerConnector
             {
                 components.Dispose();
             }
+            if (disposing) RepetierHostExtender.utils.Trans.host.languageChanged -= Translate;
             base.Dispose(disposing);
         }
 

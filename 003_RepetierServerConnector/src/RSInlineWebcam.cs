@@ -77,13 +77,14 @@ namespace RepetierServerConnector
             // catch below.
             Byte[] buffer = new Byte[2097152];
             HttpWebRequest request = (HttpWebRequest)asyncResult.AsyncState;
+            HttpWebResponse resp = null;
             try
             {
-                HttpWebResponse resp = (HttpWebResponse)request.EndGetResponse(asyncResult);
+                resp = (HttpWebResponse)request.EndGetResponse(asyncResult);
                 string head = resp.Headers["Content-Type"];
                 // The multipart boundary is taken from the text after '='; a header without one
                 // cannot be split.
-                if (!string.IsNullOrEmpty(head) && !head.Contains("="))
+                if (string.IsNullOrEmpty(head) || !head.Contains("="))
                 {
                     throw new Exception("Invalid content-type header.  The camera is likely not returning a proper MJPEG stream.");
                 }
@@ -100,6 +101,7 @@ namespace RepetierServerConnector
                 sw.Start();
                 while (_streamActive)
                 {
+                    if (buff.Length == 0) throw new EndOfStreamException();
                     Int32 pos = buff.Find(JpegHeader);
                     if (pos != -1)
                     {
@@ -109,6 +111,7 @@ namespace RepetierServerConnector
                         while (true)
                         {
                             buff = br.ReadBytes(ChunkSize);
+                            if (buff.Length == 0) throw new EndOfStreamException();
 
                             Int32 boundaryIndex = buff.Find(boundaryBytes);
                             if (boundaryIndex != -1)
@@ -145,11 +148,13 @@ namespace RepetierServerConnector
                             CloseWebcam();
                         }, null);
                     }
+                    else buff = br.ReadBytes(ChunkSize);
                 }
                 resp.Close();
             }
             catch (Exception ex)
             {
+                resp?.Close();
                 _context.Post(a =>
                 {
                     RLog.error("webcam:" + ex.Message);
@@ -179,7 +184,9 @@ namespace RepetierServerConnector
             }
             _context.Post(a =>
             {
+                Image old = picture.Image;
                 picture.Image = bm;
+                old?.Dispose();
             }, null);
         }
 

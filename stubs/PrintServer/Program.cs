@@ -2,8 +2,9 @@
 // and from the part's callers: one printer, its models, jobs and state kept in memory.
 //
 //   dotnet bin/PrintServer/PrintServer.dll --port N --apikey KEY --slug SLUG [--name NAME]
-//       [--width 200] [--depth 200] [--height 200] [--extruders 1] [--job-seconds 5] [gcode files...]
+//       [--width 200] [--depth 200] [--height 200] [--extruders 1] [--job-seconds 5] [--camera-frames N] [gcode files...]
 // --port 0 lets the system choose; the line "listening on http://127.0.0.1:N" tells the port.
+// --camera-frames N ends each camera stream after N frames, in the middle of the next one.
 //
 // WebSocket /socket/?apikey=KEY. Request {"action","data","printer","callback_id"}, answer
 // {"callback_id","session","data"}, events {"callback_id":-1,"data":[{"event","printer","data"}]}.
@@ -56,7 +57,7 @@ static class Program
 {
     static string apiKey = "", slug = "printer", name = "Printer", baseUrl = "";
     static double width = 200, depth = 200, height = 200, jobSeconds = 5;
-    static int extruders = 1, nextModelId = 1, nextJobId = 1;
+    static int extruders = 1, nextModelId = 1, nextJobId = 1, cameraFrames = -1;
     const double FilamentDiameter = 1.75;
     static readonly object gate = new object();
     static readonly List<Model> models = new List<Model>(), jobs = new List<Model>();
@@ -92,6 +93,7 @@ static class Program
                 case "--height": height = Num(v); break;
                 case "--extruders": extruders = int.Parse(v); break;
                 case "--job-seconds": jobSeconds = Num(v); break;
+                case "--camera-frames": cameraFrames = int.Parse(v); break;
                 default: Console.Error.WriteLine("unknown option " + a); return 2;
             }
         }
@@ -427,7 +429,8 @@ static class Program
         await Push(events);
     }
 
-    // A camera never ends its stream: a blank frame ten times a second until the client leaves.
+    // A camera never ends its stream (unless --camera-frames says so): a blank frame ten times a
+    // second until the client leaves.
     static async Task Webcam(HttpContext ctx)
     {
         bool known;
@@ -438,9 +441,10 @@ static class Program
         byte[] head = Encoding.ASCII.GetBytes("--frame\r\nContent-Type: image/jpeg\r\nContent-Length: " + Jpeg.Length + "\r\n\r\n");
         try
         {
-            while (!until.IsCancellationRequested)
+            for (int n = 0; !until.IsCancellationRequested; n++)
             {
                 await ctx.Response.Body.WriteAsync(head, until);
+                if (n == cameraFrames) { await ctx.Response.Body.WriteAsync(Jpeg.AsMemory(0, Jpeg.Length / 2), until); return; }
                 await ctx.Response.Body.WriteAsync(Jpeg, until);
                 await ctx.Response.Body.WriteAsync(Encoding.ASCII.GetBytes("\r\n"), until);
                 await ctx.Response.Body.FlushAsync(until);
