@@ -553,7 +553,7 @@ namespace RepetierServerConnector {
             try {
                 editor = Trans.host.GCodeEditor;
                 RequestState reqState = (RequestState)(ar.AsyncState);
-                Stream responseStream = reqState.Request.EndGetResponse(ar).GetResponseStream();
+                using Stream responseStream = reqState.Request.EndGetResponse(ar).GetResponseStream();
                 reqState.ResponseStream = responseStream;
                 byte[] buffer = new byte[8192];
                 string rs = null;
@@ -661,19 +661,22 @@ namespace RepetierServerConnector {
            rightRect.Location = new Point(lastRect.Right,0);
            rightRect.Size = new Size(tabFiles.Right - rightRect.Left,lastRect.Height+1);
            e.Graphics.FillRectangle(backgroundBrush,rightRect);
-           if(e.Index < 0 || e.Index >= tabFiles.TabPages.Count)
+           if(e.Index < 0 || e.Index >= tabFiles.TabPages.Count) {
+               backgroundBrush.Dispose();
                return;
+           }
            TabPage tabPage = tabFiles.TabPages[e.Index];
            Rectangle tabRect = e.Bounds;
            int dy = e.State == DrawItemState.Selected ? -2 : 1;
            tabRect.Offset(1, dy);
            if(e.State == DrawItemState.Selected) {
-               e.Graphics.FillRectangle(new SolidBrush(Color.White), e.Bounds);
+               e.Graphics.FillRectangle(backgroundBrush, e.Bounds);
                Color c = Color.FromArgb(0,164,207);
                TextRenderer.DrawText(e.Graphics, tabPage.Text, this.Font, tabRect,c);
            } else {
                e.Graphics.FillRectangle(backgroundBrush, e.Bounds.Left-2, e.Bounds.Top-3, e.Bounds.Width+4, 3);
-               e.Graphics.FillRectangle(new SolidBrush(tabPage.BackColor), e.Bounds);
+               using(SolidBrush tabBrush = new SolidBrush(tabPage.BackColor))
+                   e.Graphics.FillRectangle(tabBrush, e.Bounds);
                TextRenderer.DrawText(e.Graphics, tabPage.Text, this.Font, tabRect,tabPage.ForeColor);
            }
            backgroundBrush.Dispose();
@@ -685,8 +688,11 @@ namespace RepetierServerConnector {
             StringFormat sf = new StringFormat();
             sf.Alignment = StringAlignment.Near;
             sf.LineAlignment = StringAlignment.Center;
-            e.Graphics.DrawString(" " + e.Header.Text, boldFont, new SolidBrush(Color.FromArgb(0, 164, 207)), e.Bounds, sf);
+            SolidBrush textBrush = new SolidBrush(Color.FromArgb(0, 164, 207));
+            e.Graphics.DrawString(" " + e.Header.Text, boldFont, textBrush, e.Bounds, sf);
             boldFont.Dispose();
+            textBrush.Dispose();
+            sf.Dispose();
         }
 
         /// <summary>
