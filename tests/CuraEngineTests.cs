@@ -173,13 +173,15 @@ namespace Tests
             Assert.Contains("layerThickness = 250", File.ReadAllLines(Path.Combine(main.WorkingDirectory, "cura.ini")));
 
             string slow = Path.Combine(main.WorkingDirectory, "slow");
-            WriteScript(slow, "CuraEngine", "sleep 60");
+            WriteScript(slow, "CuraEngine", "echo Progress:inset:1:0\necho Progress:inset:1:x\necho Progress:inset:1:2\nsleep 60");
             main.editor.setContent("");
             WithPath(slow + ":" + Environment.GetEnvironmentVariable("PATH"), () =>
             {
                 main.slicerPanel.buttonSlice.PerformClick();
                 Assert.True(WaitFor(EngineRuns, 20));
             });
+            // A progress line with a total of 0 or none sets no progress; the next one still does.
+            Assert.True(WaitFor(() => Find<ProgressBar>(Panel, "progressSlicing").Value == 25, 20));
             Find<Button>(main.slicerPanel, "buttonKill").PerformClick();
             Assert.True(main.slicerPanel.buttonSlice.Enabled);
             Assert.True(WaitFor(() => !EngineRuns(), 5));

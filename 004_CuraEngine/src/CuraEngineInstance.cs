@@ -959,8 +959,8 @@ namespace CuraEngine
                 {
                     string[] words = outLine.Data.Split(new char[] { ':' });
                     // Progress lines look like Progress:stage:done:total. inset, skin and export
-                    // map to 10-40%, 40-70% and 70-100%. A total that fails to parse becomes 0,
-                    // and dividing by it throws.
+                    // map to 10-40%, 40-70% and 70-100%. A total of 0, or one that fails to parse,
+                    // sets no progress.
                     if (words.Length < 4) return;
                     int a = 0;
                     int b = 1;
@@ -970,6 +970,7 @@ namespace CuraEngine
                     }
                     Int32.TryParse(words[2], out a);
                     Int32.TryParse(words[3], out b);
+                    if (b == 0) return;
                     if (words[1] == "inset") _panel.SetProgress(10 + (a * 30) / b);
                     if (words[1] == "skin") _panel.SetProgress(40 + (a * 30) / b);
                     if (words[1] == "export") _panel.SetProgress(70 + (a * 30) / b);
