@@ -310,7 +310,7 @@ namespace CuraEngine
                 catch
                 {
                 }
-                // The field is cleared so that ConversionExited ignores the exit caused by Kill.
+                // The field is cleared so that ConversionExited only closes the process killed here.
                 procConvert = null;
                 host.LogInfo("CuraEngine slicing process killed on user request.");
                 _panel.SetSlicing(false);
@@ -932,12 +932,12 @@ namespace CuraEngine
         }
 
         /// <summary>
-        /// This runs on the process's thread. The null check skips the event once the user has
-        /// killed the run.
+        /// This runs on the process's thread. Once the user has killed the run, the field is null
+        /// and the killed process is only closed.
         /// </summary>
         private void ConversionExited(Object sender, System.EventArgs e)
         {
-            if (procConvert == null) return;
+            if (procConvert == null) { ((Process)sender).Close(); return; }
             try
             {
                 procConvert.Close();
