@@ -268,11 +268,10 @@ namespace CuraEngine
             // and "PLA" count as the same name.
             n = n.Trim();
             // The duplicate check compares the trimmed input against each combo item's ToString.
-            // It is exact and case-sensitive, so a name that differs only by letter case is not
-            // reported as already existing.
+            // Letter case is ignored, as the file names of a case-insensitive file system would.
             foreach (object t in comboFilamentConfig.Items)
             {
-                if (t.ToString() == n)
+                if (string.Equals(t.ToString(), n, StringComparison.OrdinalIgnoreCase))
                 {
                     found = true;
                 }

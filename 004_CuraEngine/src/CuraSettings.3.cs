@@ -368,11 +368,10 @@ namespace CuraEngine
             if (name == null) return;
             bool alreadyExists = false;
             name = name.Trim();
-            // Duplicates are found by exact comparison with each entry's display text. Case
-            // differences are not caught.
+            // Duplicates are found by comparison with each entry's display text, ignoring case.
             foreach (object n in comboPrint.Items)
             {
-                if (n.ToString() == name) alreadyExists = true;
+                if (string.Equals(n.ToString(), name, StringComparison.OrdinalIgnoreCase)) alreadyExists = true;
             }
             if (alreadyExists)
             {
@@ -589,7 +588,7 @@ namespace CuraEngine
             name = name.Trim();
             foreach (object n in comboPrint.Items)
             {
-                if (n.ToString() == name) alreadyExists = true;
+                if (string.Equals(n.ToString(), name, StringComparison.OrdinalIgnoreCase)) alreadyExists = true;
             }
             if (alreadyExists)
             {
@@ -630,7 +629,7 @@ namespace CuraEngine
             name = name.Trim();
             foreach (object n in comboFilamentConfig.Items)
             {
-                if (n.ToString() == name) alreadyExists = true;
+                if (string.Equals(n.ToString(), name, StringComparison.OrdinalIgnoreCase)) alreadyExists = true;
             }
             if (alreadyExists)
             {
