@@ -685,7 +685,7 @@ namespace CuraEngine
             whiteArea.Location = new Point(rectangle.Right, 0);
             whiteArea.Size = new Size(tabControl2.Right - whiteArea.Left, rectangle.Height + 1);
             e.Graphics.FillRectangle(ba, whiteArea);
-            if (e.Index < 0 || e.Index >= tabControl2.TabPages.Count) return;
+            if (e.Index < 0 || e.Index >= tabControl2.TabPages.Count) { ba.Dispose(); return; }
             TabPage tab = tabControl2.TabPages[e.Index];
             Rectangle r = e.Bounds;
             // The selected tab's text moves up 2 px and other tabs move down 1 px, so the selected
@@ -694,7 +694,7 @@ namespace CuraEngine
             r.Offset(1, dy);
             if (e.State == DrawItemState.Selected)
             {
-                e.Graphics.FillRectangle(new SolidBrush(Color.White), e.Bounds);
+                e.Graphics.FillRectangle(ba, e.Bounds);
                 Color WriteColor = Color.FromArgb(0, 164, 207);
                 TextRenderer.DrawText(e.Graphics, tab.Text, this.Font, r, WriteColor);
             }
@@ -703,7 +703,7 @@ namespace CuraEngine
                 // A 3 px white strip is painted above each unselected tab, widened by 2 px on each
                 // side, to hide the default border left when a tab is not selected.
                 e.Graphics.FillRectangle(ba, e.Bounds.Left - 2, e.Bounds.Top - 3, e.Bounds.Width + 4, 3);
-                e.Graphics.FillRectangle(new SolidBrush(tab.BackColor), e.Bounds);
+                using (SolidBrush back = new SolidBrush(tab.BackColor)) e.Graphics.FillRectangle(back, e.Bounds);
                 TextRenderer.DrawText(e.Graphics, tab.Text, this.Font, r, tab.ForeColor);
             }
             ba.Dispose();

@@ -35,7 +35,10 @@ namespace CuraEngine
             // This happens as soon as new tabs are added since the control needs some time to initialize
             // Keep this after the fillBrush is applied to the entire background
             if (e.Index < 0 || e.Index >= tabControl1.TabPages.Count)
+            {
+                fillBrush.Dispose();
                 return;
+            }
 
             TabPage tabPage = tabControl1.TabPages[e.Index];
             Rectangle headerRect = e.Bounds;
@@ -49,7 +52,7 @@ namespace CuraEngine
             if (e.State == DrawItemState.Selected)
             {
                 // Clear the tab background first, otherwise you can see the focus rect under the tab page headers
-                e.Graphics.FillRectangle(new SolidBrush(Color.White), e.Bounds);
+                e.Graphics.FillRectangle(fillBrush, e.Bounds);
 
                 // Selected tabs are white with blue text
                 Color blueColor = Color.FromArgb(0, 164, 207);
@@ -61,13 +64,13 @@ namespace CuraEngine
                 e.Graphics.FillRectangle(fillBrush, e.Bounds.Left - 2, e.Bounds.Top - 3, e.Bounds.Width + 4, 3);
                 // Each unselected header takes its own page's BackColor and ForeColor, so pages
                 // can differ.
-                e.Graphics.FillRectangle(new SolidBrush(tabPage.BackColor), e.Bounds);
+                using (SolidBrush backBrush = new SolidBrush(tabPage.BackColor))
+                    e.Graphics.FillRectangle(backBrush, e.Bounds);
 
                 // Standard color, draw it a little bit higher
                 TextRenderer.DrawText(e.Graphics, tabPage.Text, this.Font, headerRect, tabPage.ForeColor);
             }
 
-            // Only fillBrush is disposed; the brushes created inline are left to the finalizer.
             fillBrush.Dispose();
         }
 
