@@ -57,7 +57,7 @@ namespace RepairTool
             System.Console.WriteLine("Reading model for repair...");
             var origFile = await folder.GetFileAsync(name);
 
-            var stream = await origFile.OpenAsync(FileAccessMode.Read);
+            using var stream = await origFile.OpenAsync(FileAccessMode.Read);
             var package = new Printing3D3MFPackage();
             var model = await package.LoadModelFromPackageAsync(stream);
             //Invokes built-in modelfix
