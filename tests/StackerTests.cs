@@ -118,6 +118,8 @@ namespace Tests
 
             ComboBox copyExt = Find<ComboBox>(form, "copyExt");
             Assert.Equal(new object[] { 2 }, new object[] { copyExt.Items[0] });
+            Find<Button>(form, "buttonCopy").PerformClick(); // no extruder chosen yet: nothing to copy
+            Assert.Single(Plugin.shapes.printableShapes);
             copyExt.SelectedIndex = 0;
             PShape active = Plugin.shapes.activeShape;
             Answer("OK", () => Find<Button>(form, "buttonCopy").PerformClick());
@@ -151,6 +153,10 @@ namespace Tests
             Assert.Equal(40f, Plugin.shapes.activeShape.xMin);
             Assert.Equal(160f, Plugin.shapes.activeShape.xMax);
             Assert.Equal("160", Find<TextBox>(BedShapeSelection.GetForm(), "xMax").Text);
+
+            main.printer.Registry.SetInt("ActiveAssembly", -1); // as Export stores it for a shape in no list
+            main.SelectPrinter(name);
+            Assert.Equal(40f, Plugin.shapes.activeShape.xMin);
         }
     }
 }

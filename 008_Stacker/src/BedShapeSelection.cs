@@ -53,7 +53,10 @@ namespace Stacker
                 // Setting SelectedIndex raises SelectedIndexChanged, which writes the selected
                 // item's value, the stored count itself, back into activeShape.ditto.
                 if (manager.shapes.activeShape.ditto <= manager.host.NumExtruder)
+                {
                     dittoExtruders.SelectedIndex = manager.shapes.activeShape.ditto-1;
+                    switchDittoMessage.Visible = false;
+                }
                 else
                 {
                     dittoExtruders.SelectedIndex = 0;
@@ -72,6 +75,7 @@ namespace Stacker
 
         private void copyExt_Click(object sender, EventArgs e)
         {
+            if (copyExt.SelectedItem == null) return;
             manager.shapes.CopyTo( (int)copyExt.SelectedItem );
             MessageBox.Show(string.Format("Instellingen gekopieerd naar extruder {0}", copyExt.SelectedItem));
         }

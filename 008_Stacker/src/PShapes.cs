@@ -25,9 +25,10 @@ namespace Stacker
                 activeShape.Import(key);
                 printableShapes.Add(activeShape);
             }
-            // The stored index selects the active entry. activeShape is the same object as that
-            // list element, so edits to it change the list entry.
-            activeShape = printableShapes[key.valueInt(regactiveKey)];
+            // The stored index selects the active entry, or the first one when it is -1 (see
+            // Export). activeShape is the same object as that list element, so edits to it change
+            // the list entry.
+            activeShape = printableShapes[Math.Max(0, key.valueInt(regactiveKey))];
         }
         public void Export(IRegMemoryFolder key)
         {
