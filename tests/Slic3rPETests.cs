@@ -57,7 +57,7 @@ temperature = 240");
             Write("printer/Mine.ini", "inherits = T1\nnozzle_diameter = 0.4");
             Write("print/Any.ini", "layer_height = 0.2\ninfill_extruder = 2\nperimeter_extruder = 1");
             Write("print/Quick.ini", "layer_height = 0.25\ncompatible_printers = \"T1 0.6\"");
-            Write("filament/My PLA.ini", "temperature = 215");
+            Write("filament/My PLA.ini", "temperature = 215\ncompatible_printers = \"Mine\";\"T1 0.6\"");
         }
 
         void Write(string file, string text) => WriteFile(config, file, text);

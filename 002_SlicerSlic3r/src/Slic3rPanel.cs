@@ -425,9 +425,9 @@ namespace SlicerSlic3r {
             instance.ignoreChanges = true;
             instance.fillPattern = fill;
             textLayerHeight.Text = instance.layerHeight;
-            // The stored fraction maps to whole percent, e.g. 0.25 gives 25. The cast drops any
-            // fraction of a percent.
-            sliderInfillDensity.Value = (int)(100.0 * instance.fillDensity);
+            // The stored fraction maps to whole percent, e.g. 0.25 gives 25. It is rounded, as
+            // 100 * 0.29 falls just below 29.
+            sliderInfillDensity.Value = (int)Math.Round(100.0 * instance.fillDensity);
             comboSolidInfillPattern.SelectedItem = instance.solidFillPattern;
             comboInfillPattern.SelectedItem = instance.fillPattern;
             checkSupport.Checked = instance.supportMaterial;

@@ -852,8 +852,8 @@ namespace SlicerSlic3rPE
             instance.ignoreChanges = true;
             instance.fillPattern = fill; instance.solidFillPattern = solid; instance.topFillPattern = top; instance.bottomFillPattern = bottom;
             textLayerHeight.Text = instance.layerHeight;
-            // fillDensity is a fraction and the slider shows percent. Example: 0.15 becomes 15.
-            sliderInfillDensity.Value = (int) (100 * instance.fillDensity);
+            // fillDensity is a fraction and the slider shows percent, rounded. Example: 0.15 becomes 15.
+            sliderInfillDensity.Value = (int) Math.Round(100 * instance.fillDensity);
             if (instance.version < 6)
             {
                 comboSolidInfillPattern.SelectedItem = instance.solidFillPattern;
@@ -1056,10 +1056,12 @@ namespace SlicerSlic3rPE
         private void Slic3rPanelPE_VisibleChanged(object sender, EventArgs e)
         {
             // The data source is reset to null first so the combo reloads the current scene groups
-            // instead of keeping an old binding.
+            // instead of keeping an old binding. Rebinding fires the selection handler, so the
+            // chosen group is kept here and selected again.
+            TopoGroup group = LayerGroup;
             comboLayerGroup.DataSource = null;
             comboLayerGroup.DataSource = host.Scene.Groups;
-            comboLayerGroup.SelectedItem = LayerGroup;
+            comboLayerGroup.SelectedItem = group;
             EnsureLayerSelection();
         }
 
