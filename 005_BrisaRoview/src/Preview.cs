@@ -453,9 +453,8 @@ namespace BrisaRo.view
             int posy = (int)(5 * csf.Height);
             int height = posy + (int)(15 * csf.Height);
             RepetierHost.model.GCodeVisual vis = Main.main.jobVisual;
-            // When there is no job visual nothing is drawn, but the pen created above is not
-            // disposed on this path.
-            if (vis == null) return;
+            // When there is no job visual nothing is drawn, and the pen created above is disposed.
+            if (vis == null) { linePen.Dispose(); return; }
             // Width is split into 11 equal slots; width is then snapped to posx + 11*w so the
             // outer frame ends exactly on the last slot. Example: s.Width 538 at scale 1 gives
             // width 518, w = (518-20)/11 = 45, and width becomes 515.
@@ -485,8 +484,9 @@ namespace BrisaRo.view
                 float ft = vis.minSpeed + k * vis.speedStep;
                 g.DrawString(ft.ToString("0"), this.labelColors.Font, textBrush, posx + k * w, height + (int)(5 * csf.Height), frmt);
             }
-            g.DrawString("mm/s", this.labelColors.Font, textBrush, 0.5f * (width - posx), height + (int)(20 * csf.Height), frmt);
+            g.DrawString("mm/s", this.labelColors.Font, textBrush, 0.5f * (width + posx), height + (int)(20 * csf.Height), frmt);
             textBrush.Dispose();
+            frmt.Dispose();
             linePen.Dispose();
         }
     }

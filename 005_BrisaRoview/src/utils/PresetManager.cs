@@ -157,7 +157,7 @@ namespace BrisaRo.view.utils
                     {
                         // The current key is pushed before descending. A self-closing folder does
                         // not get an EndElement, so its push is undone below and the key stays
-                        // unchanged. Its subkey is still opened or created.
+                        // unchanged. Its subkey is still opened or created, then closed.
                         keyStack.AddLast(key);
                         while (xmlTextReader.MoveToNextAttribute())
                         {
@@ -172,6 +172,7 @@ namespace BrisaRo.view.utils
                                 {
                                     key = subKey;
                                 }
+                                else subKey.Close();
                             }
                         }
                         if (isEmptyElement)
@@ -234,7 +235,8 @@ namespace BrisaRo.view.utils
                     {
                         // Restores the key that was current when this folder opened. The order is
                         // push on open, pop on close, so the nesting in the XML decides the
-                        // registry path.
+                        // registry path. The folder's own key is closed first.
+                        if (key != keyStack.Last<Microsoft.Win32.RegistryKey>()) key.Close();
                         key = keyStack.Last<Microsoft.Win32.RegistryKey>();
                         keyStack.RemoveLast();
                     }
