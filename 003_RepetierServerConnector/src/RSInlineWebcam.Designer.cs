@@ -85,7 +85,7 @@ namespace RepetierServerConnector
         }
 
         private System.Windows.Forms.Panel panelSelect;
-        private System.Windows.Forms.CheckBox checkShowWebcam;
+        internal System.Windows.Forms.CheckBox checkShowWebcam;
         private System.Windows.Forms.Panel panelWebcam;
         private System.Windows.Forms.PictureBox picture;
     }

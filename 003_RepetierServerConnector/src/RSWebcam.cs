@@ -37,7 +37,7 @@ namespace RepetierServerConnector
             if (form == null) form = new RSWebcam();
             form.Show();
             form.BringToFront();
-            ((CheckBox)form.webcam.Controls.Find("checkShowWebcam", true)[0]).Checked = true;
+            form.webcam.checkShowWebcam.Checked = true;
             RSStatus status = RepetierServerConnector.connector.actStatus;
             if (status != null) form.UpdateInfo(status);
         }

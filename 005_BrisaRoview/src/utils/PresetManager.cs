@@ -236,8 +236,9 @@ namespace BrisaRo.view.utils
                         // Restores the key that was current when this folder opened. The order is
                         // push on open, pop on close, so the nesting in the XML decides the
                         // registry path. The folder's own key is closed first.
-                        if (key != keyStack.Last<Microsoft.Win32.RegistryKey>()) key.Close();
-                        key = keyStack.Last<Microsoft.Win32.RegistryKey>();
+                        Microsoft.Win32.RegistryKey parent = keyStack.Last<Microsoft.Win32.RegistryKey>();
+                        if (key != parent) key.Close();
+                        key = parent;
                         keyStack.RemoveLast();
                     }
                 }
