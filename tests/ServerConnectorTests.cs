@@ -15,7 +15,7 @@ using Version = RepetierHostExtender.basic.Version;
 
 namespace Tests
 {
-    /// <summary>Part 003 against the stand-in print server, which each test starts on a free port.</summary>
+    /// <summary>RepetierServerConnector against the stand-in print server, which each test starts on a free port.</summary>
     public class ServerConnectorTests : IDisposable
     {
         Process server;

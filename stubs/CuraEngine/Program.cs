@@ -1,4 +1,4 @@
-// Stand-in of CuraEngine 15.04's command line, as part 004 calls it:
+// Stand-in of CuraEngine 15.04's command line, as the CuraEngine plug-in calls it:
 //   CuraEngine -p -v -c cura.ini -s posx=<µm> -s posy=<µm> -o out.gcode model1.stl [model2.stl ...]
 // It hands the slice on to Debian's CuraEngine 4.13:
 //   CuraEngine slice -j fdmprinter.def.json -s key=value ... -e<n> -l model.stl ... -o out.gcode

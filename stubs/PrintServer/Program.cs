@@ -1,5 +1,4 @@
-// Stand-in of the print server that part 003 talks to, written from issues 8 and 9
-// and from the part's callers: one printer, its models, jobs and state kept in memory.
+// Stand-in of the print server that RepetierServerConnector talks to, written from its callers: one printer, its models, jobs and state kept in memory.
 //
 //   dotnet bin/PrintServer/PrintServer.dll --port N --apikey KEY --slug SLUG [--name NAME]
 //       [--width 200] [--depth 200] [--height 200] [--extruders 1] [--job-seconds 5] [--camera-frames N] [gcode files...]

@@ -1,6 +1,6 @@
 namespace RepetierHost.Properties
 {
-    /// <summary>The bitmaps of Resources.resx (blank placeholders); public, since part 005 uses them.</summary>
+    /// <summary>The bitmaps of Resources.resx (blank placeholders); public, since BrisaRoview uses them.</summary>
     public class Resources
     {
         private static System.Resources.ResourceManager resourceMan;
