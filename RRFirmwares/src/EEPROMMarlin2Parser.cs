@@ -15,7 +15,7 @@ namespace RRFirmwares.eeprom {
 		public enum EEPROMType {
 			tBoolean, tInt, tFloat, tString
 		}
-		public Regex regulatPattern;
+		public Regex detectPattern;
 		public string description = "";
 		public string unit = "";
 		public EEPROMType datatype = EEPROMType.tFloat;
@@ -91,7 +91,7 @@ namespace RRFirmwares.eeprom {
 						if (child.Name == "set") {
 							entry.setCommand = child.InnerText.Trim();
 						} else if (child.Name == "detect") {
-							entry.regulatPattern = new Regex(child.InnerText.Trim());
+							entry.detectPattern = new Regex(child.InnerText.Trim());
 							// The entry is registered when its detect child is read, so set or
 							// description children placed after detect still fill the same object,
 							// but an entry without detect is never used.
@@ -125,7 +125,7 @@ namespace RRFirmwares.eeprom {
 			// One response line can match several entries, and each match adds its own detected
 			// item.
 			foreach (EEPROMMarlinEntry entry in entries) {
-				Match m = entry.regulatPattern.Match(res);
+				Match m = entry.detectPattern.Match(res);
 				if (m.Success) {
 					EEPROMMarlinDetected det = new EEPROMMarlinDetected();
 					det.entry = entry;
@@ -181,7 +181,7 @@ namespace RRFirmwares.eeprom {
 			string[] lines = File.ReadAllLines(file);
 			foreach (string line in lines) {
 				foreach (EEPROMMarlinEntry entry in entries) {
-					Match m = entry.regulatPattern.Match(line);
+					Match m = entry.detectPattern.Match(line);
 					if (m.Success) {
 						foreach (EEPROMMarlinDetected d in available) {
 							// Loading only changes values already detected; lines with no detected
