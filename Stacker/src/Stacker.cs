@@ -56,7 +56,7 @@ namespace Stacker
             this.bedButton.AutoToolTip = false;
             this.bedButton.BackColor = System.Drawing.Color.Transparent;
             this.bedButton.Enabled = true;
-            this.bedButton.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(40)))), ((int)(((byte)(42)))), ((int)(((byte)(50)))));
+            this.bedButton.ForeColor = System.Drawing.Color.FromArgb(40, 42, 50);
             // Get user defined necessary picture size and load the approriate image for this size.
             switch (host.ScaleMode)
             {
@@ -76,7 +76,7 @@ namespace Stacker
             this.bedButton.Text = "Extruder Setup";
             this.bedButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             // Link the buttons click event with a method to call for handling.
-            bedButton.Click += new System.EventHandler(ShowButtonButton_Click);
+            bedButton.Click += new System.EventHandler(BedButton_Click);
             // Add the button to the host toolstrip
             host.GetToolstrip().Items.Add(bedButton);
 
@@ -135,7 +135,7 @@ namespace Stacker
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void ShowButtonButton_Click(object sender, EventArgs e)
+        private void BedButton_Click(object sender, EventArgs e)
         {
             // Very important. Calling this method in a separate gui thread will cause
             // problems, because forms will only work in the main form GUI thread.
@@ -174,10 +174,6 @@ namespace Stacker
             // cast throw.
             DrawGLEvent e = (DrawGLEvent)obj;
             IPrinter printer = e.printer;
-            float dw = printer.DumpAreaLeft;
-            float dwidth = printer.DumpAreaWidth;
-            float dfront = printer.DumpAreaFront;
-            float ddepth = printer.DumpAreaDepth;
             I3DSettings printer3d = host.ThreeDSettings;
             // With the bed hidden nothing is drawn and preventDefaultDraw stays false, so the
             // host's own bed code is left to decide.
@@ -212,8 +208,8 @@ namespace Stacker
                         e.preventDefaultDraw = true;
                         GL.Normal3(0, 0, 1);
                         float x1 = printer.BedLeft;
-                        float x0 = (float)shape.xMin;
-                        float x3 = (float)shape.xMax;
+                        float x0 = shape.xMin;
+                        float x3 = shape.xMax;
                         float x2 = printer.BedLeft + printer.PrintAreaWidth;
                         // The bounds are first put in order and then clamped into the bed [x1,
                         // x2]. For example, with BedLeft 0, width 200, xMin 150 and xMax -20, the
@@ -287,10 +283,6 @@ namespace Stacker
             // shapes.activeShape is read on every frame, so edits in the selection form show up at
             // the next redraw.
             PShape shape = shapes.activeShape;
-            float dw = printer.DumpAreaLeft;
-            float dwidth = printer.DumpAreaWidth;
-            float dfront = printer.DumpAreaFront;
-            float ddepth = printer.DumpAreaDepth;
             GL.LineWidth(1.0f);
             GL.Hint(HintTarget.LineSmoothHint, HintMode.Nicest);
             GL.BlendFunc(BlendingFactorSrc.SrcAlpha, BlendingFactorDest.OneMinusSrcAlpha);
@@ -326,8 +318,8 @@ namespace Stacker
                     }
                     GL.End();
                     float x1 = printer.BedLeft;
-                    float x0 = (float)shape.xMin;
-                    float x3 = (float)shape.xMax;
+                    float x0 = shape.xMin;
+                    float x3 = shape.xMax;
                     float x2 = printer.BedLeft + printer.PrintAreaWidth;
                     // The same swap and clamp as in DrawPrintbedBase, so the grid covers exactly
                     // the area drawn in the base colour.
@@ -371,7 +363,7 @@ namespace Stacker
                     // lines are drawn.
                     for (i = 0; i < 200; i++)
                     {
-                        float x = (float)(x0 + i * stepx);
+                        float x = x0 + i * stepx;
                         if (x >= x3) x = x3;
                         GL.Vertex3(x, printer.BedFront, 0);
                         GL.Vertex3(x, printer.BedFront + printer.PrintAreaDepth, 0);
@@ -381,7 +373,7 @@ namespace Stacker
                     // range. The last line is clamped to PrintAreaDepth.
                     for (i = 0; i < 200; i++)
                     {
-                        float y = (float)((i) * stepy);
+                        float y = i * stepy;
                         if (y > printer.PrintAreaDepth)
                             y = printer.PrintAreaDepth;
                         GL.Vertex3(x0, printer.BedFront + y, 0);

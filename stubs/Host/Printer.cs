@@ -19,10 +19,6 @@ namespace RepetierHost.model
         public float PrintAreaHeight { get; set; } = 200;
         public float BedLeft { get; set; }
         public float BedFront { get; set; }
-        public float DumpAreaLeft { get; set; }
-        public float DumpAreaFront { get; set; }
-        public float DumpAreaWidth { get; set; }
-        public float DumpAreaDepth { get; set; }
         public int NumberOfExtruders { get; set; } = 1;
         [Description("One extruder whose nozzle mixes the filaments of all its feeds.")]
         public bool MixingExtruder { get; set; }
@@ -71,9 +67,5 @@ namespace RepetierHost.model
         public float PrintAreaHeight { get => settings.PrintAreaHeight; set => settings.PrintAreaHeight = value; }
         public float BedLeft { get => settings.BedLeft; set => settings.BedLeft = value; }
         public float BedFront { get => settings.BedFront; set => settings.BedFront = value; }
-        public float DumpAreaLeft => settings.DumpAreaLeft;
-        public float DumpAreaFront => settings.DumpAreaFront;
-        public float DumpAreaWidth => settings.DumpAreaWidth;
-        public float DumpAreaDepth => settings.DumpAreaDepth;
     }
 }

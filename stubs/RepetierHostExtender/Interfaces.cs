@@ -65,10 +65,6 @@ namespace RepetierHostExtender.interfaces
         float PrintAreaHeight { get; set; }
         float BedLeft { get; set; }
         float BedFront { get; set; }
-        float DumpAreaLeft { get; }
-        float DumpAreaFront { get; }
-        float DumpAreaWidth { get; }
-        float DumpAreaDepth { get; }
     }
 
     /// <summary>A folder of the host's registry; values are stored at once.</summary>
