@@ -53,7 +53,7 @@ namespace SlicerSlic3r
         /// </summary>
         public string[] filaments = new string[16];
         public bool overrideSettings=false;
-        public bool preserverPositions = true;
+        public bool preservePositions = true;
         public bool supportMaterial = false;
         public string layerHeight = "0.2";
         public double fillDensity = 0.2;
@@ -173,7 +173,7 @@ namespace SlicerSlic3r
             for (int i = 0; i < 16; i++)
                 filaments[i] = actPrinter.GetString("filament" + (i+1), (filaments[i]==null ? "" : filaments[i]));
             overrideSettings = actPrinter.GetBool("overrideSettings", overrideSettings);
-            preserverPositions =actPrinter.GetBool("preservePositions", preserverPositions);
+            preservePositions =actPrinter.GetBool("preservePositions", preservePositions);
             layerHeight = actPrinter.GetString("layerHeight", layerHeight);
             fillDensity = actPrinter.GetDouble("fillDensity", fillDensity);
             fillAngle = actPrinter.GetDouble("fillAngle", fillAngle);
@@ -184,10 +184,10 @@ namespace SlicerSlic3r
             solidFillPattern = actPrinter.GetString("solidFillPatern", solidFillPattern);
             supportMaterial = actPrinter.GetBool("supportMaterial",supportMaterial);
             cooling = actPrinter.GetBool("cooling", cooling);
-            // Mode 4 always drops preserverPositions, so InputFormat becomes "amfSlic3r2" whatever
+            // Mode 4 always drops preservePositions, so InputFormat becomes "amfSlic3r2" whatever
             // was stored.
             if (version >= 4)
-                preserverPositions = false;
+                preservePositions = false;
             if (_panel != null)
                 _panel.UpdateButtons();
         }
@@ -202,7 +202,7 @@ namespace SlicerSlic3r
             for (int i = 0; i < 16; i++)
                 actPrinter.SetString("filament" + (i + 1), filaments[i]);
             actPrinter.SetBool("overrideSettings", overrideSettings);
-            actPrinter.SetBool("preservePositions", preserverPositions);
+            actPrinter.SetBool("preservePositions", preservePositions);
             actPrinter.SetString("layerHeight", layerHeight);
             actPrinter.SetDouble("fillDensity", fillDensity);
             actPrinter.SetDouble("fillAngle", fillAngle);
@@ -252,7 +252,7 @@ namespace SlicerSlic3r
             }
         }
 
-        public string InputFormat => preserverPositions ?
+        public string InputFormat => preservePositions ?
           "amfSlic3r"		// Split models have problems, so use the nodes style
           : "amfSlic3r2"; // Normal style with merged objects
 

@@ -104,7 +104,7 @@ namespace SlicerSlic3r {
                 Slic3rInstance.host.languageChanged += translate;
             }
             instance = i;
-            checkPreservePositions.Checked = instance.preserverPositions;
+            checkPreservePositions.Checked = instance.preservePositions;
             UpdateSelection();
             UpdateIconSize();
             // The preserve-positions option is shown only for slicer versions below 4.
@@ -432,7 +432,7 @@ namespace SlicerSlic3r {
             comboInfillPattern.SelectedItem = instance.fillPattern;
             checkSupport.Checked = instance.supportMaterial;
             checkCooling.Checked = instance.cooling;
-            checkPreservePositions.Checked = instance.preserverPositions;
+            checkPreservePositions.Checked = instance.preservePositions;
             checkOverwrite.Checked = instance.overrideSettings;
             labelDensityValue.Text = sliderInfillDensity.Value.ToString()+"%";
             UpdateOverrideSettings();
@@ -482,7 +482,7 @@ namespace SlicerSlic3r {
         }
 
         private void checkPreservePositions_CheckedChanged(object sender, EventArgs e) {
-            instance.preserverPositions = checkPreservePositions.Checked;
+            instance.preservePositions = checkPreservePositions.Checked;
             instance.StorePrinterSettings();
         }
     }
