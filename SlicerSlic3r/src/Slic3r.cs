@@ -34,7 +34,7 @@ namespace SlicerSlic3r
             return null;
         }
 
-        private List<ISlicerInstance> list = new List<ISlicerInstance>();
+        private List<ISlicerInstance> instances = new List<ISlicerInstance>();
         public Slic3r(IHost _host) {
             host = _host;
             reg = host.GetRegistryFolder("slicers\\slic3r");
@@ -43,7 +43,7 @@ namespace SlicerSlic3r
             }
             // A default instance is only added on first use, when no stored configurations exist
             // and an executable can be found.
-            if (list.Count == 0 && findAnySlic3rExecutable() != null) {
+            if (instances.Count == 0 && findAnySlic3rExecutable() != null) {
                 CreateInstance("Slic3r");
             }
         }
@@ -59,7 +59,7 @@ namespace SlicerSlic3r
 
         public ISlicerInstance CreateInstance(string name) {
             Slic3rInstance newInst = new Slic3rInstance(name, host);
-            list.Add(newInst);
+            instances.Add(newInst);
             return newInst;
         }
 
@@ -68,7 +68,7 @@ namespace SlicerSlic3r
         }
 
         public List<ISlicerInstance> GetInstances() {
-            return list;
+            return instances;
         }
 
         public void RemoveInstance(ISlicerInstance inst) {
@@ -78,7 +78,7 @@ namespace SlicerSlic3r
             // The stored settings folder is deleted after the printers are removed, keyed by the
             // instance name.
             host.GetRegistryFolder("slicers\\slic3r\\" + i.Name).DeleteThisFolder();
-            list.Remove(i);
+            instances.Remove(i);
         }
     }
 }
