@@ -368,13 +368,13 @@ namespace SlicerSlic3r
 
             foreach (string dir in path.Split(Path.PathSeparator))
             {
-                string fileName = dir.Trim();
+                string cleanDir = dir.Trim();
                 foreach (string exeName in names)
                 {
-                    if (!string.IsNullOrEmpty(fileName) &&
-                        File.Exists(Path.Combine(fileName, exeName)))
+                    if (!string.IsNullOrEmpty(cleanDir) &&
+                        File.Exists(Path.Combine(cleanDir, exeName)))
                     {
-                        return Path.GetFullPath(Path.Combine(fileName, exeName));
+                        return Path.GetFullPath(Path.Combine(cleanDir, exeName));
                     }
                 }
             }
@@ -666,11 +666,11 @@ namespace SlicerSlic3r
             if (bed != null || version > 3)
             {
                 si.RemoveKey("bed_size");
-                string p1 = printer.BedLeft.ToString(GCode.format);
-                string p2 = (printer.BedLeft + printer.PrintAreaWidth).ToString(GCode.format);
-                string p3 = printer.BedFront.ToString(GCode.format);
-                string p4 = (printer.BedFront + printer.PrintAreaDepth).ToString(GCode.format);
-                bed = p1 + "x" + p3 + "," + p2 + "x" + p3 + "," + p2 + "x" + p4 + "," + p1 + "x" + p4;
+                string left = printer.BedLeft.ToString(GCode.format);
+                string right = (printer.BedLeft + printer.PrintAreaWidth).ToString(GCode.format);
+                string front = printer.BedFront.ToString(GCode.format);
+                string back = (printer.BedFront + printer.PrintAreaDepth).ToString(GCode.format);
+                bed = left + "x" + front + "," + right + "x" + front + "," + right + "x" + back + "," + left + "x" + back;
                 si.SetValue("bed_shape", bed);
             }
             procConvert = new Process();

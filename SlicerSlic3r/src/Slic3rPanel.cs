@@ -49,14 +49,14 @@ namespace SlicerSlic3r {
         /// ScaleMode.
         /// </summary>
         void UpdateIconSize() {
-            int i = 0;
+            int tier = 0;
             if (Trans.host.WindowScaleFactor.Height >= 1.74f) {
-                i = 1;
+                tier = 1;
             }
             if (Trans.host.WindowScaleFactor.Height >= 2.45f) {
-                i = 2;
+                tier = 2;
             }
-            switch (i) {
+            switch (tier) {
             case 0:
                 buttonSlic3rConfigure.Image = Properties.Resources.generate16;
             break;
@@ -360,8 +360,8 @@ namespace SlicerSlic3r {
             try
             {
                 // Parsed with the current culture, unlike the float checks.
-                int f = int.Parse(t.Text);
-                if (f < 0)
+                int value = int.Parse(t.Text);
+                if (value < 0)
                     errorProvider.SetError(t, "No negative values allowed.");
                 else
                     errorProvider.SetError(t, "");
