@@ -31,7 +31,7 @@ namespace SlicerSlic3r {
             this.labelFilamentSettings = new System.Windows.Forms.Label();
             this.labelPrintSettings = new System.Windows.Forms.Label();
             this.panelProgress = new System.Windows.Forms.Panel();
-            this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableProgress = new System.Windows.Forms.TableLayoutPanel();
             this.checkStartAfterSlice = new System.Windows.Forms.CheckBox();
             this.labelSlicerAction = new System.Windows.Forms.Label();
             this.labelAction = new System.Windows.Forms.Label();
@@ -40,7 +40,7 @@ namespace SlicerSlic3r {
             this.panelData = new System.Windows.Forms.Panel();
             this.tableConfig = new System.Windows.Forms.TableLayoutPanel();
             this.buttonSlic3rConfigure = new System.Windows.Forms.Button();
-            this.tableLayoutPanel3 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableOverrides = new System.Windows.Forms.TableLayoutPanel();
             this.checkPreservePositions = new System.Windows.Forms.CheckBox();
             this.checkOverwrite = new System.Windows.Forms.CheckBox();
             this.comboSolidInfillPattern = new System.Windows.Forms.ComboBox();
@@ -53,10 +53,10 @@ namespace SlicerSlic3r {
             this.labelLayerHeight = new System.Windows.Forms.Label();
             this.labelInfillPattern = new System.Windows.Forms.Label();
             this.labelInfillDensity = new System.Windows.Forms.Label();
-            this.tableLayoutPanel4 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayerHeight = new System.Windows.Forms.TableLayoutPanel();
             this.textLayerHeight = new RepetierHostExtender.utils.TextFloat();
             this.labelDensityValue = new System.Windows.Forms.Label();
-            this.label3 = new System.Windows.Forms.Label();
+            this.labelLayerHeightUnit = new System.Windows.Forms.Label();
             this.errorProvider = new System.Windows.Forms.ErrorProvider(this.components);
             this.labelSlic3rInfo = new System.Windows.Forms.Label();
             this.toolTip = new System.Windows.Forms.ToolTip(this.components);
@@ -64,11 +64,11 @@ namespace SlicerSlic3r {
             this.tableExtruder = new System.Windows.Forms.TableLayoutPanel();
             this.panelOverrides = new System.Windows.Forms.Panel();
             this.panelProgress.SuspendLayout();
-            this.tableLayoutPanel1.SuspendLayout();
+            this.tableProgress.SuspendLayout();
             this.panelData.SuspendLayout();
             this.tableConfig.SuspendLayout();
-            this.tableLayoutPanel3.SuspendLayout();
-            this.tableLayoutPanel4.SuspendLayout();
+            this.tableOverrides.SuspendLayout();
+            this.tableLayerHeight.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
             this.panelFilaments.SuspendLayout();
             this.panelOverrides.SuspendLayout();
@@ -144,41 +144,41 @@ namespace SlicerSlic3r {
             // 
             this.panelProgress.AutoSize = true;
             this.panelProgress.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.panelProgress.Controls.Add(this.tableLayoutPanel1);
+            this.panelProgress.Controls.Add(this.tableProgress);
             this.panelProgress.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelProgress.Location = new System.Drawing.Point(0, 0);
             this.panelProgress.Name = "panelProgress";
             this.panelProgress.Size = new System.Drawing.Size(699, 91);
             this.panelProgress.TabIndex = 15;
             // 
-            // tableLayoutPanel1
+            // tableProgress
             // 
-            this.tableLayoutPanel1.AutoSize = true;
-            this.tableLayoutPanel1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.tableLayoutPanel1.ColumnCount = 2;
-            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tableLayoutPanel1.Controls.Add(this.labelProgress, 0, 0);
-            this.tableLayoutPanel1.Controls.Add(this.checkStartAfterSlice, 0, 2);
-            this.tableLayoutPanel1.Controls.Add(this.progressSlicing, 1, 0);
-            this.tableLayoutPanel1.Controls.Add(this.labelSlicerAction, 1, 1);
-            this.tableLayoutPanel1.Controls.Add(this.labelAction, 0, 1);
-            this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tableLayoutPanel1.Location = new System.Drawing.Point(0, 0);
-            this.tableLayoutPanel1.Name = "tableLayoutPanel1";
-            this.tableLayoutPanel1.Padding = new System.Windows.Forms.Padding(10);
-            this.tableLayoutPanel1.RowCount = 3;
-            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel1.Size = new System.Drawing.Size(699, 91);
-            this.tableLayoutPanel1.TabIndex = 5;
+            this.tableProgress.AutoSize = true;
+            this.tableProgress.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.tableProgress.ColumnCount = 2;
+            this.tableProgress.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            this.tableProgress.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableProgress.Controls.Add(this.labelProgress, 0, 0);
+            this.tableProgress.Controls.Add(this.checkStartAfterSlice, 0, 2);
+            this.tableProgress.Controls.Add(this.progressSlicing, 1, 0);
+            this.tableProgress.Controls.Add(this.labelSlicerAction, 1, 1);
+            this.tableProgress.Controls.Add(this.labelAction, 0, 1);
+            this.tableProgress.Dock = System.Windows.Forms.DockStyle.Top;
+            this.tableProgress.Location = new System.Drawing.Point(0, 0);
+            this.tableProgress.Name = "tableProgress";
+            this.tableProgress.Padding = new System.Windows.Forms.Padding(10);
+            this.tableProgress.RowCount = 3;
+            this.tableProgress.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableProgress.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableProgress.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableProgress.Size = new System.Drawing.Size(699, 91);
+            this.tableProgress.TabIndex = 5;
             // 
             // checkStartAfterSlice
             // 
             this.checkStartAfterSlice.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkStartAfterSlice.AutoSize = true;
-            this.tableLayoutPanel1.SetColumnSpan(this.checkStartAfterSlice, 2);
+            this.tableProgress.SetColumnSpan(this.checkStartAfterSlice, 2);
             this.checkStartAfterSlice.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(40)))), ((int)(((byte)(42)))), ((int)(((byte)(50)))));
             this.checkStartAfterSlice.Location = new System.Drawing.Point(13, 61);
             this.checkStartAfterSlice.Name = "checkStartAfterSlice";
@@ -289,49 +289,49 @@ namespace SlicerSlic3r {
             this.buttonSlic3rConfigure.UseVisualStyleBackColor = true;
             this.buttonSlic3rConfigure.Click += new System.EventHandler(this.buttonSlic3rConfigure_Click);
             // 
-            // tableLayoutPanel3
+            // tableOverrides
             // 
-            this.tableLayoutPanel3.AutoSize = true;
-            this.tableLayoutPanel3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.tableLayoutPanel3.ColumnCount = 2;
-            this.tableLayoutPanel3.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-            this.tableLayoutPanel3.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tableLayoutPanel3.Controls.Add(this.checkPreservePositions, 0, 0);
-            this.tableLayoutPanel3.Controls.Add(this.checkOverwrite, 0, 1);
-            this.tableLayoutPanel3.Controls.Add(this.comboSolidInfillPattern, 1, 8);
-            this.tableLayoutPanel3.Controls.Add(this.buttonReadPrint, 0, 2);
-            this.tableLayoutPanel3.Controls.Add(this.comboInfillPattern, 1, 7);
-            this.tableLayoutPanel3.Controls.Add(this.checkSupport, 0, 3);
-            this.tableLayoutPanel3.Controls.Add(this.sliderInfillDensity, 1, 6);
-            this.tableLayoutPanel3.Controls.Add(this.checkCooling, 0, 4);
-            this.tableLayoutPanel3.Controls.Add(this.labelSolidInfillPattern, 0, 8);
-            this.tableLayoutPanel3.Controls.Add(this.labelLayerHeight, 0, 5);
-            this.tableLayoutPanel3.Controls.Add(this.labelInfillPattern, 0, 7);
-            this.tableLayoutPanel3.Controls.Add(this.labelInfillDensity, 0, 6);
-            this.tableLayoutPanel3.Controls.Add(this.tableLayoutPanel4, 1, 5);
-            this.tableLayoutPanel3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tableLayoutPanel3.Location = new System.Drawing.Point(0, 0);
-            this.tableLayoutPanel3.Name = "tableLayoutPanel3";
-            this.tableLayoutPanel3.Padding = new System.Windows.Forms.Padding(10);
-            this.tableLayoutPanel3.RowCount = 9;
-            this.tableLayoutPanel3.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel3.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel3.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel3.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel3.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel3.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel3.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel3.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel3.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel3.Size = new System.Drawing.Size(699, 262);
-            this.tableLayoutPanel3.TabIndex = 27;
+            this.tableOverrides.AutoSize = true;
+            this.tableOverrides.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.tableOverrides.ColumnCount = 2;
+            this.tableOverrides.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            this.tableOverrides.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableOverrides.Controls.Add(this.checkPreservePositions, 0, 0);
+            this.tableOverrides.Controls.Add(this.checkOverwrite, 0, 1);
+            this.tableOverrides.Controls.Add(this.comboSolidInfillPattern, 1, 8);
+            this.tableOverrides.Controls.Add(this.buttonReadPrint, 0, 2);
+            this.tableOverrides.Controls.Add(this.comboInfillPattern, 1, 7);
+            this.tableOverrides.Controls.Add(this.checkSupport, 0, 3);
+            this.tableOverrides.Controls.Add(this.sliderInfillDensity, 1, 6);
+            this.tableOverrides.Controls.Add(this.checkCooling, 0, 4);
+            this.tableOverrides.Controls.Add(this.labelSolidInfillPattern, 0, 8);
+            this.tableOverrides.Controls.Add(this.labelLayerHeight, 0, 5);
+            this.tableOverrides.Controls.Add(this.labelInfillPattern, 0, 7);
+            this.tableOverrides.Controls.Add(this.labelInfillDensity, 0, 6);
+            this.tableOverrides.Controls.Add(this.tableLayerHeight, 1, 5);
+            this.tableOverrides.Dock = System.Windows.Forms.DockStyle.Top;
+            this.tableOverrides.Location = new System.Drawing.Point(0, 0);
+            this.tableOverrides.Name = "tableOverrides";
+            this.tableOverrides.Padding = new System.Windows.Forms.Padding(10);
+            this.tableOverrides.RowCount = 9;
+            this.tableOverrides.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableOverrides.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableOverrides.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableOverrides.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableOverrides.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableOverrides.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableOverrides.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableOverrides.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableOverrides.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableOverrides.Size = new System.Drawing.Size(699, 262);
+            this.tableOverrides.TabIndex = 27;
             // 
             // checkPreservePositions
             // 
             this.checkPreservePositions.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.checkPreservePositions.Checked = true;
             this.checkPreservePositions.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.tableLayoutPanel3.SetColumnSpan(this.checkPreservePositions, 2);
+            this.tableOverrides.SetColumnSpan(this.checkPreservePositions, 2);
             this.checkPreservePositions.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(40)))), ((int)(((byte)(42)))), ((int)(((byte)(50)))));
             this.checkPreservePositions.Location = new System.Drawing.Point(13, 13);
             this.checkPreservePositions.Name = "checkPreservePositions";
@@ -345,7 +345,7 @@ namespace SlicerSlic3r {
             // 
             this.checkOverwrite.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.checkOverwrite.AutoSize = true;
-            this.tableLayoutPanel3.SetColumnSpan(this.checkOverwrite, 2);
+            this.tableOverrides.SetColumnSpan(this.checkOverwrite, 2);
             this.checkOverwrite.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(40)))), ((int)(((byte)(42)))), ((int)(((byte)(50)))));
             this.checkOverwrite.Location = new System.Drawing.Point(13, 36);
             this.checkOverwrite.Name = "checkOverwrite";
@@ -378,7 +378,7 @@ namespace SlicerSlic3r {
             // 
             this.buttonReadPrint.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.buttonReadPrint.AutoSize = true;
-            this.tableLayoutPanel3.SetColumnSpan(this.buttonReadPrint, 2);
+            this.tableOverrides.SetColumnSpan(this.buttonReadPrint, 2);
             this.buttonReadPrint.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(164)))), ((int)(((byte)(207)))));
             this.buttonReadPrint.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(159)))), ((int)(((byte)(228)))), ((int)(((byte)(246)))));
             this.buttonReadPrint.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(236)))), ((int)(((byte)(246)))), ((int)(((byte)(248)))));
@@ -422,7 +422,7 @@ namespace SlicerSlic3r {
             // 
             this.checkSupport.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.checkSupport.AutoSize = true;
-            this.tableLayoutPanel3.SetColumnSpan(this.checkSupport, 2);
+            this.tableOverrides.SetColumnSpan(this.checkSupport, 2);
             this.checkSupport.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(40)))), ((int)(((byte)(42)))), ((int)(((byte)(50)))));
             this.checkSupport.Location = new System.Drawing.Point(13, 101);
             this.checkSupport.Name = "checkSupport";
@@ -460,7 +460,7 @@ namespace SlicerSlic3r {
             // 
             this.checkCooling.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.checkCooling.AutoSize = true;
-            this.tableLayoutPanel3.SetColumnSpan(this.checkCooling, 2);
+            this.tableOverrides.SetColumnSpan(this.checkCooling, 2);
             this.checkCooling.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(40)))), ((int)(((byte)(42)))), ((int)(((byte)(50)))));
             this.checkCooling.Location = new System.Drawing.Point(13, 124);
             this.checkCooling.Name = "checkCooling";
@@ -518,25 +518,25 @@ namespace SlicerSlic3r {
             this.labelInfillDensity.TabIndex = 18;
             this.labelInfillDensity.Text = "Infill density";
             // 
-            // tableLayoutPanel4
+            // tableLayerHeight
             // 
-            this.tableLayoutPanel4.AutoSize = true;
-            this.tableLayoutPanel4.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.tableLayoutPanel4.ColumnCount = 4;
-            this.tableLayoutPanel4.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-            this.tableLayoutPanel4.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-            this.tableLayoutPanel4.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tableLayoutPanel4.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-            this.tableLayoutPanel4.Controls.Add(this.textLayerHeight, 0, 0);
-            this.tableLayoutPanel4.Controls.Add(this.labelDensityValue, 3, 0);
-            this.tableLayoutPanel4.Controls.Add(this.label3, 1, 0);
-            this.tableLayoutPanel4.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tableLayoutPanel4.Location = new System.Drawing.Point(110, 147);
-            this.tableLayoutPanel4.Name = "tableLayoutPanel4";
-            this.tableLayoutPanel4.RowCount = 1;
-            this.tableLayoutPanel4.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel4.Size = new System.Drawing.Size(576, 26);
-            this.tableLayoutPanel4.TabIndex = 27;
+            this.tableLayerHeight.AutoSize = true;
+            this.tableLayerHeight.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.tableLayerHeight.ColumnCount = 4;
+            this.tableLayerHeight.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            this.tableLayerHeight.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            this.tableLayerHeight.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayerHeight.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            this.tableLayerHeight.Controls.Add(this.textLayerHeight, 0, 0);
+            this.tableLayerHeight.Controls.Add(this.labelDensityValue, 3, 0);
+            this.tableLayerHeight.Controls.Add(this.labelLayerHeightUnit, 1, 0);
+            this.tableLayerHeight.Dock = System.Windows.Forms.DockStyle.Top;
+            this.tableLayerHeight.Location = new System.Drawing.Point(110, 147);
+            this.tableLayerHeight.Name = "tableLayerHeight";
+            this.tableLayerHeight.RowCount = 1;
+            this.tableLayerHeight.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableLayerHeight.Size = new System.Drawing.Size(576, 26);
+            this.tableLayerHeight.TabIndex = 27;
             // 
             // textLayerHeight
             // 
@@ -565,16 +565,16 @@ namespace SlicerSlic3r {
             this.labelDensityValue.TabIndex = 20;
             this.labelDensityValue.Text = "100%";
             // 
-            // label3
+            // labelLayerHeightUnit
             // 
-            this.label3.Anchor = System.Windows.Forms.AnchorStyles.Left;
-            this.label3.AutoSize = true;
-            this.label3.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(40)))), ((int)(((byte)(42)))), ((int)(((byte)(50)))));
-            this.label3.Location = new System.Drawing.Point(109, 6);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(23, 13);
-            this.label3.TabIndex = 25;
-            this.label3.Text = "mm";
+            this.labelLayerHeightUnit.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.labelLayerHeightUnit.AutoSize = true;
+            this.labelLayerHeightUnit.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(40)))), ((int)(((byte)(42)))), ((int)(((byte)(50)))));
+            this.labelLayerHeightUnit.Location = new System.Drawing.Point(109, 6);
+            this.labelLayerHeightUnit.Name = "labelLayerHeightUnit";
+            this.labelLayerHeightUnit.Size = new System.Drawing.Size(23, 13);
+            this.labelLayerHeightUnit.TabIndex = 25;
+            this.labelLayerHeightUnit.Text = "mm";
             // 
             // errorProvider
             // 
@@ -631,7 +631,7 @@ namespace SlicerSlic3r {
             // 
             this.panelOverrides.AutoSize = true;
             this.panelOverrides.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.panelOverrides.Controls.Add(this.tableLayoutPanel3);
+            this.panelOverrides.Controls.Add(this.tableOverrides);
             this.panelOverrides.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelOverrides.Location = new System.Drawing.Point(0, 240);
             this.panelOverrides.Name = "panelOverrides";
@@ -652,16 +652,16 @@ namespace SlicerSlic3r {
             this.Size = new System.Drawing.Size(699, 964);
             this.panelProgress.ResumeLayout(false);
             this.panelProgress.PerformLayout();
-            this.tableLayoutPanel1.ResumeLayout(false);
-            this.tableLayoutPanel1.PerformLayout();
+            this.tableProgress.ResumeLayout(false);
+            this.tableProgress.PerformLayout();
             this.panelData.ResumeLayout(false);
             this.panelData.PerformLayout();
             this.tableConfig.ResumeLayout(false);
             this.tableConfig.PerformLayout();
-            this.tableLayoutPanel3.ResumeLayout(false);
-            this.tableLayoutPanel3.PerformLayout();
-            this.tableLayoutPanel4.ResumeLayout(false);
-            this.tableLayoutPanel4.PerformLayout();
+            this.tableOverrides.ResumeLayout(false);
+            this.tableOverrides.PerformLayout();
+            this.tableLayerHeight.ResumeLayout(false);
+            this.tableLayerHeight.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();
             this.panelFilaments.ResumeLayout(false);
             this.panelFilaments.PerformLayout();
@@ -701,16 +701,16 @@ namespace SlicerSlic3r {
         private System.Windows.Forms.Label labelInfillPattern;
         private RepetierHostExtender.utils.TextFloat textLayerHeight;
         private System.Windows.Forms.Label labelLayerHeight;
-        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label labelLayerHeightUnit;
         private System.Windows.Forms.Label labelSlic3rInfo;
         private System.Windows.Forms.ToolTip toolTip;
         private System.Windows.Forms.Panel panelOverrides;
         protected System.Windows.Forms.Panel panelFilaments;
 		private System.Windows.Forms.CheckBox checkPreservePositions;
         private System.Windows.Forms.TableLayoutPanel tableConfig;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel3;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel4;
+        private System.Windows.Forms.TableLayoutPanel tableProgress;
+        private System.Windows.Forms.TableLayoutPanel tableOverrides;
+        private System.Windows.Forms.TableLayoutPanel tableLayerHeight;
         private System.Windows.Forms.TableLayoutPanel tableExtruder;
     }
 }
