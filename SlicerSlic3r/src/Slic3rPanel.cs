@@ -49,14 +49,14 @@ namespace SlicerSlic3r {
         /// ScaleMode.
         /// </summary>
         void UpdateIconSize() {
-            int i = 0;
+            int tier = 0;
             if (Trans.host.WindowScaleFactor.Height >= 1.74f) {
-                i = 1;
+                tier = 1;
             }
             if (Trans.host.WindowScaleFactor.Height >= 2.45f) {
-                i = 2;
+                tier = 2;
             }
-            switch (i) {
+            switch (tier) {
             case 0:
                 buttonSlic3rConfigure.Image = Properties.Resources.generate16;
             break;
@@ -104,7 +104,7 @@ namespace SlicerSlic3r {
                 Slic3rInstance.host.languageChanged += translate;
             }
             instance = i;
-            checkPreservePositions.Checked = instance.preserverPositions;
+            checkPreservePositions.Checked = instance.preservePositions;
             UpdateSelection();
             UpdateIconSize();
             // The preserve-positions option is shown only for slicer versions below 4.
@@ -360,8 +360,8 @@ namespace SlicerSlic3r {
             try
             {
                 // Parsed with the current culture, unlike the float checks.
-                int f = int.Parse(t.Text);
-                if (f < 0)
+                int value = int.Parse(t.Text);
+                if (value < 0)
                     errorProvider.SetError(t, "No negative values allowed.");
                 else
                     errorProvider.SetError(t, "");
@@ -432,7 +432,7 @@ namespace SlicerSlic3r {
             comboInfillPattern.SelectedItem = instance.fillPattern;
             checkSupport.Checked = instance.supportMaterial;
             checkCooling.Checked = instance.cooling;
-            checkPreservePositions.Checked = instance.preserverPositions;
+            checkPreservePositions.Checked = instance.preservePositions;
             checkOverwrite.Checked = instance.overrideSettings;
             labelDensityValue.Text = sliderInfillDensity.Value.ToString()+"%";
             UpdateOverrideSettings();
@@ -482,7 +482,7 @@ namespace SlicerSlic3r {
         }
 
         private void checkPreservePositions_CheckedChanged(object sender, EventArgs e) {
-            instance.preserverPositions = checkPreservePositions.Checked;
+            instance.preservePositions = checkPreservePositions.Checked;
             instance.StorePrinterSettings();
         }
     }
