@@ -23,7 +23,7 @@ namespace BrisaRo.view.utils
 
         public static string hostDataFile;
 
-        public static bool hasFactorePresets;
+        public static bool hasFactoryPresets;
 
         public static void Run()
         {
@@ -36,7 +36,7 @@ namespace BrisaRo.view.utils
             {
                 return;
             }
-            PresetManager.hasFactorePresets = true;
+            PresetManager.hasFactoryPresets = true;
             // An empty work directory skips the whole update, even though factory presets are
             // flagged as present.
             if (PresetManager.Workdir.Length == 0)
@@ -44,11 +44,11 @@ namespace BrisaRo.view.utils
                 return;
             }
             Directory.CreateDirectory(PresetManager.Workdir);
-            int value = Custom.GetInteger("dataVersion", 1);
+            int dataVersion = Custom.GetInteger("dataVersion", 1);
             int installedDataVersion = Custom.InstalledDataVersion;
             // Nothing happens when the installed data is at least as new as the bundled
             // "dataVersion", which defaults to 1.
-            if (installedDataVersion >= value)
+            if (installedDataVersion >= dataVersion)
             {
                 return;
             }
@@ -80,12 +80,12 @@ namespace BrisaRo.view.utils
                 // Entries are extracted by file name alone into the directory computed below. This
                 // is why the entry's own folder path is turned into that directory first.
                 zipFile.FlattenFoldersOnExtract = true;
-                foreach (ZipEntry current in zipFile)
+                foreach (ZipEntry entry in zipFile)
                 {
-                    string fileName = current.FileName;
+                    string fileName = entry.FileName;
                     if (fileName == "host/registry.xml")
                     {
-                        PresetManager.ImportRegistry(current, regMethod);
+                        PresetManager.ImportRegistry(entry, regMethod);
                     }
                     else if (filesMethod > 0 && (fileName.StartsWith("host/Workdir") || fileName.StartsWith("host/Roaming") || fileName.StartsWith("host/Local")))
                     {
@@ -94,7 +94,7 @@ namespace BrisaRo.view.utils
                         fileName = fileName.Replace("host/Workdir", PresetManager.Workdir);
                         fileName = fileName.Replace("host/Roaming", PresetManager.AppDataRoaming);
                         fileName = fileName.Replace("host/Local", PresetManager.AppDataLocal);
-                        if (current.IsDirectory)
+                        if (entry.IsDirectory)
                         {
                             if (!Directory.Exists(fileName))
                             {
@@ -108,11 +108,11 @@ namespace BrisaRo.view.utils
                             // overwrites them, and 0 extracts no files.
                             if (filesMethod == 1)
                             {
-                                current.Extract(fileName, ExtractExistingFileAction.DoNotOverwrite);
+                                entry.Extract(fileName, ExtractExistingFileAction.DoNotOverwrite);
                             }
                             else
                             {
-                                current.Extract(fileName, ExtractExistingFileAction.OverwriteSilently);
+                                entry.Extract(fileName, ExtractExistingFileAction.OverwriteSilently);
                             }
                         }
                     }
@@ -214,15 +214,13 @@ namespace BrisaRo.view.utils
                         {
                             if (valueType == "string")
                             {
-                                string value = PresetManager.CorrectStringValue(xmlTextReader.Value);
-                                key.SetValue(valueName, value);
+                                key.SetValue(valueName, PresetManager.CorrectStringValue(xmlTextReader.Value));
                             }
                             else if (valueType == "dword")
                             {
                                 // int.Parse throws on non-numeric text, which ends the import
                                 // partway through with the earlier values already written.
-                                int value2 = int.Parse(xmlTextReader.Value);
-                                key.SetValue(valueName, value2);
+                                key.SetValue(valueName, int.Parse(xmlTextReader.Value));
                             }
                         }
                     }
