@@ -93,14 +93,14 @@ namespace BrisaRo.view
         }
         void UpdateIconSize()
         {
-            int l = 0;
+            int sizeIndex = 0;
             // The icon size is picked from the vertical scale factor: below 1.49 uses 16 px, 1.49
             // up to 1.99 uses 24 px, and 1.99 and above uses 32 px.
             if (Main.main.WindowScaleFactor.Height >= 1.49f)
-                l = 1;
+                sizeIndex = 1;
             if (Main.main.WindowScaleFactor.Height >= 1.99f)
-                l = 2;
-            switch (l)
+                sizeIndex = 2;
+            switch (sizeIndex)
             {
                 case 0:
                     buttonDirectPrint.Image = Resources.runjob16;
@@ -151,7 +151,7 @@ namespace BrisaRo.view
         public void UpdateFilamentUsage(RepetierHostExtender.basic.GCodeAnalyzer ga)
         {
             this.SuspendLayout();
-            int e = Main.main.ActivePrinter.NumberOfExtruder;
+            int extruderCount = Main.main.ActivePrinter.NumberOfExtruder;
             // All extruder rows are removed before any are rebuilt, so the row count always
             // matches the current printer's extruder count, even when it shrinks. Rows are taken
             // from the end so the last RowStyle and the last UsageLine stay paired.
@@ -166,7 +166,7 @@ namespace BrisaRo.view
             }
             // Each new UsageLine is given its index, which sets its label to that extruder's name
             // and its vertical offset as 107 + 20*idx.
-            while (usageLines.Count < e)
+            while (usageLines.Count < extruderCount)
             {
                 UsageLine l = new UsageLine(usageLines.Count);
                 tableStatistics.RowCount++;
@@ -177,13 +177,12 @@ namespace BrisaRo.view
             }
             // The group height grows by 20 units per extruder on top of a fixed 121, then is
             // scaled. Example: 2 extruders at scale 1.5 give (121+40)*1.5 = 241.
-            groupStatistics.Height = (int)((121+e*20) * Trans.host.WindowScaleFactor.Height);
-            for (int i = 0; i < e; i++)
+            groupStatistics.Height = (int)((121+extruderCount*20) * Trans.host.WindowScaleFactor.Height);
+            for (int i = 0; i < extruderCount; i++)
             {
                 // emax is shown rounded to whole millimetres, one row per extruder, in the same
                 // order as the UsageLine rows.
-                string text = ga.GetExtruderData(i).emax.ToString("0") + " mm";
-                usageLines[i].value.Text = text;
+                usageLines[i].value.Text = ga.GetExtruderData(i).emax.ToString("0") + " mm";
             }
             this.ResumeLayout();
         }
@@ -481,8 +480,8 @@ namespace BrisaRo.view
             // from minSpeed up to minSpeed + 11*speedStep at the right edge.
             for (int k = 0; k <= 11; k++)
             {
-                float ft = vis.minSpeed + k * vis.speedStep;
-                g.DrawString(ft.ToString("0"), this.labelColors.Font, textBrush, posx + k * w, height + (int)(5 * csf.Height), frmt);
+                float speed = vis.minSpeed + k * vis.speedStep;
+                g.DrawString(speed.ToString("0"), this.labelColors.Font, textBrush, posx + k * w, height + (int)(5 * csf.Height), frmt);
             }
             g.DrawString("mm/s", this.labelColors.Font, textBrush, 0.5f * (width + posx), height + (int)(20 * csf.Height), frmt);
             textBrush.Dispose();
