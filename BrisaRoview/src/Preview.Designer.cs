@@ -81,7 +81,7 @@ namespace BrisaRo.view
             this.sliderVisLastLayer = new MB.Controls.ColorSlider();
             this.sliderVisFirstLayer = new MB.Controls.ColorSlider();
             this.radioVisShowAll = new System.Windows.Forms.RadioButton();
-            this.radioVisSHowSingleLayer = new System.Windows.Forms.RadioButton();
+            this.radioVisShowSingleLayer = new System.Windows.Forms.RadioButton();
             this.radioVisShowLayerRange = new System.Windows.Forms.RadioButton();
             this.checkVisShowTravelMoves = new System.Windows.Forms.CheckBox();
             this.panelColors = new System.Windows.Forms.Panel();
@@ -90,8 +90,8 @@ namespace BrisaRo.view
             this.labelColors = new System.Windows.Forms.Label();
             this.panelSpeedscale = new System.Windows.Forms.Panel();
             this.tableStatistics = new System.Windows.Forms.TableLayoutPanel();
-            this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
-            this.tableLayoutPanel3 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableColors = new System.Windows.Forms.TableLayoutPanel();
+            this.tableVisualization = new System.Windows.Forms.TableLayoutPanel();
             this.panelSaveButtons.SuspendLayout();
             this.tableSave.SuspendLayout();
             this.panelStatistics.SuspendLayout();
@@ -102,8 +102,8 @@ namespace BrisaRo.view
             ((System.ComponentModel.ISupportInitialize)(this.numericVisFirstLayer)).BeginInit();
             this.panelColors.SuspendLayout();
             this.tableStatistics.SuspendLayout();
-            this.tableLayoutPanel2.SuspendLayout();
-            this.tableLayoutPanel3.SuspendLayout();
+            this.tableColors.SuspendLayout();
+            this.tableVisualization.SuspendLayout();
             this.SuspendLayout();
             // 
             // panelSaveButtons
@@ -215,7 +215,7 @@ namespace BrisaRo.view
             this.buttonSaveToFile.Text = "Save to File";
             this.buttonSaveToFile.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.buttonSaveToFile.UseVisualStyleBackColor = true;
-            this.buttonSaveToFile.Click += new System.EventHandler(this.toolSave_Click);
+            this.buttonSaveToFile.Click += new System.EventHandler(this.buttonSaveToFile_Click);
             // 
             // buttonSaveToServer
             // 
@@ -385,7 +385,7 @@ namespace BrisaRo.view
             // 
             this.groupPreviewVisualization.AutoSize = true;
             this.groupPreviewVisualization.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.groupPreviewVisualization.Controls.Add(this.tableLayoutPanel3);
+            this.groupPreviewVisualization.Controls.Add(this.tableVisualization);
             this.groupPreviewVisualization.Dock = System.Windows.Forms.DockStyle.Top;
             this.groupPreviewVisualization.Font = new System.Drawing.Font("Microsoft Sans Serif", 11F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.groupPreviewVisualization.Location = new System.Drawing.Point(10, 10);
@@ -486,7 +486,7 @@ namespace BrisaRo.view
             // 
             this.radioVisShowAll.AutoSize = true;
             this.radioVisShowAll.Checked = true;
-            this.tableLayoutPanel3.SetColumnSpan(this.radioVisShowAll, 3);
+            this.tableVisualization.SetColumnSpan(this.radioVisShowAll, 3);
             this.radioVisShowAll.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F);
             this.radioVisShowAll.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(40)))), ((int)(((byte)(42)))), ((int)(((byte)(50)))));
             this.radioVisShowAll.Location = new System.Drawing.Point(13, 41);
@@ -499,25 +499,25 @@ namespace BrisaRo.view
             this.radioVisShowAll.UseVisualStyleBackColor = true;
             this.radioVisShowAll.Click += new System.EventHandler(this.radioShowMode_Click);
             // 
-            // radioVisSHowSingleLayer
+            // radioVisShowSingleLayer
             // 
-            this.radioVisSHowSingleLayer.AutoSize = true;
-            this.tableLayoutPanel3.SetColumnSpan(this.radioVisSHowSingleLayer, 3);
-            this.radioVisSHowSingleLayer.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F);
-            this.radioVisSHowSingleLayer.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(40)))), ((int)(((byte)(42)))), ((int)(((byte)(50)))));
-            this.radioVisSHowSingleLayer.Location = new System.Drawing.Point(13, 69);
-            this.radioVisSHowSingleLayer.Name = "radioVisSHowSingleLayer";
-            this.radioVisSHowSingleLayer.Size = new System.Drawing.Size(141, 22);
-            this.radioVisSHowSingleLayer.TabIndex = 2;
-            this.radioVisSHowSingleLayer.Tag = "1";
-            this.radioVisSHowSingleLayer.Text = "Show single layer";
-            this.radioVisSHowSingleLayer.UseVisualStyleBackColor = true;
-            this.radioVisSHowSingleLayer.Click += new System.EventHandler(this.radioShowMode_Click);
+            this.radioVisShowSingleLayer.AutoSize = true;
+            this.tableVisualization.SetColumnSpan(this.radioVisShowSingleLayer, 3);
+            this.radioVisShowSingleLayer.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F);
+            this.radioVisShowSingleLayer.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(40)))), ((int)(((byte)(42)))), ((int)(((byte)(50)))));
+            this.radioVisShowSingleLayer.Location = new System.Drawing.Point(13, 69);
+            this.radioVisShowSingleLayer.Name = "radioVisShowSingleLayer";
+            this.radioVisShowSingleLayer.Size = new System.Drawing.Size(141, 22);
+            this.radioVisShowSingleLayer.TabIndex = 2;
+            this.radioVisShowSingleLayer.Tag = "1";
+            this.radioVisShowSingleLayer.Text = "Show single layer";
+            this.radioVisShowSingleLayer.UseVisualStyleBackColor = true;
+            this.radioVisShowSingleLayer.Click += new System.EventHandler(this.radioShowMode_Click);
             // 
             // radioVisShowLayerRange
             // 
             this.radioVisShowLayerRange.AutoSize = true;
-            this.tableLayoutPanel3.SetColumnSpan(this.radioVisShowLayerRange, 3);
+            this.tableVisualization.SetColumnSpan(this.radioVisShowLayerRange, 3);
             this.radioVisShowLayerRange.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F);
             this.radioVisShowLayerRange.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(40)))), ((int)(((byte)(42)))), ((int)(((byte)(50)))));
             this.radioVisShowLayerRange.Location = new System.Drawing.Point(13, 97);
@@ -532,7 +532,7 @@ namespace BrisaRo.view
             // checkVisShowTravelMoves
             // 
             this.checkVisShowTravelMoves.AutoSize = true;
-            this.tableLayoutPanel3.SetColumnSpan(this.checkVisShowTravelMoves, 3);
+            this.tableVisualization.SetColumnSpan(this.checkVisShowTravelMoves, 3);
             this.checkVisShowTravelMoves.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F);
             this.checkVisShowTravelMoves.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(40)))), ((int)(((byte)(42)))), ((int)(((byte)(50)))));
             this.checkVisShowTravelMoves.Location = new System.Drawing.Point(13, 13);
@@ -547,7 +547,7 @@ namespace BrisaRo.view
             // 
             this.panelColors.AutoSize = true;
             this.panelColors.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.panelColors.Controls.Add(this.tableLayoutPanel2);
+            this.panelColors.Controls.Add(this.tableColors);
             this.panelColors.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelColors.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(40)))), ((int)(((byte)(42)))), ((int)(((byte)(50)))));
             this.panelColors.Location = new System.Drawing.Point(0, 102);
@@ -628,57 +628,57 @@ namespace BrisaRo.view
             this.tableStatistics.Size = new System.Drawing.Size(508, 116);
             this.tableStatistics.TabIndex = 1;
             // 
-            // tableLayoutPanel2
+            // tableColors
             // 
-            this.tableLayoutPanel2.AutoSize = true;
-            this.tableLayoutPanel2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.tableLayoutPanel2.ColumnCount = 3;
-            this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-            this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-            this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-            this.tableLayoutPanel2.Controls.Add(this.labelColors, 0, 0);
-            this.tableLayoutPanel2.Controls.Add(this.radioColorSpeed, 2, 0);
-            this.tableLayoutPanel2.Controls.Add(this.radioColorExtruder, 1, 0);
-            this.tableLayoutPanel2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tableLayoutPanel2.Location = new System.Drawing.Point(0, 0);
-            this.tableLayoutPanel2.Name = "tableLayoutPanel2";
-            this.tableLayoutPanel2.Padding = new System.Windows.Forms.Padding(10);
-            this.tableLayoutPanel2.RowCount = 1;
-            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel2.Size = new System.Drawing.Size(538, 48);
-            this.tableLayoutPanel2.TabIndex = 2;
+            this.tableColors.AutoSize = true;
+            this.tableColors.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.tableColors.ColumnCount = 3;
+            this.tableColors.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            this.tableColors.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            this.tableColors.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            this.tableColors.Controls.Add(this.labelColors, 0, 0);
+            this.tableColors.Controls.Add(this.radioColorSpeed, 2, 0);
+            this.tableColors.Controls.Add(this.radioColorExtruder, 1, 0);
+            this.tableColors.Dock = System.Windows.Forms.DockStyle.Top;
+            this.tableColors.Location = new System.Drawing.Point(0, 0);
+            this.tableColors.Name = "tableColors";
+            this.tableColors.Padding = new System.Windows.Forms.Padding(10);
+            this.tableColors.RowCount = 1;
+            this.tableColors.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableColors.Size = new System.Drawing.Size(538, 48);
+            this.tableColors.TabIndex = 2;
             // 
-            // tableLayoutPanel3
+            // tableVisualization
             // 
-            this.tableLayoutPanel3.AutoSize = true;
-            this.tableLayoutPanel3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.tableLayoutPanel3.ColumnCount = 3;
-            this.tableLayoutPanel3.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-            this.tableLayoutPanel3.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-            this.tableLayoutPanel3.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tableLayoutPanel3.Controls.Add(this.checkVisShowTravelMoves, 0, 0);
-            this.tableLayoutPanel3.Controls.Add(this.sliderVisLastLayer, 2, 5);
-            this.tableLayoutPanel3.Controls.Add(this.numericVisLastLayer, 1, 5);
-            this.tableLayoutPanel3.Controls.Add(this.sliderVisFirstLayer, 2, 4);
-            this.tableLayoutPanel3.Controls.Add(this.radioVisShowAll, 0, 1);
-            this.tableLayoutPanel3.Controls.Add(this.numericVisFirstLayer, 1, 4);
-            this.tableLayoutPanel3.Controls.Add(this.radioVisSHowSingleLayer, 0, 2);
-            this.tableLayoutPanel3.Controls.Add(this.labelVisLastLayer, 0, 5);
-            this.tableLayoutPanel3.Controls.Add(this.radioVisShowLayerRange, 0, 3);
-            this.tableLayoutPanel3.Controls.Add(this.labelVisFirstLayer, 0, 4);
-            this.tableLayoutPanel3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tableLayoutPanel3.Location = new System.Drawing.Point(5, 22);
-            this.tableLayoutPanel3.Name = "tableLayoutPanel3";
-            this.tableLayoutPanel3.Padding = new System.Windows.Forms.Padding(10);
-            this.tableLayoutPanel3.RowCount = 6;
-            this.tableLayoutPanel3.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel3.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel3.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel3.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel3.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel3.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel3.Size = new System.Drawing.Size(508, 188);
-            this.tableLayoutPanel3.TabIndex = 12;
+            this.tableVisualization.AutoSize = true;
+            this.tableVisualization.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.tableVisualization.ColumnCount = 3;
+            this.tableVisualization.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            this.tableVisualization.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            this.tableVisualization.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableVisualization.Controls.Add(this.checkVisShowTravelMoves, 0, 0);
+            this.tableVisualization.Controls.Add(this.sliderVisLastLayer, 2, 5);
+            this.tableVisualization.Controls.Add(this.numericVisLastLayer, 1, 5);
+            this.tableVisualization.Controls.Add(this.sliderVisFirstLayer, 2, 4);
+            this.tableVisualization.Controls.Add(this.radioVisShowAll, 0, 1);
+            this.tableVisualization.Controls.Add(this.numericVisFirstLayer, 1, 4);
+            this.tableVisualization.Controls.Add(this.radioVisShowSingleLayer, 0, 2);
+            this.tableVisualization.Controls.Add(this.labelVisLastLayer, 0, 5);
+            this.tableVisualization.Controls.Add(this.radioVisShowLayerRange, 0, 3);
+            this.tableVisualization.Controls.Add(this.labelVisFirstLayer, 0, 4);
+            this.tableVisualization.Dock = System.Windows.Forms.DockStyle.Top;
+            this.tableVisualization.Location = new System.Drawing.Point(5, 22);
+            this.tableVisualization.Name = "tableVisualization";
+            this.tableVisualization.Padding = new System.Windows.Forms.Padding(10);
+            this.tableVisualization.RowCount = 6;
+            this.tableVisualization.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableVisualization.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableVisualization.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableVisualization.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableVisualization.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableVisualization.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableVisualization.Size = new System.Drawing.Size(508, 188);
+            this.tableVisualization.TabIndex = 12;
             // 
             // Preview
             // 
@@ -709,10 +709,10 @@ namespace BrisaRo.view
             this.panelColors.PerformLayout();
             this.tableStatistics.ResumeLayout(false);
             this.tableStatistics.PerformLayout();
-            this.tableLayoutPanel2.ResumeLayout(false);
-            this.tableLayoutPanel2.PerformLayout();
-            this.tableLayoutPanel3.ResumeLayout(false);
-            this.tableLayoutPanel3.PerformLayout();
+            this.tableColors.ResumeLayout(false);
+            this.tableColors.PerformLayout();
+            this.tableVisualization.ResumeLayout(false);
+            this.tableVisualization.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -741,7 +741,7 @@ namespace BrisaRo.view
         private ColorSlider sliderVisLastLayer;
         private ColorSlider sliderVisFirstLayer;
         private RadioButton radioVisShowAll;
-        private RadioButton radioVisSHowSingleLayer;
+        private RadioButton radioVisShowSingleLayer;
         private RadioButton radioVisShowLayerRange;
         private Button buttonEditGCode;
         public Label labelStatFilamentNeededValue;
@@ -754,7 +754,7 @@ namespace BrisaRo.view
         private Panel panelSpeedscale;
         public CheckBox checkVisShowTravelMoves;
         private TableLayoutPanel tableStatistics;
-        private TableLayoutPanel tableLayoutPanel2;
-        private TableLayoutPanel tableLayoutPanel3;
+        private TableLayoutPanel tableColors;
+        private TableLayoutPanel tableVisualization;
     }
 }

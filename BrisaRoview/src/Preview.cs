@@ -129,7 +129,7 @@ namespace BrisaRo.view
         {
             this.radioVisShowAll.Text = Trans.T("L_SHOW_COMPLETE_CODE");
             this.radioVisShowLayerRange.Text = Trans.T("L_SHOW_LAYER_RANGE");
-            this.radioVisSHowSingleLayer.Text = Trans.T("L_SHOW_SINGLE_LAYER");
+            this.radioVisShowSingleLayer.Text = Trans.T("L_SHOW_SINGLE_LAYER");
             this.labelVisFirstLayer.Text = Trans.T("L_FIRST_LAYER");
             this.labelVisLastLayer.Text = Trans.T("L_LAST_LAYER");
             this.labelStatLines.Text = Trans.T("L_TOTAL_LINES:");
@@ -293,7 +293,7 @@ namespace BrisaRo.view
         {
             StoreCode.Execute();
         }
-        private void toolSave_Click(object sender, EventArgs e)
+        private void buttonSaveToFile_Click(object sender, EventArgs e)
         {
             RepetierEditor ed = Main.main.editor;
             Main.main.saveJobDialog.FileName = ed.PreferredSaveName;
@@ -369,7 +369,7 @@ namespace BrisaRo.view
             }
             else if (ed.ShowMode == 1)
             {
-                this.radioVisSHowSingleLayer.Checked = true;
+                this.radioVisShowSingleLayer.Checked = true;
                 this.labelVisFirstLayer.Enabled = true;
                 this.numericVisFirstLayer.Enabled = true;
                 this.sliderVisFirstLayer.Enabled = true;
