@@ -28,10 +28,10 @@ namespace BrisaRo.view
                 value.Location = new Point((int)(211 * s.Width), (int)((107+20*idx) * s.Height));
                 title.Text = Main.main.ActivePrinter.ExtruderName(idx);
                 title.AutoSize = true;
-                title.Font = new Font("Microsoft Sans Serif", 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+                title.Font = new Font("Microsoft Sans Serif", 11.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
                 title.ForeColor = Color.FromArgb(40, 42, 50);
                 value.AutoSize = true;
-                value.Font = new Font("Microsoft Sans Serif", 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+                value.Font = new Font("Microsoft Sans Serif", 11.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
                 value.ForeColor = Color.FromArgb(40, 42, 50);
 
             }
