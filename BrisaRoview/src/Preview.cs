@@ -57,7 +57,7 @@ namespace BrisaRo.view
                 // When printing and both save buttons are removed, the server button moves to cell
                 // (0,0) and spans the whole 3x2 table. The panel collapses to 3 units until
                 // OnPrinterConnectionChange resizes it.
-                if(Custom.GetBool("previewRemoveSDSave", false)&& Custom.GetBool("previewRemoveSave", false) && Custom.GetBool("previewRemoveSDSave", false) && Custom.GetBool("previewRemoveSave", false))
+                if (Custom.GetBool("previewRemoveSDSave", false) && Custom.GetBool("previewRemoveSave", false))
                 {
                     this.panelSaveButtons.Height = 3;
                     this.tableSave.SetCellPosition(buttonSaveToServer,new TableLayoutPanelCellPosition(0,0));
@@ -207,7 +207,7 @@ namespace BrisaRo.view
             bool show = con.ServerConnection&&con.IsConnected();
             buttonSaveToServer.Visible = show;
             SizeF s = Main.main.csf;
-            if (Custom.GetBool("previewRemoveSDSave", false) && Custom.GetBool("previewRemoveSave", false) && Custom.GetBool("previewRemoveSDSave", false) && Custom.GetBool("previewRemoveSave", false))
+            if (Custom.GetBool("previewRemoveSDSave", false) && Custom.GetBool("previewRemoveSave", false))
             {
                 if (show)
                     this.panelSaveButtons.Height = (int)(34 * s.Height);
