@@ -184,7 +184,7 @@ namespace RepetierServerConnector {
                 // selection from listStored alone.
                 buttonPreview.Enabled = selectedData != null && tabFiles.SelectedTab == tabStored;
                 if(con.actStatus.online == 1) {
-                    this.buttonPrint.Enabled = selectedData != null && selectedData != null;
+                    this.buttonPrint.Enabled = selectedData != null;
                     if(con.actStatus.isPrinting) {
                         if(con.actStatus.paused)
                             labelStatus.Text = Trans.T("W_PRINT_PAUSED");
@@ -216,7 +216,7 @@ namespace RepetierServerConnector {
         /// </summary>
         private ListViewItem ItemFromModelData(RSModelData md) {
             ListViewItem li = new ListViewItem(md.name) {Tag = md };
-            ListViewItem.ListViewSubItem sub = new ListViewItem.ListViewSubItem(li, ToDurationString(md.printTime));
+            ListViewItem.ListViewSubItem timeItem = new ListViewItem.ListViewSubItem(li, ToDurationString(md.printTime));
             string size;
             if(md.length < 1024)
                 size = md.length + "B";
@@ -224,9 +224,9 @@ namespace RepetierServerConnector {
                 size = (md.length / 1024.0).ToString("#.#") + "kB";
             else
                 size = (md.length / (1024.0*1024.0)).ToString("#.#")+"MB";
-            ListViewItem.ListViewSubItem sub2 = new ListViewItem.ListViewSubItem(li,size);
-            li.SubItems.Add(sub);
-            li.SubItems.Add(sub2);    
+            ListViewItem.ListViewSubItem sizeItem = new ListViewItem.ListViewSubItem(li,size);
+            li.SubItems.Add(timeItem);
+            li.SubItems.Add(sizeItem);    
             return li;
         }
         public void UpdateStored() {
@@ -556,14 +556,12 @@ namespace RepetierServerConnector {
                 using Stream responseStream = reqState.Request.EndGetResponse(ar).GetResponseStream();
                 reqState.ResponseStream = responseStream;
                 byte[] buffer = new byte[8192];
-                string rs = null;
                 int count = 0;
                 StringBuilder sb = new StringBuilder();
                 do {
                     count = responseStream.Read(buffer, 0, buffer.Length);
                     if(count != 0) {
-                        rs = Encoding.ASCII.GetString(buffer, 0, count);
-                        sb.Append(rs);
+                        sb.Append(Encoding.ASCII.GetString(buffer, 0, count));
                     }
                     } while(count > 0); // any more data to read?
                 // Present data
