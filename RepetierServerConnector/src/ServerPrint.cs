@@ -45,14 +45,14 @@ namespace RepetierServerConnector {
         private System.Windows.Forms.Label labelFilament;
         private System.Windows.Forms.Label labelPrintingTime;
         private System.Windows.Forms.Label labelName;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
+        private System.Windows.Forms.TableLayoutPanel tableButtons;
         private System.Windows.Forms.Label labelLayerValue;
         private System.Windows.Forms.Label labelLinesValue;
         private System.Windows.Forms.Label labelSizeValue;
         private System.Windows.Forms.Label labelFilamentValue;
         private System.Windows.Forms.Label labelPrintingTimeValue;
         private System.Windows.Forms.Label labelNameValue;
-        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Panel panelSelected;
         private System.Windows.Forms.Button buttonDelete;
         private System.Windows.Forms.Button buttonPreview;
         private System.Windows.Forms.Button buttonInfo;
@@ -745,7 +745,7 @@ namespace RepetierServerConnector {
             this.serverConnectorBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.buttonDelGroup = new System.Windows.Forms.Button();
             this.buttonAddGroup = new System.Windows.Forms.Button();
-            this.panel1 = new System.Windows.Forms.Panel();
+            this.panelSelected = new System.Windows.Forms.Panel();
             this.groupBoxSelected = new System.Windows.Forms.GroupBox();
             this.comboActGroup = new System.Windows.Forms.ComboBox();
             this.labelLayerValue = new System.Windows.Forms.Label();
@@ -754,7 +754,7 @@ namespace RepetierServerConnector {
             this.labelFilamentValue = new System.Windows.Forms.Label();
             this.labelPrintingTimeValue = new System.Windows.Forms.Label();
             this.labelNameValue = new System.Windows.Forms.Label();
-            this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableButtons = new System.Windows.Forms.TableLayoutPanel();
             this.buttonDelete = new System.Windows.Forms.Button();
             this.buttonPreview = new System.Windows.Forms.Button();
             this.buttonInfo = new System.Windows.Forms.Button();
@@ -777,9 +777,9 @@ namespace RepetierServerConnector {
             this.tabStored.SuspendLayout();
             this.panelGroup.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.serverConnectorBindingSource)).BeginInit();
-            this.panel1.SuspendLayout();
+            this.panelSelected.SuspendLayout();
             this.groupBoxSelected.SuspendLayout();
-            this.tableLayoutPanel1.SuspendLayout();
+            this.tableButtons.SuspendLayout();
             this.panelStatus.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -870,7 +870,7 @@ namespace RepetierServerConnector {
             // panelQueues
             // 
             this.panelQueues.Controls.Add(this.panelFileContainer);
-            this.panelQueues.Controls.Add(this.panel1);
+            this.panelQueues.Controls.Add(this.panelSelected);
             this.panelQueues.Controls.Add(this.panelProgress);
             this.panelQueues.Controls.Add(this.panelStatus);
             this.panelQueues.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -1084,15 +1084,15 @@ namespace RepetierServerConnector {
             this.buttonAddGroup.UseVisualStyleBackColor = false;
             this.buttonAddGroup.Click += new System.EventHandler(this.buttonAddGroup_Click);
             // 
-            // panel1
+            // panelSelected
             // 
-            this.panel1.Controls.Add(this.groupBoxSelected);
-            this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.panel1.Location = new System.Drawing.Point(0, 131);
-            this.panel1.Name = "panel1";
-            this.panel1.Padding = new System.Windows.Forms.Padding(8);
-            this.panel1.Size = new System.Drawing.Size(437, 194);
-            this.panel1.TabIndex = 2;
+            this.panelSelected.Controls.Add(this.groupBoxSelected);
+            this.panelSelected.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panelSelected.Location = new System.Drawing.Point(0, 131);
+            this.panelSelected.Name = "panelSelected";
+            this.panelSelected.Padding = new System.Windows.Forms.Padding(8);
+            this.panelSelected.Size = new System.Drawing.Size(437, 194);
+            this.panelSelected.TabIndex = 2;
             // 
             // groupBoxSelected
             // 
@@ -1103,7 +1103,7 @@ namespace RepetierServerConnector {
             this.groupBoxSelected.Controls.Add(this.labelFilamentValue);
             this.groupBoxSelected.Controls.Add(this.labelPrintingTimeValue);
             this.groupBoxSelected.Controls.Add(this.labelNameValue);
-            this.groupBoxSelected.Controls.Add(this.tableLayoutPanel1);
+            this.groupBoxSelected.Controls.Add(this.tableButtons);
             this.groupBoxSelected.Controls.Add(this.labelActGroup);
             this.groupBoxSelected.Controls.Add(this.labelSize);
             this.groupBoxSelected.Controls.Add(this.labelLines);
@@ -1193,24 +1193,24 @@ namespace RepetierServerConnector {
             this.labelNameValue.TabIndex = 3;
             this.labelNameValue.Text = "-";
             // 
-            // tableLayoutPanel1
+            // tableButtons
             // 
-            this.tableLayoutPanel1.ColumnCount = 4;
-            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25F));
-            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25F));
-            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25F));
-            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25F));
-            this.tableLayoutPanel1.Controls.Add(this.buttonDelete, 3, 0);
-            this.tableLayoutPanel1.Controls.Add(this.buttonPreview, 2, 0);
-            this.tableLayoutPanel1.Controls.Add(this.buttonInfo, 1, 0);
-            this.tableLayoutPanel1.Controls.Add(this.buttonPrint, 0, 0);
-            this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.tableLayoutPanel1.Location = new System.Drawing.Point(8, 133);
-            this.tableLayoutPanel1.Name = "tableLayoutPanel1";
-            this.tableLayoutPanel1.RowCount = 1;
-            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tableLayoutPanel1.Size = new System.Drawing.Size(405, 37);
-            this.tableLayoutPanel1.TabIndex = 2;
+            this.tableButtons.ColumnCount = 4;
+            this.tableButtons.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25F));
+            this.tableButtons.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25F));
+            this.tableButtons.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25F));
+            this.tableButtons.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25F));
+            this.tableButtons.Controls.Add(this.buttonDelete, 3, 0);
+            this.tableButtons.Controls.Add(this.buttonPreview, 2, 0);
+            this.tableButtons.Controls.Add(this.buttonInfo, 1, 0);
+            this.tableButtons.Controls.Add(this.buttonPrint, 0, 0);
+            this.tableButtons.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.tableButtons.Location = new System.Drawing.Point(8, 133);
+            this.tableButtons.Name = "tableButtons";
+            this.tableButtons.RowCount = 1;
+            this.tableButtons.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableButtons.Size = new System.Drawing.Size(405, 37);
+            this.tableButtons.TabIndex = 2;
             // 
             // buttonDelete
             // 
@@ -1405,10 +1405,10 @@ namespace RepetierServerConnector {
             this.panelGroup.ResumeLayout(false);
             this.panelGroup.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.serverConnectorBindingSource)).EndInit();
-            this.panel1.ResumeLayout(false);
+            this.panelSelected.ResumeLayout(false);
             this.groupBoxSelected.ResumeLayout(false);
             this.groupBoxSelected.PerformLayout();
-            this.tableLayoutPanel1.ResumeLayout(false);
+            this.tableButtons.ResumeLayout(false);
             this.panelStatus.ResumeLayout(false);
             this.ResumeLayout(false);
         }
