@@ -109,15 +109,13 @@ namespace RepetierServerConnector
                 group = "#";
             foreach (var tk in extr)
             {
-                double et = (double)tk;
-                extruderUsage.Add(et);
+                extruderUsage.Add((double)tk);
             }
             JArray vol = (JArray)obj["volumeUsage"];
             volumeUsage = new List<double>();
             foreach (var tk in vol)
             {
-                double et = (double)tk;
-                volumeUsage.Add(et);
+                volumeUsage.Add((double)tk);
             }
         }
 

@@ -118,7 +118,7 @@ namespace RepetierServerConnector
                 {
                     // The controls belong to the host window's thread, so the visibility change
                     // runs there.
-                    CUtil.InvokeIfRequired(Trans.host.HostWindow, backgroundCon =>
+                    CUtil.InvokeIfRequired(Trans.host.HostWindow, window =>
                     {
                         // Bit 1 (value 2) marks MJPEG, which the inline view reads; without it the
                         // button and view are hidden and an open stream is closed.
