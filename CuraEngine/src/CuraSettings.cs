@@ -55,7 +55,7 @@ namespace CuraEngine
             {
                 // Reason for the following lines: MONO know nothing about the space fure the dropdown and
                 // version readon anchor of combo for print control
-                this.comboPrint.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)));
+                this.comboPrint.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left;
                 // Once the right anchor is dropped the combo no longer stretches with the panel,
                 // so it gets a fixed width of 200 pixels instead.
                 this.comboPrint.Width = 200;
@@ -103,7 +103,7 @@ namespace CuraEngine
             // QualitySetting and not its ToString result.
             listQualities.DisplayMember = "Name";
             comboDefaultQuality.DisplayMember = "Name";
-            // The handler is never removed in the code shown, so the host keeps a reference to
+            // The handler is never removed, so the host keeps a reference to
             // this control for as long as the host lives.
             this.host.languageChanged += new RepetierHostExtender.interfaces.FunctionVoid(Translate);
             // Called once directly because the languageChanged event only fires on later changes;
@@ -145,8 +145,8 @@ namespace CuraEngine
         }
         public PreferredComponentPositions PreferredPosition
         {
-            // Returns the default enum value, meaning no specific placement is requested.
-            get { return default(PreferredComponentPositions); }
+            // Document is the default placement, meaning no specific placement is requested.
+            get { return PreferredComponentPositions.Document; }
         }
         public Control ComponentControl { get { return this; } }
         /// <summary>
