@@ -55,8 +55,7 @@ namespace CuraEngine
             actQualities.Clear();
             foreach (CuraPrintSettings.QualitySetting q in actPrint.qualities)
             {
-                CuraPrintSettings.QualitySetting n = q.Clone();
-                actQualities.Add(n);
+                actQualities.Add(q.Clone());
             }
             listQualities.DataSource = actQualities;
             comboDefaultQuality.DataSource = actQualities;
@@ -577,8 +576,8 @@ namespace CuraEngine
         {
             if (openFilePrint.ShowDialog() != DialogResult.OK)
                 return;
-            CuraPrintSettings t = new CuraPrintSettings();
-            t.Load(openFilePrint.FileName);
+            CuraPrintSettings imported = new CuraPrintSettings();
+            imported.Load(openFilePrint.FileName);
             string name = openFilePrint.FileName;
             if (name.EndsWith(".rcp")) name = name.Substring(0, name.Length - 4);
             name=new FileInfo(name).Name;
@@ -595,9 +594,9 @@ namespace CuraEngine
                 MessageBox.Show(Trans.T("L_PRINT_SETTINGS_ALREADY_EXIST"), Trans.T("L_ERROR"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            // Reloads through PrintSettingsForPath instead of using t directly, so the panel edits
+            // Reloads through PrintSettingsForPath instead of using imported directly, so the panel edits
             // the same object that CuraEngine keeps for that path.
-            t.Save(printerPath + Path.DirectorySeparatorChar + "print" + Path.DirectorySeparatorChar + name + ".ini");
+            imported.Save(printerPath + Path.DirectorySeparatorChar + "print" + Path.DirectorySeparatorChar + name + ".ini");
             actPrint = CuraEngine.PrintSettingsForPath(printerPath + Path.DirectorySeparatorChar + "print" + Path.DirectorySeparatorChar + name + ".ini");
             PrintToForm();
             UpdatePrintList(name);
@@ -619,8 +618,8 @@ namespace CuraEngine
         {
             if (openFileFilament.ShowDialog() != DialogResult.OK)
                 return;
-            CuraFilamentSettings t = new CuraFilamentSettings();
-            t.Load(openFileFilament.FileName);
+            CuraFilamentSettings imported = new CuraFilamentSettings();
+            imported.Load(openFileFilament.FileName);
             string name = openFileFilament.FileName;
             if (name.EndsWith(".rcf")) name = name.Substring(0, name.Length - 4);
             name = new FileInfo(name).Name;
@@ -636,7 +635,7 @@ namespace CuraEngine
                 MessageBox.Show(Trans.T("L_FILAMENT_SETTINGS_ALREADY_EXIST"), Trans.T("L_ERROR"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            t.Save(printerPath + Path.DirectorySeparatorChar + "filament" + Path.DirectorySeparatorChar + name + ".ini");
+            imported.Save(printerPath + Path.DirectorySeparatorChar + "filament" + Path.DirectorySeparatorChar + name + ".ini");
             actFil = CuraEngine.FilamentSettingsForPath(printerPath + Path.DirectorySeparatorChar + "filament" + Path.DirectorySeparatorChar + name + ".ini");
             FilamentToForm();
             UpdateFilamentList(name);
@@ -679,13 +678,13 @@ namespace CuraEngine
         /// </summary>
         private void tabControl2_DrawItem(object sender, DrawItemEventArgs e)
         {
-            SolidBrush ba = new SolidBrush(Color.White);
+            SolidBrush fillBrush = new SolidBrush(Color.White);
             Rectangle rectangle = tabControl2.GetTabRect(tabControl2.TabPages.Count - 1);
             Rectangle whiteArea = new Rectangle();
             whiteArea.Location = new Point(rectangle.Right, 0);
             whiteArea.Size = new Size(tabControl2.Right - whiteArea.Left, rectangle.Height + 1);
-            e.Graphics.FillRectangle(ba, whiteArea);
-            if (e.Index < 0 || e.Index >= tabControl2.TabPages.Count) { ba.Dispose(); return; }
+            e.Graphics.FillRectangle(fillBrush, whiteArea);
+            if (e.Index < 0 || e.Index >= tabControl2.TabPages.Count) { fillBrush.Dispose(); return; }
             TabPage tab = tabControl2.TabPages[e.Index];
             Rectangle r = e.Bounds;
             // The selected tab's text moves up 2 px and other tabs move down 1 px, so the selected
@@ -694,19 +693,19 @@ namespace CuraEngine
             r.Offset(1, dy);
             if (e.State == DrawItemState.Selected)
             {
-                e.Graphics.FillRectangle(ba, e.Bounds);
-                Color WriteColor = Color.FromArgb(0, 164, 207);
-                TextRenderer.DrawText(e.Graphics, tab.Text, this.Font, r, WriteColor);
+                e.Graphics.FillRectangle(fillBrush, e.Bounds);
+                Color blueColor = Color.FromArgb(0, 164, 207);
+                TextRenderer.DrawText(e.Graphics, tab.Text, this.Font, r, blueColor);
             }
             else
             {
                 // A 3 px white strip is painted above each unselected tab, widened by 2 px on each
                 // side, to hide the default border left when a tab is not selected.
-                e.Graphics.FillRectangle(ba, e.Bounds.Left - 2, e.Bounds.Top - 3, e.Bounds.Width + 4, 3);
+                e.Graphics.FillRectangle(fillBrush, e.Bounds.Left - 2, e.Bounds.Top - 3, e.Bounds.Width + 4, 3);
                 using (SolidBrush back = new SolidBrush(tab.BackColor)) e.Graphics.FillRectangle(back, e.Bounds);
                 TextRenderer.DrawText(e.Graphics, tab.Text, this.Font, r, tab.ForeColor);
             }
-            ba.Dispose();
+            fillBrush.Dispose();
         }
 
     }

@@ -260,18 +260,18 @@ namespace CuraEngine
         /// </summary>
         private void buttonSaveAs_Click(object sender, EventArgs e)
         {
-            string n = StringInput.GetString(Trans.T("L_SAVE_FILAMENT_SETTINGS_AS"), Trans.T("L_SELECT_SETTING_NAME"), "", true, @"./\*?""");
+            string name = StringInput.GetString(Trans.T("L_SAVE_FILAMENT_SETTINGS_AS"), Trans.T("L_SELECT_SETTING_NAME"), "", true, @"./\*?""");
             // A null result means the dialog was cancelled, so nothing is saved.
-            if (n == null) return;
+            if (name == null) return;
             bool found = false;
             // Trimming is done before both the duplicate check and the file name. This way " PLA "
             // and "PLA" count as the same name.
-            n = n.Trim();
+            name = name.Trim();
             // The duplicate check compares the trimmed input against each combo item's ToString.
             // Letter case is ignored, as the file names of a case-insensitive file system would.
-            foreach (object t in comboFilamentConfig.Items)
+            foreach (object item in comboFilamentConfig.Items)
             {
-                if (string.Equals(t.ToString(), n, StringComparison.OrdinalIgnoreCase))
+                if (string.Equals(item.ToString(), name, StringComparison.OrdinalIgnoreCase))
                 {
                     found = true;
                 }
@@ -285,7 +285,7 @@ namespace CuraEngine
                 // The profile file is placed at printerPath/filament/<name>.ini, using the trimmed
                 // name. The input dialog has already refused the characters . / \ * ? and ", so
                 // the name cannot step outside the filament folder or form an invalid file name.
-                actFil = CuraEngine.FilamentSettingsForPath(printerPath + Path.DirectorySeparatorChar + "filament" + Path.DirectorySeparatorChar + n + ".ini");
+                actFil = CuraEngine.FilamentSettingsForPath(printerPath + Path.DirectorySeparatorChar + "filament" + Path.DirectorySeparatorChar + name + ".ini");
                 // The form values are copied into the new settings object before it is saved.
                 // Without this step the file would hold whatever FilamentSettingsForPath put in
                 // the object, not what the user entered.
@@ -294,7 +294,7 @@ namespace CuraEngine
                 // The list is refilled with the new name as the active entry. actFil already holds
                 // the new object, so the form is reloaded only if the combo resolves to a
                 // different instance.
-                UpdateFilamentList(n);
+                UpdateFilamentList(name);
                 // Other listeners are told that the filament list changed only after the file has
                 // been saved and this panel's own list has been refreshed.
                 CuraEngine.FireFilamentListChanged();
