@@ -96,7 +96,6 @@ namespace CuraEngine
 
         public void ReadFromPrint()
         {
-            IniFile ini = new IniFile();
             CuraPrintSettings settings = CuraEngine.PrintSettingsForPath(CuraEngine.CurrentPrinterSettingsFolder + Path.DirectorySeparatorChar + "print" + Path.DirectorySeparatorChar + print + ".ini");
             quality = settings.defaultQuality;
         }
@@ -392,7 +391,6 @@ namespace CuraEngine
             int lineCount = (int)(wallThickness / (nozzleSize - 0.0001));
             if (lineCount < 1) lineCount = 1;
             double normalExtrusionWidth = wallThickness / lineCount;
-            double lessLineCount = wallThickness / (lineCount + 1);
             if (normalExtrusionWidth > nozzleSize * 1.5)
                 return lineCount + 1;
             return lineCount;
@@ -413,10 +411,10 @@ namespace CuraEngine
             if (printSettings.supportExtruder >= 0 && usedExtruders.Length > printSettings.supportExtruder)
                 usedExtruders[printSettings.supportExtruder] = true;
 
-            int extr, fs, i;
+            int extr, filamentCount, i;
             int xi;
 
-            fs = flist.Count;
+            filamentCount = flist.Count;
             IPrinter printer = host.ActivePrinter;
             Dictionary<string, string> replacements = new Dictionary<string, string>();
             replacements.Add("BED", bedTemp.ToString());
@@ -427,8 +425,7 @@ namespace CuraEngine
             // 16 entries.
             for (extr = 0; extr < 16; extr++)
             {
-                string extstr = extr.ToString();
-                if (extr < fs && flist[extr] != null)
+                if (extr < filamentCount && flist[extr] != null)
                 {
                     int eoff = 0;
                     if (host.ActivePrinter.ExtruderDefinitions.Count > extr)
@@ -838,9 +835,9 @@ namespace CuraEngine
                 return;
             }
 
-            List<IGCodePostprocessor> q = new List<IGCodePostprocessor>();
-            q.Add(new CuraEnginePostprocessor());
-            host.SlicerPanel.SetGCodePostprocessorQueue(q);
+            List<IGCodePostprocessor> postprocessors = new List<IGCodePostprocessor>();
+            postprocessors.Add(new CuraEnginePostprocessor());
+            host.SlicerPanel.SetGCodePostprocessorQueue(postprocessors);
 
             IPrinter activePrinter = host.ActivePrinter;
             _panel.SetSlicing(true);
@@ -962,18 +959,18 @@ namespace CuraEngine
                     // map to 10-40%, 40-70% and 70-100%. A total of 0, or one that fails to parse,
                     // sets no progress.
                     if (words.Length < 4) return;
-                    int a = 0;
-                    int b = 1;
+                    int done = 0;
+                    int total = 1;
                     if (words[1] != lastAction)
                     {
                         _panel.SetAction(words[1]);
                     }
-                    Int32.TryParse(words[2], out a);
-                    Int32.TryParse(words[3], out b);
-                    if (b == 0) return;
-                    if (words[1] == "inset") _panel.SetProgress(10 + (a * 30) / b);
-                    if (words[1] == "skin") _panel.SetProgress(40 + (a * 30) / b);
-                    if (words[1] == "export") _panel.SetProgress(70 + (a * 30) / b);
+                    Int32.TryParse(words[2], out done);
+                    Int32.TryParse(words[3], out total);
+                    if (total == 0) return;
+                    if (words[1] == "inset") _panel.SetProgress(10 + (done * 30) / total);
+                    if (words[1] == "skin") _panel.SetProgress(40 + (done * 30) / total);
+                    if (words[1] == "export") _panel.SetProgress(70 + (done * 30) / total);
                 }
                 else
                 {
