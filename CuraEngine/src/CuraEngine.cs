@@ -101,15 +101,15 @@ namespace CuraEngine
                 // Both folders are created on every read, giving
                 // WorkingDirectory/CuraEngine/<PrinterName>; host must already be set and a
                 // printer active.
-                string settings = host.WorkingDirectory + Path.DirectorySeparatorChar + "CuraEngine";
-                if (!Directory.Exists(settings))
-                    Directory.CreateDirectory(settings);
+                string folder = host.WorkingDirectory + Path.DirectorySeparatorChar + "CuraEngine";
+                if (!Directory.Exists(folder))
+                    Directory.CreateDirectory(folder);
 
-                settings = settings + Path.DirectorySeparatorChar + host.ActivePrinter.PrinterName;
-                if (!Directory.Exists(settings))
-                    Directory.CreateDirectory(settings);
+                folder = folder + Path.DirectorySeparatorChar + host.ActivePrinter.PrinterName;
+                if (!Directory.Exists(folder))
+                    Directory.CreateDirectory(folder);
 
-                return settings;
+                return folder;
             }
         }
 

@@ -12,16 +12,16 @@ namespace CuraEngine
     {
         GCodeAnalyzer ana;
         CuraEngineInstance cura;
-        List<CuraFilamentSettings> fs = new List<CuraFilamentSettings>();
+        List<CuraFilamentSettings> filaments = new List<CuraFilamentSettings>();
 
         public GCode[] PostprocessingStarts(ISlicerInstance slicer)
         {
             ana = new GCodeAnalyzer(Trans.host, true);
             cura = (CuraEngineInstance)slicer;
-            fs.Clear();
+            filaments.Clear();
             foreach (string fn in cura.filaments)
             {
-                fs.Add(CuraEngine.FilamentSettingsForPath(CuraEngine.CurrentPrinterSettingsFolder + Path.DirectorySeparatorChar + "filament" + Path.DirectorySeparatorChar + (fn == "" ? "Default" : fn) + ".ini"));
+                filaments.Add(CuraEngine.FilamentSettingsForPath(CuraEngine.CurrentPrinterSettingsFolder + Path.DirectorySeparatorChar + "filament" + Path.DirectorySeparatorChar + (fn == "" ? "Default" : fn) + ".ini"));
             }
             return null;
         }
@@ -39,8 +39,8 @@ namespace CuraEngine
             int activeExtruder = ana.activeExtruderId;
             // An extruder id that is negative or past the loaded filament list falls back to the
             // first filament, so a tool change beyond the list reuses filament 0.
-            if (activeExtruder<0 || activeExtruder>=fs.Count)  activeExtruder = 0;
-            if (fs.Count > 0)
+            if (activeExtruder<0 || activeExtruder>=filaments.Count)  activeExtruder = 0;
+            if (filaments.Count > 0)
             {
                 int offset = 0;
                 // Printers with fewer extruder definitions than filaments get no offset; the cast
@@ -50,7 +50,7 @@ namespace CuraEngine
                 // TEMP is the filament temperature plus the extruder offset, e.g. 210 with offset
                 // -5 gives 205. With no filaments there is no TEMP entry, and placeholders stay as
                 // written.
-                replacements.Add("TEMP", (offset+fs[activeExtruder].printingTemperature).ToString());
+                replacements.Add("TEMP", (offset+filaments[activeExtruder].printingTemperature).ToString());
             }
             StringBuilder sb = new StringBuilder();
             string s=input.orig,rs;

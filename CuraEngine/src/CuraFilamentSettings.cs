@@ -48,7 +48,7 @@ namespace CuraEngine
             diameter = section.DoubleValue("diameter", diameter);
             multiplierPercent = section.DoubleValue("multiplierPercent", multiplierPercent);
             printingTemperature = section.IntValue("printingTemperature", printingTemperature);
-            enableCooling = section.BoolValue("enableCooling", enableCooling); ;
+            enableCooling = section.BoolValue("enableCooling", enableCooling);
             bedTemperature = section.IntValue("bedTemperature", bedTemperature);
             fanSpeedMin = section.IntValue("fanSpeedMin", fanSpeedMin);
             fanSpeedMax = section.IntValue("fanSpeedMax", fanSpeedMax);
@@ -69,7 +69,7 @@ namespace CuraEngine
             section.SetDoubleValue("diameter", diameter);
             section.SetDoubleValue("multiplierPercent", multiplierPercent);
             section.SetIntValue("printingTemperature", printingTemperature);
-            section.SetBoolValue("enableCooling", enableCooling); ;
+            section.SetBoolValue("enableCooling", enableCooling);
             section.SetIntValue("bedTemperature", bedTemperature);
             section.SetIntValue("fanSpeedMin", fanSpeedMin);
             section.SetIntValue("fanSpeedMax", fanSpeedMax);
