@@ -79,7 +79,7 @@ namespace CuraEngine
         static ComboBox NewCombo(string name, params string[] items)
         {
             ComboBox c = new ComboBox { Name = name, DropDownStyle = ComboBoxStyle.DropDownList, Width = 150, Anchor = AnchorStyles.Left };
-            foreach (string i in items) c.Items.Add(Trans.T(i));
+            foreach (string key in items) c.Items.Add(Trans.T(key));
             return c;
         }
 
