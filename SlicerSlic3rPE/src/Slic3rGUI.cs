@@ -22,8 +22,8 @@ namespace SlicerSlic3rPE {
 			public double layerHeight;
             public double fromY;
 
-			public Entry(double lw, double y) {
-				layerHeight = lw;
+			public Entry(double height, double y) {
+				layerHeight = height;
                 fromY = y;
             }
         }
@@ -39,11 +39,11 @@ namespace SlicerSlic3rPE {
             // pair that fails to parse is skipped without shifting later pairs.
             if(cnt < 4) return res;
             for(;i + 1<cnt;i+=2) {
-                double res1, res2;
+                double y, height;
                 // resolutino is y-part, layer height is x part
-                if(double.TryParse(parts[i], NumberStyles.Float, GCode.format, out res1) &&
-                   double.TryParse(parts[i+1], NumberStyles.Float, GCode.format, out res2))
-                    res.entries.Add(new Entry(res2, res1));
+                if(double.TryParse(parts[i], NumberStyles.Float, GCode.format, out y) &&
+                   double.TryParse(parts[i+1], NumberStyles.Float, GCode.format, out height))
+                    res.entries.Add(new Entry(height, y));
             }
             return res;
         }
@@ -94,9 +94,9 @@ namespace SlicerSlic3rPE {
                 return;
             }
             int i;
-            int enn = entries.Count;
+            int entryCount = entries.Count;
             int n = dest.adjust.Length;
-            for(i = 0;i<enn;i++) {
+            for(i = 0;i<entryCount;i++) {
                 minv = Math.Min(minv, entries[i].layerHeight);
                 maxv = Math.Max(maxv, entries[i].layerHeight);
             }
@@ -111,9 +111,9 @@ namespace SlicerSlic3rPE {
                 // the first entry whose fromY is not below it.
                 double layerh = dest.StartHeight + i * (dest.EndHeight - dest.StartHeight) / n;
                 // The index bound is tested after entries[index] is read; the read stays in range
-                // because index only advances while below enn - 1, so the last entry covers every
+                // because index only advances while below entryCount - 1, so the last entry covers every
                 // height above it.
-                while(layerh > entries[index].fromY && index < enn - 1) {
+                while(layerh > entries[index].fromY && index < entryCount - 1) {
                     index++;
                     currentLayerH = entries[index].layerHeight;
                 }
@@ -149,21 +149,21 @@ namespace SlicerSlic3rPE {
             // serve for inheritance, which is resolved first.
             foreach(string k in config.sections.Keys) {
                 if(k.StartsWith("print:")) {
-                    string k2 = k.Substring(6).Trim();
-                    if(!k2.StartsWith("*"))
-                        print.Add(k2);
+                    string name = k.Substring(6).Trim();
+                    if(!name.StartsWith("*"))
+                        print.Add(name);
                 }
 
                 if(k.StartsWith("printer:")) {
-                    string k2 = k.Substring(8).Trim();
-                    if(!k2.StartsWith("*"))
-                        printer.Add(k2);
+                    string name = k.Substring(8).Trim();
+                    if(!name.StartsWith("*"))
+                        printer.Add(name);
                 }
 
                 if(k.StartsWith("filament:")) {
-                    string k2 = k.Substring(9).Trim();
-                    if(!k2.StartsWith("*"))
-                        filament.Add(k2);
+                    string name = k.Substring(9).Trim();
+                    if(!name.StartsWith("*"))
+                        filament.Add(name);
                 }
             }
             print.Sort();
