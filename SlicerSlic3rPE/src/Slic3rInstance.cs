@@ -600,7 +600,6 @@ namespace SlicerSlic3rPE
             {
                 if (!host.IsMono)
                 {
-                    IntPtr wh = procSlic3r.MainWindowHandle;
                     SetForegroundWindow(procSlic3r.MainWindowHandle);
                 }
                 return;
@@ -788,113 +787,113 @@ namespace SlicerSlic3rPE
             String inifile = directory + Path.DirectorySeparatorChar + inifilename;
             String prusaslicerdir = Slic3rDirectory;
             // Assemble ini file
-            IniFile n = new IniFile();
+            IniFile config = new IniFile();
             if (print.Name.EndsWith(" (U)"))  // Use own file
             {
-                n.Read(prusaslicerdir + Path.DirectorySeparatorChar + "print" + Path.DirectorySeparatorChar + print.Name.Substring(0, print.Name.Length-4) + ".ini");
+                config.Read(prusaslicerdir + Path.DirectorySeparatorChar + "print" + Path.DirectorySeparatorChar + print.Name.Substring(0, print.Name.Length-4) + ".ini");
             }
             else
             {
                 IniSection sec = FindSystemSection("print", print.Name);
                 // System profiles live in vendor sections, so they are copied into an unnamed
                 // section to be treated like a user file.
-                n.sections.Add("", new IniSection("", n)); // Create temp. section
-                n.sections[""].AddSectionIfNew(sec);
+                config.sections.Add("", new IniSection("", config)); // Create temp. section
+                config.sections[""].AddSectionIfNew(sec);
             }
 
-            IniFile pr = new IniFile();
+            IniFile printerIni = new IniFile();
             if (printerSettings.Name.EndsWith(" (U)"))  // Use own file
             {
-                pr.Read(prusaslicerdir + Path.DirectorySeparatorChar + "printer" + Path.DirectorySeparatorChar + printerSettings.Name.Substring(0, printerSettings.Name.Length - 4) + ".ini");
+                printerIni.Read(prusaslicerdir + Path.DirectorySeparatorChar + "printer" + Path.DirectorySeparatorChar + printerSettings.Name.Substring(0, printerSettings.Name.Length - 4) + ".ini");
             }
             else
             {
                 IniSection sec = FindSystemSection("printer", printerSettings.Name);
-                pr.sections.Add("", new IniSection("", pr)); // Create temp. section
-                pr.sections[""].AddSectionIfNew(sec);
+                printerIni.sections.Add("", new IniSection("", printerIni)); // Create temp. section
+                printerIni.sections[""].AddSectionIfNew(sec);
             }
-            n.Add(pr, -1);
-            int n_e = host.ActivePrinter.NumberOfExtruder;
-            bool mix_e = host.ActivePrinter.IsMixingExtruder;
-            IniFile f = new IniFile();
+            config.Add(printerIni, -1);
+            int extruderCount = host.ActivePrinter.NumberOfExtruder;
+            bool mixingExtruder = host.ActivePrinter.IsMixingExtruder;
+            IniFile filamentIni = new IniFile();
             if (filaments[0].Name.EndsWith(" (U)"))  // Use own file
             {
-                f.Read(prusaslicerdir + Path.DirectorySeparatorChar + "filament" + Path.DirectorySeparatorChar + filaments[0].Name.Substring(0, filaments[0].Name.Length - 4) + ".ini");
+                filamentIni.Read(prusaslicerdir + Path.DirectorySeparatorChar + "filament" + Path.DirectorySeparatorChar + filaments[0].Name.Substring(0, filaments[0].Name.Length - 4) + ".ini");
             }
             else
             {
                 IniSection sec = FindSystemSection("filament", filaments[0].Name);
-                f.sections.Add("", new IniSection("", f)); // Create temp. section
-                f.sections[""].AddSectionIfNew(sec);
+                filamentIni.sections.Add("", new IniSection("", filamentIni)); // Create temp. section
+                filamentIni.sections[""].AddSectionIfNew(sec);
             }
             // On a mixing extruder every channel gets the first filament's settings, merged into
-            // slots 1 to n_e - 1.
-            if (mix_e)
+            // slots 1 to extruderCount - 1.
+            if (mixingExtruder)
             { // Multicolor printer
                 // We can only use the first filament as all are equal
-                IniFile f2 = new IniFile();
+                IniFile extruderFilament = new IniFile();
                 if (filaments[0].Name.EndsWith(" (U)"))  // Use own file
                 {
-                    f2.Read(prusaslicerdir + Path.DirectorySeparatorChar + "filament" + Path.DirectorySeparatorChar + filaments[0].Name.Substring(0, filaments[0].Name.Length - 4) + ".ini");
+                    extruderFilament.Read(prusaslicerdir + Path.DirectorySeparatorChar + "filament" + Path.DirectorySeparatorChar + filaments[0].Name.Substring(0, filaments[0].Name.Length - 4) + ".ini");
                 }
                 else
                 {
                     IniSection sec = FindSystemSection("filament", filaments[0].Name);
-                    f2.sections.Add("", new IniSection("", f2)); // Create temp. section
-                    f2.sections[""].AddSectionIfNew(sec);
+                    extruderFilament.sections.Add("", new IniSection("", extruderFilament)); // Create temp. section
+                    extruderFilament.sections[""].AddSectionIfNew(sec);
                 }
-                for (int i = 1; i < n_e; i++)
-                    f.Merge(f2, i);
+                for (int i = 1; i < extruderCount; i++)
+                    filamentIni.Merge(extruderFilament, i);
             }
             else
             {
-                for (int i = 1; i < n_e; i++)
+                for (int i = 1; i < extruderCount; i++)
                 {
-                    IniFile f2 = new IniFile();
+                    IniFile extruderFilament = new IniFile();
                     if (filaments[i].Name.EndsWith(" (U)"))  // Use own file
                     {
-                        f2.Read(prusaslicerdir + Path.DirectorySeparatorChar + "filament" + Path.DirectorySeparatorChar + filaments[i].Name.Substring(0, filaments[i].Name.Length - 4) + ".ini", i);
+                        extruderFilament.Read(prusaslicerdir + Path.DirectorySeparatorChar + "filament" + Path.DirectorySeparatorChar + filaments[i].Name.Substring(0, filaments[i].Name.Length - 4) + ".ini", i);
                     }
                     else
                     {
                         IniSection sec = FindSystemSection("filament", filaments[i].Name);
-                        f2.sections.Add("", new IniSection("", f2)); // Create temp. section
-                        f2.sections[""].AddSectionIfNew(sec);
+                        extruderFilament.sections.Add("", new IniSection("", extruderFilament)); // Create temp. section
+                        extruderFilament.sections[""].AddSectionIfNew(sec);
                     }
-                    f.Merge(f2, i);
+                    filamentIni.Merge(extruderFilament, i);
                 }
             }
-            n.Add(f, -2);
-            n.Flatten();
-            String wv = "," + wipeLoadUnloadVolume;
-            String wl = "";
-            String wm = "";
-            for (int i = 0; i < n_e; i++)
+            config.Add(filamentIni, -2);
+            config.Flatten();
+            String wipeVolume = "," + wipeLoadUnloadVolume;
+            String wipeExtruders = "";
+            String wipeMatrix = "";
+            for (int i = 0; i < extruderCount; i++)
             {
-                wl += wv + wv;
-                for (int k = 0; k < n_e; k++)
-                    wm += (i == k ? ",0" : wv);
+                wipeExtruders += wipeVolume + wipeVolume;
+                for (int k = 0; k < extruderCount; k++)
+                    wipeMatrix += (i == k ? ",0" : wipeVolume);
             }
             // Each extruder contributes two entries to the extruder list and one full row to the
-            // matrix, with 0 on the diagonal. For n_e = 3 and volume 70 this gives
+            // matrix, with 0 on the diagonal. For extruderCount = 3 and volume 70 this gives
             // "70,70,70,70,70,70" and "0,70,70,70,0,70,70,70,0". It needs at least one extruder;
-            // with zero, wl is empty and Substring(1) throws before the try block.
-            n.SetValue("wiping_volumes_extruders", wl.Substring(1));
-            n.SetValue("wiping_volumes_matrix", wm.Substring(1));
+            // with zero, wipeExtruders is empty and Substring(1) throws before the try block.
+            config.SetValue("wiping_volumes_extruders", wipeExtruders.Substring(1));
+            config.SetValue("wiping_volumes_matrix", wipeMatrix.Substring(1));
 
-            string v = n.GetValue("bed_shape");
+            string v = config.GetValue("bed_shape");
             // The bed comes from the host printer, e.g. left 0, width 200, front 0, depth 200
             // gives "0x0,200x0,200x200,0x200". The older bed_size key is removed so only bed_shape
             // remains.
             if (v != null || version > 3)
             {
-                n.RemoveKey("bed_size");
-                String l = printer.BedLeft.ToString(GCode.format);
-                String r = (printer.BedLeft + printer.PrintAreaWidth).ToString(GCode.format);
-                String f1 = printer.BedFront.ToString(GCode.format);
-                String ba = (printer.BedFront + printer.PrintAreaDepth).ToString(GCode.format);
-                v = l + "x" + f1 + "," + r + "x" + f1 + "," + r + "x" + ba + "," + l + "x" + ba;
-                n.SetValue("bed_shape", v);
+                config.RemoveKey("bed_size");
+                String left = printer.BedLeft.ToString(GCode.format);
+                String right = (printer.BedLeft + printer.PrintAreaWidth).ToString(GCode.format);
+                String front = printer.BedFront.ToString(GCode.format);
+                String back = (printer.BedFront + printer.PrintAreaDepth).ToString(GCode.format);
+                v = left + "x" + front + "," + right + "x" + front + "," + right + "x" + back + "," + left + "x" + back;
+                config.SetValue("bed_shape", v);
             }
 
             procConvert = new Process();
@@ -912,7 +911,7 @@ namespace SlicerSlic3rPE
                 procConvert.Exited += new EventHandler(ConversionExited);
 
                 // Setup slicing
-                procConvert.StartInfo.FileName = host.IsMono ? prusaSlicer : wrapQuotes(prusaSlicer); ;
+                procConvert.StartInfo.FileName = host.IsMono ? prusaSlicer : wrapQuotes(prusaSlicer);
                 StringBuilder args = new StringBuilder();
                 args.Append("--load ");
                 args.Append(wrapQuotes(inifilename));
@@ -930,15 +929,15 @@ namespace SlicerSlic3rPE
                     args.Append(" --layer-height ");
                     args.Append(wrapQuotes(layerHeight));
                     // The command line only gets the enabling flag. The disabled case is written
-                    // into the ini as "0", so these SetValue calls must stay before n.Write
+                    // into the ini as "0", so these SetValue calls must stay before config.Write
                     // further down.
                     if (cooling) args.Append(" --cooling"); else
-                        n.SetValue("cooling", "0");
+                        config.SetValue("cooling", "0");
                     // Ironing is passed only for version 8 and above.
                     if (version >= 8)
                     {
                         if (ironing) args.Append(" --ironing"); else
-                            n.SetValue("ironing", "0");
+                            config.SetValue("ironing", "0");
                     }
                     if (supportMaterial)
                     {
@@ -946,7 +945,7 @@ namespace SlicerSlic3rPE
                     }
                     else
                     {
-                        n.SetValue("support_material", "0");
+                        config.SetValue("support_material", "0");
                     }
                     args.Append(" --fill-pattern ");
                     args.Append(wrapQuotes(fillPattern));
@@ -1003,7 +1002,7 @@ namespace SlicerSlic3rPE
                 procConvert.ErrorDataReceived += new DataReceivedEventHandler(OutputDataHandler);
 
                 // Store ini file
-                n.Write(inifile, true);
+                config.Write(inifile, true);
                 procConvert.Start();
                 procConvert.BeginOutputReadLine();   // Must be read so stdout does not overflow
                 procConvert.BeginErrorReadLine();    // Must be read so stderr does not overflow
