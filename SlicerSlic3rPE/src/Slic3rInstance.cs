@@ -97,9 +97,9 @@ namespace SlicerSlic3rPE
         {
             get
             {
-                // ReadPrinterSettings forces preserverPositions off for version 4 and above, so
+                // ReadPrinterSettings forces preservePositions off for version 4 and above, so
                 // those versions always get "amfSlic3r2".
-                if (preserverPositions) return "amfSlic3r";
+                if (preservePositions) return "amfSlic3r";
                 return "amfSlic3r2";
             }
         }
@@ -173,7 +173,7 @@ namespace SlicerSlic3rPE
         public Slic3rSelection printerSettings = new Slic3rSelection("");
         public Slic3rSelection print = new Slic3rSelection("");
         public Slic3rSelection[] filaments = new Slic3rSelection[16];
-        public bool preserverPositions = true;  // Is changed by version
+        public bool preservePositions = true;  // Is changed by version
 
         public String layerHeight = "0.2";
         public double fillDensity = 0.2;
@@ -436,7 +436,7 @@ namespace SlicerSlic3rPE
             for (int i = 0; i < 16; i++) // We always store 16 filaments, so if len increases later we don't lose one.
                 filaments[i].Name = actPrinter.GetString("filament" + (i + 1), (filaments[i].Name == null ? "" : filaments[i].Name));
             overrideSettings = actPrinter.GetBool("overrideSettings", overrideSettings);
-            preserverPositions = actPrinter.GetBool("preservePositions", preserverPositions);
+            preservePositions = actPrinter.GetBool("preservePositions", preservePositions);
             layerHeight = actPrinter.GetString("layerHeight", layerHeight);
             fillDensity = actPrinter.GetDouble("fillDensity", fillDensity);
             fillAngle = actPrinter.GetDouble("fillAngle", fillAngle);
@@ -451,7 +451,7 @@ namespace SlicerSlic3rPE
             cooling = actPrinter.GetBool("cooling", cooling);
             ironing = actPrinter.GetBool("ironing", ironing);
             // Applied after reading, so a stored true is ignored for version 4 and above.
-            if (version >= 4) preserverPositions = false;
+            if (version >= 4) preservePositions = false;
             if (_panel != null)
                 _panel.UpdateButtons();
         }
@@ -466,7 +466,7 @@ namespace SlicerSlic3rPE
             for (int i = 0; i < 16; i++)
                 actPrinter.SetString("filament" + (i + 1), filaments[i].Name);
             actPrinter.SetBool("overrideSettings", overrideSettings);
-            actPrinter.SetBool("preservePositions", preserverPositions);
+            actPrinter.SetBool("preservePositions", preservePositions);
             actPrinter.SetString("layerHeight", layerHeight);
             actPrinter.SetDouble("fillDensity", fillDensity);
             actPrinter.SetDouble("fillAngle", fillAngle);

@@ -78,18 +78,18 @@ namespace SlicerSlic3rPE
         }
         private void UpdateIconSize()
         {
-            int num = 0;
+            int iconSize = 0;
             // Scale factor 1.74 or more selects the 32 px icon, and so does 2.45 or more. Example:
             // 1.5 keeps the 16 px icon.
             if (Trans.host.WindowScaleFactor.Height >= 1.74f)
             {
-                num = 1;
+                iconSize = 1;
             }
             if (Trans.host.WindowScaleFactor.Height >= 2.45f)
             {
-                num = 2;
+                iconSize = 2;
             }
-            switch (num)
+            switch (iconSize)
             {
                 case 0:
                     buttonSlic3rConfigure.Image = Properties.Resources.generate16;
@@ -181,7 +181,7 @@ namespace SlicerSlic3rPE
             }
             this.SuspendLayout();
             this.instance = i;
-            checkPreservePositions.Checked = instance.preserverPositions;
+            checkPreservePositions.Checked = instance.preservePositions;
             this.UpdateSelection();
             UpdateIconSize();
             // Applies the stored preserve setting to the layer editor controls. Called with the
@@ -255,9 +255,9 @@ namespace SlicerSlic3rPE
                 instance.UpdateVendors();
                 int i;
                 // Read installed printers
-                string p = instance.Slic3rDirectory;
+                string slic3rDir = instance.Slic3rDirectory;
                 IniFile file = new IniFile();
-                file.Read(p + "/PrusaSlicer.ini", -1);
+                file.Read(slic3rDir + "/PrusaSlicer.ini", -1);
 
                 // While updating is true, the selection handlers return at once, so filling and
                 // preselecting the combos here never stores settings or re-enters UpdateSelection.
@@ -265,10 +265,10 @@ namespace SlicerSlic3rPE
                 this.SuspendLayout();
                 panelFilaments.SuspendLayout();
                 tableExtruder.SuspendLayout();
-                int n = host.ActivePrinter.NumberOfExtruder;
+                int extruderCount = host.ActivePrinter.NumberOfExtruder;
                 // A mixing extruder feeds one nozzle, so at most one filament row is built however
                 // many extruders the printer reports.
-                if (host.ActivePrinter.IsMixingExtruder) n = Math.Min(n, 1);
+                if (host.ActivePrinter.IsMixingExtruder) extruderCount = Math.Min(extruderCount, 1);
                 // Each extruder row holds a label at even index and its combo at odd index, so
                 // combos sit at 1, 3, 5 and so on. Handlers are removed before Clear so the
                 // discarded combos no longer write into instance.filaments.
@@ -277,9 +277,9 @@ namespace SlicerSlic3rPE
                     ((ComboBox)tableExtruder.Controls[i]).SelectedValueChanged -= comboSlic3rFilamentSettings_SelectedIndexChanged; 
                 }
                 tableExtruder.Controls.Clear();
-                tableExtruder.RowCount = n;
+                tableExtruder.RowCount = extruderCount;
                 tableExtruder.RowStyles.Clear();
-                for (i = 0; i < n; i++)
+                for (i = 0; i < extruderCount; i++)
                 {
                     tableExtruder.RowStyles.Add(new RowStyle(SizeType.AutoSize));
                     var lblNew = new Label();
@@ -289,20 +289,20 @@ namespace SlicerSlic3rPE
                     lblNew.Margin = new Padding(3);
                     lblNew.Anchor = AnchorStyles.Left;
                     tableExtruder.Controls.Add(lblNew);
-                    var c1New = new ComboBox();
-                    c1New.SuspendLayout();
+                    var comboNew = new ComboBox();
+                    comboNew.SuspendLayout();
                     // The Tag holds the extruder index;
                     // comboSlic3rFilamentSettings_SelectedIndexChanged casts it back to int to
                     // pick the slot in instance.filaments.
-                    c1New.Tag = i;
-                    c1New.SelectedValueChanged += comboSlic3rFilamentSettings_SelectedIndexChanged;
-                    c1New.DropDownStyle = ComboBoxStyle.DropDownList;
-                    c1New.ForeColor = System.Drawing.Color.FromArgb(40, 42, 50);
-                    c1New.BackColor = System.Drawing.Color.FromArgb(236, 246, 248);
-                    c1New.FlatStyle = FlatStyle.Flat;
-                    c1New.Anchor = AnchorStyles.Left | AnchorStyles.Right;
-                    c1New.Margin = new Padding(3);
-                    tableExtruder.Controls.Add(c1New);
+                    comboNew.Tag = i;
+                    comboNew.SelectedValueChanged += comboSlic3rFilamentSettings_SelectedIndexChanged;
+                    comboNew.DropDownStyle = ComboBoxStyle.DropDownList;
+                    comboNew.ForeColor = System.Drawing.Color.FromArgb(40, 42, 50);
+                    comboNew.BackColor = System.Drawing.Color.FromArgb(236, 246, 248);
+                    comboNew.FlatStyle = FlatStyle.Flat;
+                    comboNew.Anchor = AnchorStyles.Left | AnchorStyles.Right;
+                    comboNew.Margin = new Padding(3);
+                    tableExtruder.Controls.Add(comboNew);
                 }
                 string subDir = Path.DirectorySeparatorChar + "printer";
                 DirectoryInfo dir = new DirectoryInfo(instance.Slic3rDirectory + subDir);
@@ -313,16 +313,16 @@ namespace SlicerSlic3rPE
                     System.IO.FileInfo[] filesInDir = dir.GetFiles("*.ini");
 
                     comboSlic3rPrinterSettings.Items.Clear();
-                    foreach (System.IO.FileInfo file2 in filesInDir)
+                    foreach (System.IO.FileInfo userFile in filesInDir)
                     {
-                        comboSlic3rPrinterSettings.Items.Add(new Slic3rSelection(noINI(file2.Name) + " (U)"));
+                        comboSlic3rPrinterSettings.Items.Add(new Slic3rSelection(noINI(userFile.Name) + " (U)"));
                     }
-                    bool printExists = false;
+                    bool anyVendorInstalled = false;
                     // If PrusaSlicer.ini has any "vendor:" section, system printers are filtered
                     // by the installed vendor models below; with none, every vendor printer is
                     // listed.
                     foreach (string key in file.sections.Keys)
-                        printExists |= key.StartsWith("vendor:");
+                        anyVendorInstalled |= key.StartsWith("vendor:");
                     // Add existing vendor prints, which are visible in PrusaSlicer
                     foreach (Slic3rVendorDefinition vdef in instance.vendors.Values)
                     {
@@ -350,7 +350,7 @@ namespace SlicerSlic3rPE
                                     }
                                 }
                             }
-                            else if(!printExists)
+                            else if(!anyVendorInstalled)
                             {
                                 comboSlic3rPrinterSettings.Items.Add(new Slic3rSelection(prs + " (S)"));
                             }
@@ -431,11 +431,11 @@ namespace SlicerSlic3rPE
                     filesInDir = dir.GetFiles("*.ini");
 
                     comboSlic3rPrintSettings.Items.Clear();
-                    foreach (System.IO.FileInfo file2 in filesInDir)
+                    foreach (System.IO.FileInfo userFile in filesInDir)
                     {
                         // Check if compatible
                         IniFile check = new IniFile(); 
-                        check.Read(file2.FullName,-1);
+                        check.Read(userFile.FullName,-1);
                         string compatible = check.GetValue("compatible_printers");
                         string conditional = check.GetValue("compatible_printers_condition");
                         if (compatible != null && compatible.Trim().Length == 0) compatible = null;
@@ -466,7 +466,7 @@ namespace SlicerSlic3rPE
                         // section is known, the condition result replaces the exact-name match.
                         if ((compatible == null && (conditional == null || printerSection == null))
                             || (ok))
-                            comboSlic3rPrintSettings.Items.Add(new Slic3rSelection(noINI(file2.Name) + " (U)"));
+                            comboSlic3rPrintSettings.Items.Add(new Slic3rSelection(noINI(userFile.Name) + " (U)"));
                     }
 
                     // Now the system presets - list only those are match
@@ -534,19 +534,19 @@ namespace SlicerSlic3rPE
 
                 // Filaments
 
-                dir = new DirectoryInfo(Path.Combine(p, "filament"));
+                dir = new DirectoryInfo(Path.Combine(slic3rDir, "filament"));
                 if (dir.Exists)
                 {
                     // The combos are rebuilt by index i*2+1, matching the label/combo pairs added
                     // above.
-                    for (i = 0; i < n; i++)
+                    for (i = 0; i < extruderCount; i++)
                         ((ComboBox)tableExtruder.Controls[i*2+1]).Items.Clear();
                     System.IO.FileInfo[] filesInDir = dir.GetFiles("*.ini");
-                    foreach (System.IO.FileInfo file2 in filesInDir)
+                    foreach (System.IO.FileInfo userFile in filesInDir)
                     {
                         // Check if compatible
                         IniFile check = new IniFile();
-                        check.Read(file2.FullName, -1);
+                        check.Read(userFile.FullName, -1);
                         string compatible = check.GetValue("compatible_printers");
                         string conditional = check.GetValue("compatible_printers_condition");
                         if (compatible != null && compatible.Trim().Length == 0) compatible = null;
@@ -573,8 +573,8 @@ namespace SlicerSlic3rPE
                         if ((compatible == null && (conditional == null || printerSection == null))
                             || (ok))
                         {
-                            for (i = 0; i < n; i++)
-                                ((ComboBox)tableExtruder.Controls[i*2+1]).Items.Add(new Slic3rSelection(noINI(file2.Name) + " (U)"));
+                            for (i = 0; i < extruderCount; i++)
+                                ((ComboBox)tableExtruder.Controls[i*2+1]).Items.Add(new Slic3rSelection(noINI(userFile.Name) + " (U)"));
 
                         }
                     }
@@ -587,9 +587,9 @@ namespace SlicerSlic3rPE
                             if (systemPrinterSection.file.name != vdef.config.name) continue;
                             foreach (string prs in vdef.filament)
                             {
-                                IniSection print = instance.FindSystemSection("filament", prs);
-                                string compatible = print != null ? print.StringValue("compatible_printers") : null;
-                                string conditional = print != null ? print.StringValue("compatible_printers_condition") : null;
+                                IniSection filament = instance.FindSystemSection("filament", prs);
+                                string compatible = filament != null ? filament.StringValue("compatible_printers") : null;
+                                string conditional = filament != null ? filament.StringValue("compatible_printers_condition") : null;
                                 if (compatible != null && compatible.Trim().Length == 0) compatible = null;
                                 if (conditional != null && conditional.Trim().Length == 0) conditional = null;
                                 bool ok = false;
@@ -619,37 +619,37 @@ namespace SlicerSlic3rPE
                                     // If PrusaSlicer.ini has a [filaments] section, only filaments
                                     // set to 1 there are listed; without that section, every
                                     // compatible vendor filament is listed.
-                                    IniSection vsection = file.sections.ContainsKey("filaments") ? file.sections["filaments"] : null;
-                                    if (vsection != null)
+                                    IniSection filamentsSection = file.sections.ContainsKey("filaments") ? file.sections["filaments"] : null;
+                                    if (filamentsSection != null)
                                     {
-                                        if (vsection.IntValue(prs, 0) == 1) validFilament = true;
+                                        if (filamentsSection.IntValue(prs, 0) == 1) validFilament = true;
                                     }
                                     else validFilament = true;
                                     if (validFilament)
                                     {
-                                        for (i = 0; i < n; i++)
+                                        for (i = 0; i < extruderCount; i++)
                                             ((ComboBox)tableExtruder.Controls[i * 2 + 1]).Items.Add(new Slic3rSelection(prs + " (S)"));
                                     }
                                 }
                             }
                         }
                     }
-                    for (i = 0; i < n; i++)
+                    for (i = 0; i < extruderCount; i++)
                     {
-                        var c1 = (ComboBox)tableExtruder.Controls[i * 2 + 1];
+                        var combo = (ComboBox)tableExtruder.Controls[i * 2 + 1];
                         // An empty stored filament name leaves the combo without a selection, and
                         // the next step then picks the first entry.
                         if (instance.filaments[i].Name.Length > 0)
                         {
-                            c1.SelectedItem = instance.filaments[i];
+                            combo.SelectedItem = instance.filaments[i];
                         }
-                        if ((c1.SelectedIndex < 0) && (c1.Items.Count > 0))
+                        if ((combo.SelectedIndex < 0) && (combo.Items.Count > 0))
                         {
-                            instance.filaments[i] = (Slic3rSelection)c1.Items[0];
-                            c1.SelectedIndex = 0;
+                            instance.filaments[i] = (Slic3rSelection)combo.Items[0];
+                            combo.SelectedIndex = 0;
                         }
                         ((Label)tableExtruder.Controls[i*2]).ResumeLayout();
-                        c1.ResumeLayout();
+                        combo.ResumeLayout();
                     }
                 }
 
@@ -738,12 +738,12 @@ namespace SlicerSlic3rPE
             try
             {
                 // A single trailing '%' is removed before parsing, so "20%" and "20" both pass.
-                string april = t.Text;
-                if (april.EndsWith("%"))
+                string value = t.Text;
+                if (value.EndsWith("%"))
                 {
-                    april = april.Substring(0, april.Length - 1);
+                    value = value.Substring(0, value.Length - 1);
                 }
-                if (float.Parse(april, System.Globalization.NumberStyles.AllowDecimalPoint, GCode.format) >= 0)
+                if (float.Parse(value, System.Globalization.NumberStyles.AllowDecimalPoint, GCode.format) >= 0)
                 {
                     this.errorProvider.SetError(t, "");
                 }
@@ -871,7 +871,7 @@ namespace SlicerSlic3rPE
             checkCooling.Checked = instance.cooling;
             checkIroning.Checked = instance.ironing;
             checkOverwrite.Checked = instance.overrideSettings;
-            checkPreservePositions.Checked = instance.preserverPositions;
+            checkPreservePositions.Checked = instance.preservePositions;
             labelDensityValue.Text = sliderInfillDensity.Value.ToString() + "%";
             // The wipe volume only matters with more than one extruder, so it is hidden for
             // single-extruder printers.
@@ -930,7 +930,7 @@ namespace SlicerSlic3rPE
 
         private void textLayerHeight_TextChanged(object sender, EventArgs e)
         {
-            instance.layerHeight = (textLayerHeight.Text);
+            instance.layerHeight = textLayerHeight.Text;
             instance.StorePrinterSettings();
             if (textLayerHeight.Enabled)
             {
@@ -1030,11 +1030,11 @@ namespace SlicerSlic3rPE
 
         private void checkPreservePositions_CheckedChanged(object sender, EventArgs e)
         {
-            instance.preserverPositions = checkPreservePositions.Checked;
+            instance.preservePositions = checkPreservePositions.Checked;
             instance.StorePrinterSettings();
             // Preserving positions is incompatible with per-group variable heights, so the editor
             // is switched off and every group's saved profile is removed.
-            if (instance.preserverPositions)
+            if (instance.preservePositions)
             {
                 checkEnableLayerEditor.Checked = false;
                 checkUseVariableLayerHeights.Checked = false;
@@ -1091,12 +1091,9 @@ namespace SlicerSlic3rPE
             if (LayerGroup == null) ena = false;
             if (ena)
             {
-                double dbl = layerHeightEditor.MouseZ;
-                labelLayerCurrentZ.Text = dbl.ToString("0.00 mm");
-                dbl = layerHeightEditor.MouseH;
-                labelLayerHeightSetValue.Text = dbl.ToString("0.00 mm");
-                dbl = layerHeightEditor.MouseHHover;
-                labelLayerHeightMouseValue.Text = dbl.ToString("0.00 mm");
+                labelLayerCurrentZ.Text = layerHeightEditor.MouseZ.ToString("0.00 mm");
+                labelLayerHeightSetValue.Text = layerHeightEditor.MouseH.ToString("0.00 mm");
+                labelLayerHeightMouseValue.Text = layerHeightEditor.MouseHHover.ToString("0.00 mm");
                 labelLayerInfluenceHeightValue.Text = layerHeightEditor.AdjustHeight.ToString("0.00 mm");
             }
             else
