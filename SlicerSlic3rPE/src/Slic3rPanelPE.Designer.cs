@@ -36,22 +36,22 @@ namespace SlicerSlic3rPE
         private System.Windows.Forms.Label labelInfillPattern;
         private RepetierHostExtender.utils.TextFloat textLayerHeight;
         private Label labelLayerHeight;
-        private Label label3;
+        private Label labelLayerHeightUnit;
         private Label labelSlic3rInfo;
         private ToolTip toolTip;
         private System.Windows.Forms.Panel panelOverrides;
         protected System.Windows.Forms.Panel panelWipeAmount;
-        private Panel panel1;
+        private Panel panelIroningAndLayerEditor;
         private Panel panelLayerEditor;
-        private Panel panel2;
+        private Panel panelEnableLayerEditor;
         private CheckBox checkEnableLayerEditor;
         private RepetierHostExtender.utils.LayerHeightEditor layerHeightEditor;
         private ComboBox comboLayerGroup;
         private Label labelLayerHeightGroup;
         private Button buttonResetLayerHeights;
         private System.Windows.Forms.CheckBox checkPreservePositions;
-        private Label label6;
-        private Label label4;
+        private Label labelMaxLayerHeightUnit;
+        private Label labelMinLayerHeightUnit;
         private CheckBox checkUseVariableLayerHeights;
         private Label labelLayerInfluenceHeight;
         private Label labelLayerHeightMouse;
@@ -59,8 +59,8 @@ namespace SlicerSlic3rPE
         private Label labelLayerInfluenceHeightValue;
         private Label labelLayerHeightMouseValue;
         private Label labelLayerHeightSetValue;
+        private Label labelLayerCurrentZValue;
         private Label labelLayerCurrentZ;
-        private Label labelLayerCurentZ;
         private Label labelMaxLayerHeight;
         private RepetierHostExtender.utils.TextFloat textMaxLayerHeight;
         private Label labelMinLayerHeight;
@@ -70,19 +70,19 @@ namespace SlicerSlic3rPE
         private Panel panelIroning;
         private CheckBox checkIroning;
         protected Panel panelFilaments;
-        private Label label1;
+        private Label labelWipeVolumeUnit;
         private RepetierHostExtender.utils.TextFloat textWipeLoadUnloadVolume;
         private Label labelWipeLoadUnloadVolume;
         private TableLayoutPanel tableConfig;
-        private TableLayoutPanel tableLayoutPanel1;
-        private TableLayoutPanel tableLayoutPanel4;
-        private TableLayoutPanel tableLayoutPanel5;
-        private TableLayoutPanel tableLayoutPanel8;
-        private TableLayoutPanel tableLayoutPanel7;
-        private TableLayoutPanel tableLayoutPanel6;
-        private TableLayoutPanel tableLayoutPanel3;
+        private TableLayoutPanel tableProgress;
+        private TableLayoutPanel tableOverrides;
+        private TableLayoutPanel tableLayerHeight;
+        private TableLayoutPanel tableLayerEditorSettings;
+        private TableLayoutPanel tableEnableLayerEditor;
+        private TableLayoutPanel tableIroning;
+        private TableLayoutPanel tableWipeAmount;
         private TableLayoutPanel tableExtruder;
-        private TableLayoutPanel tableLayoutPanel2;
+        private TableLayoutPanel tableLayerEditor;
 
         /// <summary> 
         /// Clean up any resources being used.
@@ -113,7 +113,7 @@ namespace SlicerSlic3rPE
             this.labelFilamentSettings = new System.Windows.Forms.Label();
             this.labelPrintSettings = new System.Windows.Forms.Label();
             this.panelProgress = new System.Windows.Forms.Panel();
-            this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableProgress = new System.Windows.Forms.TableLayoutPanel();
             this.labelProgress = new System.Windows.Forms.Label();
             this.labelSlicerAction = new System.Windows.Forms.Label();
             this.checkStartAfterSlice = new System.Windows.Forms.CheckBox();
@@ -122,7 +122,7 @@ namespace SlicerSlic3rPE
             this.panelData = new System.Windows.Forms.Panel();
             this.tableConfig = new System.Windows.Forms.TableLayoutPanel();
             this.buttonSlic3rConfigure = new System.Windows.Forms.Button();
-            this.label3 = new System.Windows.Forms.Label();
+            this.labelLayerHeightUnit = new System.Windows.Forms.Label();
             this.comboSolidInfillPattern = new System.Windows.Forms.ComboBox();
             this.comboInfillPattern = new System.Windows.Forms.ComboBox();
             this.labelSolidInfillPattern = new System.Windows.Forms.Label();
@@ -137,28 +137,28 @@ namespace SlicerSlic3rPE
             this.labelSlic3rInfo = new System.Windows.Forms.Label();
             this.toolTip = new System.Windows.Forms.ToolTip(this.components);
             this.panelWipeAmount = new System.Windows.Forms.Panel();
-            this.tableLayoutPanel3 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableWipeAmount = new System.Windows.Forms.TableLayoutPanel();
             this.labelWipeLoadUnloadVolume = new System.Windows.Forms.Label();
-            this.label1 = new System.Windows.Forms.Label();
+            this.labelWipeVolumeUnit = new System.Windows.Forms.Label();
             this.panelOverrides = new System.Windows.Forms.Panel();
-            this.tableLayoutPanel4 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableOverrides = new System.Windows.Forms.TableLayoutPanel();
             this.checkPreservePositions = new System.Windows.Forms.CheckBox();
             this.comboBottomInfill = new System.Windows.Forms.ComboBox();
             this.labelBottomInfill = new System.Windows.Forms.Label();
             this.buttonReadPrint = new System.Windows.Forms.Button();
             this.sliderInfillDensity = new MB.Controls.ColorSlider();
-            this.tableLayoutPanel5 = new System.Windows.Forms.TableLayoutPanel();
-            this.panel1 = new System.Windows.Forms.Panel();
+            this.tableLayerHeight = new System.Windows.Forms.TableLayoutPanel();
+            this.panelIroningAndLayerEditor = new System.Windows.Forms.Panel();
             this.panelLayerEditor = new System.Windows.Forms.Panel();
-            this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
-            this.tableLayoutPanel8 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayerEditor = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayerEditorSettings = new System.Windows.Forms.TableLayoutPanel();
             this.labelLayerHeightGroup = new System.Windows.Forms.Label();
             this.buttonResetLayerHeights = new System.Windows.Forms.Button();
-            this.label6 = new System.Windows.Forms.Label();
+            this.labelMaxLayerHeightUnit = new System.Windows.Forms.Label();
             this.comboLayerGroup = new System.Windows.Forms.ComboBox();
             this.labelLayerInfluenceHeightValue = new System.Windows.Forms.Label();
             this.labelLayerInfluenceHeight = new System.Windows.Forms.Label();
-            this.label4 = new System.Windows.Forms.Label();
+            this.labelMinLayerHeightUnit = new System.Windows.Forms.Label();
             this.labelLayerHeightMouse = new System.Windows.Forms.Label();
             this.labelLayerHeightMouseValue = new System.Windows.Forms.Label();
             this.checkUseVariableLayerHeights = new System.Windows.Forms.CheckBox();
@@ -166,13 +166,13 @@ namespace SlicerSlic3rPE
             this.labelMinLayerHeight = new System.Windows.Forms.Label();
             this.labelLayerHeightSetValue = new System.Windows.Forms.Label();
             this.labelMaxLayerHeight = new System.Windows.Forms.Label();
+            this.labelLayerCurrentZValue = new System.Windows.Forms.Label();
             this.labelLayerCurrentZ = new System.Windows.Forms.Label();
-            this.labelLayerCurentZ = new System.Windows.Forms.Label();
-            this.panel2 = new System.Windows.Forms.Panel();
-            this.tableLayoutPanel7 = new System.Windows.Forms.TableLayoutPanel();
+            this.panelEnableLayerEditor = new System.Windows.Forms.Panel();
+            this.tableEnableLayerEditor = new System.Windows.Forms.TableLayoutPanel();
             this.checkEnableLayerEditor = new System.Windows.Forms.CheckBox();
             this.panelIroning = new System.Windows.Forms.Panel();
-            this.tableLayoutPanel6 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableIroning = new System.Windows.Forms.TableLayoutPanel();
             this.checkIroning = new System.Windows.Forms.CheckBox();
             this.panelFilaments = new System.Windows.Forms.Panel();
             this.tableExtruder = new System.Windows.Forms.TableLayoutPanel();
@@ -182,23 +182,23 @@ namespace SlicerSlic3rPE
             this.textLayerHeight = new RepetierHostExtender.utils.TextFloat();
             this.textWipeLoadUnloadVolume = new RepetierHostExtender.utils.TextFloat();
             this.panelProgress.SuspendLayout();
-            this.tableLayoutPanel1.SuspendLayout();
+            this.tableProgress.SuspendLayout();
             this.panelData.SuspendLayout();
             this.tableConfig.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
             this.panelWipeAmount.SuspendLayout();
-            this.tableLayoutPanel3.SuspendLayout();
+            this.tableWipeAmount.SuspendLayout();
             this.panelOverrides.SuspendLayout();
-            this.tableLayoutPanel4.SuspendLayout();
-            this.tableLayoutPanel5.SuspendLayout();
-            this.panel1.SuspendLayout();
+            this.tableOverrides.SuspendLayout();
+            this.tableLayerHeight.SuspendLayout();
+            this.panelIroningAndLayerEditor.SuspendLayout();
             this.panelLayerEditor.SuspendLayout();
-            this.tableLayoutPanel2.SuspendLayout();
-            this.tableLayoutPanel8.SuspendLayout();
-            this.panel2.SuspendLayout();
-            this.tableLayoutPanel7.SuspendLayout();
+            this.tableLayerEditor.SuspendLayout();
+            this.tableLayerEditorSettings.SuspendLayout();
+            this.panelEnableLayerEditor.SuspendLayout();
+            this.tableEnableLayerEditor.SuspendLayout();
             this.panelIroning.SuspendLayout();
-            this.tableLayoutPanel6.SuspendLayout();
+            this.tableIroning.SuspendLayout();
             this.panelFilaments.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.layerHeightEditor)).BeginInit();
             this.SuspendLayout();
@@ -271,35 +271,35 @@ namespace SlicerSlic3rPE
             // 
             this.panelProgress.AutoSize = true;
             this.panelProgress.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.panelProgress.Controls.Add(this.tableLayoutPanel1);
+            this.panelProgress.Controls.Add(this.tableProgress);
             this.panelProgress.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelProgress.Location = new System.Drawing.Point(0, 0);
             this.panelProgress.Name = "panelProgress";
             this.panelProgress.Size = new System.Drawing.Size(699, 91);
             this.panelProgress.TabIndex = 15;
             // 
-            // tableLayoutPanel1
+            // tableProgress
             // 
-            this.tableLayoutPanel1.AutoSize = true;
-            this.tableLayoutPanel1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.tableLayoutPanel1.ColumnCount = 2;
-            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tableLayoutPanel1.Controls.Add(this.labelProgress, 0, 0);
-            this.tableLayoutPanel1.Controls.Add(this.labelSlicerAction, 1, 1);
-            this.tableLayoutPanel1.Controls.Add(this.checkStartAfterSlice, 0, 2);
-            this.tableLayoutPanel1.Controls.Add(this.progressSlicing, 1, 0);
-            this.tableLayoutPanel1.Controls.Add(this.labelAction, 0, 1);
-            this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tableLayoutPanel1.Location = new System.Drawing.Point(0, 0);
-            this.tableLayoutPanel1.Name = "tableLayoutPanel1";
-            this.tableLayoutPanel1.Padding = new System.Windows.Forms.Padding(10);
-            this.tableLayoutPanel1.RowCount = 3;
-            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel1.Size = new System.Drawing.Size(699, 91);
-            this.tableLayoutPanel1.TabIndex = 5;
+            this.tableProgress.AutoSize = true;
+            this.tableProgress.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.tableProgress.ColumnCount = 2;
+            this.tableProgress.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            this.tableProgress.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableProgress.Controls.Add(this.labelProgress, 0, 0);
+            this.tableProgress.Controls.Add(this.labelSlicerAction, 1, 1);
+            this.tableProgress.Controls.Add(this.checkStartAfterSlice, 0, 2);
+            this.tableProgress.Controls.Add(this.progressSlicing, 1, 0);
+            this.tableProgress.Controls.Add(this.labelAction, 0, 1);
+            this.tableProgress.Dock = System.Windows.Forms.DockStyle.Top;
+            this.tableProgress.Location = new System.Drawing.Point(0, 0);
+            this.tableProgress.Name = "tableProgress";
+            this.tableProgress.Padding = new System.Windows.Forms.Padding(10);
+            this.tableProgress.RowCount = 3;
+            this.tableProgress.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableProgress.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableProgress.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableProgress.Size = new System.Drawing.Size(699, 91);
+            this.tableProgress.TabIndex = 5;
             // 
             // labelProgress
             // 
@@ -328,7 +328,7 @@ namespace SlicerSlic3rPE
             // 
             this.checkStartAfterSlice.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkStartAfterSlice.AutoSize = true;
-            this.tableLayoutPanel1.SetColumnSpan(this.checkStartAfterSlice, 2);
+            this.tableProgress.SetColumnSpan(this.checkStartAfterSlice, 2);
             this.checkStartAfterSlice.ForeColor = System.Drawing.Color.FromArgb(40, 42, 50);
             this.checkStartAfterSlice.Location = new System.Drawing.Point(13, 61);
             this.checkStartAfterSlice.Name = "checkStartAfterSlice";
@@ -419,17 +419,17 @@ namespace SlicerSlic3rPE
             this.buttonSlic3rConfigure.UseVisualStyleBackColor = true;
             this.buttonSlic3rConfigure.Click += new System.EventHandler(this.buttonSlic3rConfigure_Click);
             // 
-            // label3
+            // labelLayerHeightUnit
             // 
-            this.label3.Anchor = System.Windows.Forms.AnchorStyles.Left;
-            this.label3.AutoSize = true;
-            this.label3.ForeColor = System.Drawing.Color.FromArgb(40, 42, 50);
-            this.label3.Location = new System.Drawing.Point(109, 6);
-            this.label3.Margin = new System.Windows.Forms.Padding(3);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(23, 13);
-            this.label3.TabIndex = 25;
-            this.label3.Text = "mm";
+            this.labelLayerHeightUnit.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.labelLayerHeightUnit.AutoSize = true;
+            this.labelLayerHeightUnit.ForeColor = System.Drawing.Color.FromArgb(40, 42, 50);
+            this.labelLayerHeightUnit.Location = new System.Drawing.Point(109, 6);
+            this.labelLayerHeightUnit.Margin = new System.Windows.Forms.Padding(3);
+            this.labelLayerHeightUnit.Name = "labelLayerHeightUnit";
+            this.labelLayerHeightUnit.Size = new System.Drawing.Size(23, 13);
+            this.labelLayerHeightUnit.TabIndex = 25;
+            this.labelLayerHeightUnit.Text = "mm";
             // 
             // comboSolidInfillPattern
             // 
@@ -526,7 +526,7 @@ namespace SlicerSlic3rPE
             // 
             this.checkCooling.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkCooling.AutoSize = true;
-            this.tableLayoutPanel4.SetColumnSpan(this.checkCooling, 2);
+            this.tableOverrides.SetColumnSpan(this.checkCooling, 2);
             this.checkCooling.ForeColor = System.Drawing.Color.FromArgb(40, 42, 50);
             this.checkCooling.Location = new System.Drawing.Point(13, 114);
             this.checkCooling.Name = "checkCooling";
@@ -540,7 +540,7 @@ namespace SlicerSlic3rPE
             // 
             this.checkSupport.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkSupport.AutoSize = true;
-            this.tableLayoutPanel4.SetColumnSpan(this.checkSupport, 2);
+            this.tableOverrides.SetColumnSpan(this.checkSupport, 2);
             this.checkSupport.ForeColor = System.Drawing.Color.FromArgb(40, 42, 50);
             this.checkSupport.Location = new System.Drawing.Point(13, 91);
             this.checkSupport.Name = "checkSupport";
@@ -566,7 +566,7 @@ namespace SlicerSlic3rPE
             // 
             this.checkOverwrite.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkOverwrite.AutoSize = true;
-            this.tableLayoutPanel4.SetColumnSpan(this.checkOverwrite, 2);
+            this.tableOverrides.SetColumnSpan(this.checkOverwrite, 2);
             this.checkOverwrite.ForeColor = System.Drawing.Color.FromArgb(40, 42, 50);
             this.checkOverwrite.Location = new System.Drawing.Point(13, 26);
             this.checkOverwrite.Name = "checkOverwrite";
@@ -605,32 +605,32 @@ namespace SlicerSlic3rPE
             // 
             this.panelWipeAmount.AutoSize = true;
             this.panelWipeAmount.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.panelWipeAmount.Controls.Add(this.tableLayoutPanel3);
+            this.panelWipeAmount.Controls.Add(this.tableWipeAmount);
             this.panelWipeAmount.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelWipeAmount.Location = new System.Drawing.Point(0, 234);
             this.panelWipeAmount.Name = "panelWipeAmount";
             this.panelWipeAmount.Size = new System.Drawing.Size(699, 36);
             this.panelWipeAmount.TabIndex = 18;
             // 
-            // tableLayoutPanel3
+            // tableWipeAmount
             // 
-            this.tableLayoutPanel3.AutoSize = true;
-            this.tableLayoutPanel3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.tableLayoutPanel3.ColumnCount = 3;
-            this.tableLayoutPanel3.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-            this.tableLayoutPanel3.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-            this.tableLayoutPanel3.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-            this.tableLayoutPanel3.Controls.Add(this.labelWipeLoadUnloadVolume, 0, 0);
-            this.tableLayoutPanel3.Controls.Add(this.label1, 2, 0);
-            this.tableLayoutPanel3.Controls.Add(this.textWipeLoadUnloadVolume, 1, 0);
-            this.tableLayoutPanel3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tableLayoutPanel3.Location = new System.Drawing.Point(0, 0);
-            this.tableLayoutPanel3.Name = "tableLayoutPanel3";
-            this.tableLayoutPanel3.Padding = new System.Windows.Forms.Padding(10, 10, 10, 0);
-            this.tableLayoutPanel3.RowCount = 1;
-            this.tableLayoutPanel3.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel3.Size = new System.Drawing.Size(699, 36);
-            this.tableLayoutPanel3.TabIndex = 29;
+            this.tableWipeAmount.AutoSize = true;
+            this.tableWipeAmount.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.tableWipeAmount.ColumnCount = 3;
+            this.tableWipeAmount.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            this.tableWipeAmount.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            this.tableWipeAmount.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            this.tableWipeAmount.Controls.Add(this.labelWipeLoadUnloadVolume, 0, 0);
+            this.tableWipeAmount.Controls.Add(this.labelWipeVolumeUnit, 2, 0);
+            this.tableWipeAmount.Controls.Add(this.textWipeLoadUnloadVolume, 1, 0);
+            this.tableWipeAmount.Dock = System.Windows.Forms.DockStyle.Top;
+            this.tableWipeAmount.Location = new System.Drawing.Point(0, 0);
+            this.tableWipeAmount.Name = "tableWipeAmount";
+            this.tableWipeAmount.Padding = new System.Windows.Forms.Padding(10, 10, 10, 0);
+            this.tableWipeAmount.RowCount = 1;
+            this.tableWipeAmount.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableWipeAmount.Size = new System.Drawing.Size(699, 36);
+            this.tableWipeAmount.TabIndex = 29;
             // 
             // labelWipeLoadUnloadVolume
             // 
@@ -644,68 +644,68 @@ namespace SlicerSlic3rPE
             this.labelWipeLoadUnloadVolume.TabIndex = 26;
             this.labelWipeLoadUnloadVolume.Text = "Wipe volume:";
             // 
-            // label1
+            // labelWipeVolumeUnit
             // 
-            this.label1.Anchor = System.Windows.Forms.AnchorStyles.Left;
-            this.label1.AutoSize = true;
-            this.label1.ForeColor = System.Drawing.Color.FromArgb(40, 42, 50);
-            this.label1.Location = new System.Drawing.Point(197, 16);
-            this.label1.Margin = new System.Windows.Forms.Padding(3);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(26, 13);
-            this.label1.TabIndex = 28;
-            this.label1.Text = "mm³";
+            this.labelWipeVolumeUnit.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.labelWipeVolumeUnit.AutoSize = true;
+            this.labelWipeVolumeUnit.ForeColor = System.Drawing.Color.FromArgb(40, 42, 50);
+            this.labelWipeVolumeUnit.Location = new System.Drawing.Point(197, 16);
+            this.labelWipeVolumeUnit.Margin = new System.Windows.Forms.Padding(3);
+            this.labelWipeVolumeUnit.Name = "labelWipeVolumeUnit";
+            this.labelWipeVolumeUnit.Size = new System.Drawing.Size(26, 13);
+            this.labelWipeVolumeUnit.TabIndex = 28;
+            this.labelWipeVolumeUnit.Text = "mm³";
             // 
             // panelOverrides
             // 
             this.panelOverrides.AutoSize = true;
             this.panelOverrides.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.panelOverrides.Controls.Add(this.tableLayoutPanel4);
+            this.panelOverrides.Controls.Add(this.tableOverrides);
             this.panelOverrides.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelOverrides.Location = new System.Drawing.Point(0, 270);
             this.panelOverrides.Name = "panelOverrides";
             this.panelOverrides.Size = new System.Drawing.Size(699, 269);
             this.panelOverrides.TabIndex = 19;
             // 
-            // tableLayoutPanel4
+            // tableOverrides
             // 
-            this.tableLayoutPanel4.AutoSize = true;
-            this.tableLayoutPanel4.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.tableLayoutPanel4.ColumnCount = 2;
-            this.tableLayoutPanel4.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-            this.tableLayoutPanel4.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tableLayoutPanel4.Controls.Add(this.checkPreservePositions, 0, 0);
-            this.tableLayoutPanel4.Controls.Add(this.comboBottomInfill, 1, 9);
-            this.tableLayoutPanel4.Controls.Add(this.checkOverwrite, 0, 1);
-            this.tableLayoutPanel4.Controls.Add(this.labelBottomInfill, 0, 9);
-            this.tableLayoutPanel4.Controls.Add(this.buttonReadPrint, 0, 2);
-            this.tableLayoutPanel4.Controls.Add(this.comboSolidInfillPattern, 1, 8);
-            this.tableLayoutPanel4.Controls.Add(this.checkSupport, 0, 3);
-            this.tableLayoutPanel4.Controls.Add(this.labelSolidInfillPattern, 0, 8);
-            this.tableLayoutPanel4.Controls.Add(this.comboInfillPattern, 1, 7);
-            this.tableLayoutPanel4.Controls.Add(this.checkCooling, 0, 4);
-            this.tableLayoutPanel4.Controls.Add(this.sliderInfillDensity, 1, 6);
-            this.tableLayoutPanel4.Controls.Add(this.labelInfillPattern, 0, 7);
-            this.tableLayoutPanel4.Controls.Add(this.labelLayerHeight, 0, 5);
-            this.tableLayoutPanel4.Controls.Add(this.tableLayoutPanel5, 1, 5);
-            this.tableLayoutPanel4.Controls.Add(this.labelInfillDensity, 0, 6);
-            this.tableLayoutPanel4.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tableLayoutPanel4.Location = new System.Drawing.Point(0, 0);
-            this.tableLayoutPanel4.Name = "tableLayoutPanel4";
-            this.tableLayoutPanel4.Padding = new System.Windows.Forms.Padding(10, 0, 10, 0);
-            this.tableLayoutPanel4.RowCount = 10;
-            this.tableLayoutPanel4.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel4.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel4.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel4.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel4.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel4.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel4.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel4.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel4.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel4.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel4.Size = new System.Drawing.Size(699, 269);
-            this.tableLayoutPanel4.TabIndex = 28;
+            this.tableOverrides.AutoSize = true;
+            this.tableOverrides.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.tableOverrides.ColumnCount = 2;
+            this.tableOverrides.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            this.tableOverrides.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableOverrides.Controls.Add(this.checkPreservePositions, 0, 0);
+            this.tableOverrides.Controls.Add(this.comboBottomInfill, 1, 9);
+            this.tableOverrides.Controls.Add(this.checkOverwrite, 0, 1);
+            this.tableOverrides.Controls.Add(this.labelBottomInfill, 0, 9);
+            this.tableOverrides.Controls.Add(this.buttonReadPrint, 0, 2);
+            this.tableOverrides.Controls.Add(this.comboSolidInfillPattern, 1, 8);
+            this.tableOverrides.Controls.Add(this.checkSupport, 0, 3);
+            this.tableOverrides.Controls.Add(this.labelSolidInfillPattern, 0, 8);
+            this.tableOverrides.Controls.Add(this.comboInfillPattern, 1, 7);
+            this.tableOverrides.Controls.Add(this.checkCooling, 0, 4);
+            this.tableOverrides.Controls.Add(this.sliderInfillDensity, 1, 6);
+            this.tableOverrides.Controls.Add(this.labelInfillPattern, 0, 7);
+            this.tableOverrides.Controls.Add(this.labelLayerHeight, 0, 5);
+            this.tableOverrides.Controls.Add(this.tableLayerHeight, 1, 5);
+            this.tableOverrides.Controls.Add(this.labelInfillDensity, 0, 6);
+            this.tableOverrides.Dock = System.Windows.Forms.DockStyle.Top;
+            this.tableOverrides.Location = new System.Drawing.Point(0, 0);
+            this.tableOverrides.Name = "tableOverrides";
+            this.tableOverrides.Padding = new System.Windows.Forms.Padding(10, 0, 10, 0);
+            this.tableOverrides.RowCount = 10;
+            this.tableOverrides.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableOverrides.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableOverrides.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableOverrides.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableOverrides.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableOverrides.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableOverrides.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableOverrides.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableOverrides.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableOverrides.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableOverrides.Size = new System.Drawing.Size(699, 269);
+            this.tableOverrides.TabIndex = 28;
             // 
             // checkPreservePositions
             // 
@@ -713,7 +713,7 @@ namespace SlicerSlic3rPE
             this.checkPreservePositions.AutoSize = true;
             this.checkPreservePositions.Checked = true;
             this.checkPreservePositions.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.tableLayoutPanel4.SetColumnSpan(this.checkPreservePositions, 2);
+            this.tableOverrides.SetColumnSpan(this.checkPreservePositions, 2);
             this.checkPreservePositions.ForeColor = System.Drawing.Color.FromArgb(40, 42, 50);
             this.checkPreservePositions.Location = new System.Drawing.Point(13, 3);
             this.checkPreservePositions.Name = "checkPreservePositions";
@@ -758,7 +758,7 @@ namespace SlicerSlic3rPE
             // 
             this.buttonReadPrint.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.buttonReadPrint.AutoSize = true;
-            this.tableLayoutPanel4.SetColumnSpan(this.buttonReadPrint, 2);
+            this.tableOverrides.SetColumnSpan(this.buttonReadPrint, 2);
             this.buttonReadPrint.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(0, 164, 207);
             this.buttonReadPrint.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(159, 228, 246);
             this.buttonReadPrint.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(236, 246, 248);
@@ -800,106 +800,106 @@ namespace SlicerSlic3rPE
             this.sliderInfillDensity.ThumbSize = 10;
             this.sliderInfillDensity.ValueChanged += new System.EventHandler(this.sliderInfillDensity_ValueChanged);
             // 
-            // tableLayoutPanel5
+            // tableLayerHeight
             // 
-            this.tableLayoutPanel5.AutoSize = true;
-            this.tableLayoutPanel5.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.tableLayoutPanel5.ColumnCount = 4;
-            this.tableLayoutPanel5.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-            this.tableLayoutPanel5.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-            this.tableLayoutPanel5.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tableLayoutPanel5.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-            this.tableLayoutPanel5.Controls.Add(this.textLayerHeight, 0, 0);
-            this.tableLayoutPanel5.Controls.Add(this.label3, 1, 0);
-            this.tableLayoutPanel5.Controls.Add(this.labelDensityValue, 3, 0);
-            this.tableLayoutPanel5.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tableLayoutPanel5.Location = new System.Drawing.Point(120, 137);
-            this.tableLayoutPanel5.Name = "tableLayoutPanel5";
-            this.tableLayoutPanel5.RowCount = 1;
-            this.tableLayoutPanel5.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel5.Size = new System.Drawing.Size(566, 26);
-            this.tableLayoutPanel5.TabIndex = 22;
+            this.tableLayerHeight.AutoSize = true;
+            this.tableLayerHeight.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.tableLayerHeight.ColumnCount = 4;
+            this.tableLayerHeight.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            this.tableLayerHeight.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            this.tableLayerHeight.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayerHeight.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            this.tableLayerHeight.Controls.Add(this.textLayerHeight, 0, 0);
+            this.tableLayerHeight.Controls.Add(this.labelLayerHeightUnit, 1, 0);
+            this.tableLayerHeight.Controls.Add(this.labelDensityValue, 3, 0);
+            this.tableLayerHeight.Dock = System.Windows.Forms.DockStyle.Top;
+            this.tableLayerHeight.Location = new System.Drawing.Point(120, 137);
+            this.tableLayerHeight.Name = "tableLayerHeight";
+            this.tableLayerHeight.RowCount = 1;
+            this.tableLayerHeight.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableLayerHeight.Size = new System.Drawing.Size(566, 26);
+            this.tableLayerHeight.TabIndex = 22;
             // 
-            // panel1
+            // panelIroningAndLayerEditor
             // 
-            this.panel1.AutoSize = true;
-            this.panel1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.panel1.Controls.Add(this.panelLayerEditor);
-            this.panel1.Controls.Add(this.panel2);
-            this.panel1.Controls.Add(this.panelIroning);
-            this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.panel1.Location = new System.Drawing.Point(0, 539);
-            this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(699, 466);
-            this.panel1.TabIndex = 20;
+            this.panelIroningAndLayerEditor.AutoSize = true;
+            this.panelIroningAndLayerEditor.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.panelIroningAndLayerEditor.Controls.Add(this.panelLayerEditor);
+            this.panelIroningAndLayerEditor.Controls.Add(this.panelEnableLayerEditor);
+            this.panelIroningAndLayerEditor.Controls.Add(this.panelIroning);
+            this.panelIroningAndLayerEditor.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panelIroningAndLayerEditor.Location = new System.Drawing.Point(0, 539);
+            this.panelIroningAndLayerEditor.Name = "panelIroningAndLayerEditor";
+            this.panelIroningAndLayerEditor.Size = new System.Drawing.Size(699, 466);
+            this.panelIroningAndLayerEditor.TabIndex = 20;
             // 
             // panelLayerEditor
             // 
-            this.panelLayerEditor.Controls.Add(this.tableLayoutPanel2);
+            this.panelLayerEditor.Controls.Add(this.tableLayerEditor);
             this.panelLayerEditor.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelLayerEditor.Location = new System.Drawing.Point(0, 46);
             this.panelLayerEditor.Name = "panelLayerEditor";
             this.panelLayerEditor.Size = new System.Drawing.Size(699, 420);
             this.panelLayerEditor.TabIndex = 1;
             // 
-            // tableLayoutPanel2
+            // tableLayerEditor
             // 
-            this.tableLayoutPanel2.AutoSize = true;
-            this.tableLayoutPanel2.ColumnCount = 2;
-            this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-            this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tableLayoutPanel2.Controls.Add(this.layerHeightEditor, 0, 0);
-            this.tableLayoutPanel2.Controls.Add(this.tableLayoutPanel8, 1, 0);
-            this.tableLayoutPanel2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tableLayoutPanel2.Location = new System.Drawing.Point(0, 0);
-            this.tableLayoutPanel2.Name = "tableLayoutPanel2";
-            this.tableLayoutPanel2.RowCount = 1;
-            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel2.Size = new System.Drawing.Size(699, 406);
-            this.tableLayoutPanel2.TabIndex = 27;
+            this.tableLayerEditor.AutoSize = true;
+            this.tableLayerEditor.ColumnCount = 2;
+            this.tableLayerEditor.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            this.tableLayerEditor.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayerEditor.Controls.Add(this.layerHeightEditor, 0, 0);
+            this.tableLayerEditor.Controls.Add(this.tableLayerEditorSettings, 1, 0);
+            this.tableLayerEditor.Dock = System.Windows.Forms.DockStyle.Top;
+            this.tableLayerEditor.Location = new System.Drawing.Point(0, 0);
+            this.tableLayerEditor.Name = "tableLayerEditor";
+            this.tableLayerEditor.RowCount = 1;
+            this.tableLayerEditor.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableLayerEditor.Size = new System.Drawing.Size(699, 406);
+            this.tableLayerEditor.TabIndex = 27;
             // 
-            // tableLayoutPanel8
+            // tableLayerEditorSettings
             // 
-            this.tableLayoutPanel8.AutoSize = true;
-            this.tableLayoutPanel8.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.tableLayoutPanel8.ColumnCount = 3;
-            this.tableLayoutPanel8.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-            this.tableLayoutPanel8.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tableLayoutPanel8.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-            this.tableLayoutPanel8.Controls.Add(this.labelLayerHeightGroup, 0, 0);
-            this.tableLayoutPanel8.Controls.Add(this.buttonResetLayerHeights, 0, 8);
-            this.tableLayoutPanel8.Controls.Add(this.label6, 2, 3);
-            this.tableLayoutPanel8.Controls.Add(this.comboLayerGroup, 1, 0);
-            this.tableLayoutPanel8.Controls.Add(this.labelLayerInfluenceHeightValue, 1, 7);
-            this.tableLayoutPanel8.Controls.Add(this.labelLayerInfluenceHeight, 0, 7);
-            this.tableLayoutPanel8.Controls.Add(this.label4, 2, 2);
-            this.tableLayoutPanel8.Controls.Add(this.labelLayerHeightMouse, 0, 6);
-            this.tableLayoutPanel8.Controls.Add(this.labelLayerHeightMouseValue, 1, 6);
-            this.tableLayoutPanel8.Controls.Add(this.checkUseVariableLayerHeights, 0, 1);
-            this.tableLayoutPanel8.Controls.Add(this.labelLayerHeightSet, 0, 5);
-            this.tableLayoutPanel8.Controls.Add(this.labelMinLayerHeight, 0, 2);
-            this.tableLayoutPanel8.Controls.Add(this.labelLayerHeightSetValue, 1, 5);
-            this.tableLayoutPanel8.Controls.Add(this.textMinLayerHeight, 1, 2);
-            this.tableLayoutPanel8.Controls.Add(this.labelMaxLayerHeight, 0, 3);
-            this.tableLayoutPanel8.Controls.Add(this.textMaxLayerHeight, 1, 3);
-            this.tableLayoutPanel8.Controls.Add(this.labelLayerCurrentZ, 1, 4);
-            this.tableLayoutPanel8.Controls.Add(this.labelLayerCurentZ, 0, 4);
-            this.tableLayoutPanel8.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tableLayoutPanel8.Location = new System.Drawing.Point(109, 3);
-            this.tableLayoutPanel8.Name = "tableLayoutPanel8";
-            this.tableLayoutPanel8.Padding = new System.Windows.Forms.Padding(5);
-            this.tableLayoutPanel8.RowCount = 9;
-            this.tableLayoutPanel8.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel8.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel8.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel8.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel8.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel8.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel8.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel8.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel8.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel8.Size = new System.Drawing.Size(587, 236);
-            this.tableLayoutPanel8.TabIndex = 26;
+            this.tableLayerEditorSettings.AutoSize = true;
+            this.tableLayerEditorSettings.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.tableLayerEditorSettings.ColumnCount = 3;
+            this.tableLayerEditorSettings.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            this.tableLayerEditorSettings.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayerEditorSettings.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            this.tableLayerEditorSettings.Controls.Add(this.labelLayerHeightGroup, 0, 0);
+            this.tableLayerEditorSettings.Controls.Add(this.buttonResetLayerHeights, 0, 8);
+            this.tableLayerEditorSettings.Controls.Add(this.labelMaxLayerHeightUnit, 2, 3);
+            this.tableLayerEditorSettings.Controls.Add(this.comboLayerGroup, 1, 0);
+            this.tableLayerEditorSettings.Controls.Add(this.labelLayerInfluenceHeightValue, 1, 7);
+            this.tableLayerEditorSettings.Controls.Add(this.labelLayerInfluenceHeight, 0, 7);
+            this.tableLayerEditorSettings.Controls.Add(this.labelMinLayerHeightUnit, 2, 2);
+            this.tableLayerEditorSettings.Controls.Add(this.labelLayerHeightMouse, 0, 6);
+            this.tableLayerEditorSettings.Controls.Add(this.labelLayerHeightMouseValue, 1, 6);
+            this.tableLayerEditorSettings.Controls.Add(this.checkUseVariableLayerHeights, 0, 1);
+            this.tableLayerEditorSettings.Controls.Add(this.labelLayerHeightSet, 0, 5);
+            this.tableLayerEditorSettings.Controls.Add(this.labelMinLayerHeight, 0, 2);
+            this.tableLayerEditorSettings.Controls.Add(this.labelLayerHeightSetValue, 1, 5);
+            this.tableLayerEditorSettings.Controls.Add(this.textMinLayerHeight, 1, 2);
+            this.tableLayerEditorSettings.Controls.Add(this.labelMaxLayerHeight, 0, 3);
+            this.tableLayerEditorSettings.Controls.Add(this.textMaxLayerHeight, 1, 3);
+            this.tableLayerEditorSettings.Controls.Add(this.labelLayerCurrentZValue, 1, 4);
+            this.tableLayerEditorSettings.Controls.Add(this.labelLayerCurrentZ, 0, 4);
+            this.tableLayerEditorSettings.Dock = System.Windows.Forms.DockStyle.Top;
+            this.tableLayerEditorSettings.Location = new System.Drawing.Point(109, 3);
+            this.tableLayerEditorSettings.Name = "tableLayerEditorSettings";
+            this.tableLayerEditorSettings.Padding = new System.Windows.Forms.Padding(5);
+            this.tableLayerEditorSettings.RowCount = 9;
+            this.tableLayerEditorSettings.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableLayerEditorSettings.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableLayerEditorSettings.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableLayerEditorSettings.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableLayerEditorSettings.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableLayerEditorSettings.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableLayerEditorSettings.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableLayerEditorSettings.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableLayerEditorSettings.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableLayerEditorSettings.Size = new System.Drawing.Size(587, 236);
+            this.tableLayerEditorSettings.TabIndex = 26;
             // 
             // labelLayerHeightGroup
             // 
@@ -916,7 +916,7 @@ namespace SlicerSlic3rPE
             // 
             this.buttonResetLayerHeights.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.buttonResetLayerHeights.AutoSize = true;
-            this.tableLayoutPanel8.SetColumnSpan(this.buttonResetLayerHeights, 2);
+            this.tableLayerEditorSettings.SetColumnSpan(this.buttonResetLayerHeights, 2);
             this.buttonResetLayerHeights.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(0, 164, 207);
             this.buttonResetLayerHeights.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(159, 228, 246);
             this.buttonResetLayerHeights.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(236, 246, 248);
@@ -929,19 +929,19 @@ namespace SlicerSlic3rPE
             this.buttonResetLayerHeights.TabIndex = 3;
             this.buttonResetLayerHeights.Text = "Reset Heights";
             this.buttonResetLayerHeights.UseVisualStyleBackColor = true;
-            this.buttonResetLayerHeights.Click += new System.EventHandler(this.button1_Click);
+            this.buttonResetLayerHeights.Click += new System.EventHandler(this.buttonResetLayerHeights_Click);
             // 
-            // label6
+            // labelMaxLayerHeightUnit
             // 
-            this.label6.Anchor = System.Windows.Forms.AnchorStyles.Left;
-            this.label6.AutoSize = true;
-            this.label6.ForeColor = System.Drawing.Color.FromArgb(40, 42, 50);
-            this.label6.Location = new System.Drawing.Point(556, 87);
-            this.label6.Margin = new System.Windows.Forms.Padding(3);
-            this.label6.Name = "label6";
-            this.label6.Size = new System.Drawing.Size(23, 13);
-            this.label6.TabIndex = 25;
-            this.label6.Text = "mm";
+            this.labelMaxLayerHeightUnit.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.labelMaxLayerHeightUnit.AutoSize = true;
+            this.labelMaxLayerHeightUnit.ForeColor = System.Drawing.Color.FromArgb(40, 42, 50);
+            this.labelMaxLayerHeightUnit.Location = new System.Drawing.Point(556, 87);
+            this.labelMaxLayerHeightUnit.Margin = new System.Windows.Forms.Padding(3);
+            this.labelMaxLayerHeightUnit.Name = "labelMaxLayerHeightUnit";
+            this.labelMaxLayerHeightUnit.Size = new System.Drawing.Size(23, 13);
+            this.labelMaxLayerHeightUnit.TabIndex = 25;
+            this.labelMaxLayerHeightUnit.Text = "mm";
             // 
             // comboLayerGroup
             // 
@@ -982,17 +982,17 @@ namespace SlicerSlic3rPE
             this.labelLayerInfluenceHeight.TabIndex = 21;
             this.labelLayerInfluenceHeight.Text = "Influence Height:";
             // 
-            // label4
+            // labelMinLayerHeightUnit
             // 
-            this.label4.Anchor = System.Windows.Forms.AnchorStyles.Left;
-            this.label4.AutoSize = true;
-            this.label4.ForeColor = System.Drawing.Color.FromArgb(40, 42, 50);
-            this.label4.Location = new System.Drawing.Point(556, 61);
-            this.label4.Margin = new System.Windows.Forms.Padding(3);
-            this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(23, 13);
-            this.label4.TabIndex = 25;
-            this.label4.Text = "mm";
+            this.labelMinLayerHeightUnit.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.labelMinLayerHeightUnit.AutoSize = true;
+            this.labelMinLayerHeightUnit.ForeColor = System.Drawing.Color.FromArgb(40, 42, 50);
+            this.labelMinLayerHeightUnit.Location = new System.Drawing.Point(556, 61);
+            this.labelMinLayerHeightUnit.Margin = new System.Windows.Forms.Padding(3);
+            this.labelMinLayerHeightUnit.Name = "labelMinLayerHeightUnit";
+            this.labelMinLayerHeightUnit.Size = new System.Drawing.Size(23, 13);
+            this.labelMinLayerHeightUnit.TabIndex = 25;
+            this.labelMinLayerHeightUnit.Text = "mm";
             // 
             // labelLayerHeightMouse
             // 
@@ -1020,7 +1020,7 @@ namespace SlicerSlic3rPE
             // 
             this.checkUseVariableLayerHeights.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkUseVariableLayerHeights.AutoSize = true;
-            this.tableLayoutPanel8.SetColumnSpan(this.checkUseVariableLayerHeights, 2);
+            this.tableLayerEditorSettings.SetColumnSpan(this.checkUseVariableLayerHeights, 2);
             this.checkUseVariableLayerHeights.ForeColor = System.Drawing.Color.FromArgb(40, 42, 50);
             this.checkUseVariableLayerHeights.Location = new System.Drawing.Point(8, 35);
             this.checkUseVariableLayerHeights.Name = "checkUseVariableLayerHeights";
@@ -1078,56 +1078,56 @@ namespace SlicerSlic3rPE
             this.labelMaxLayerHeight.TabIndex = 21;
             this.labelMaxLayerHeight.Text = "Max. Layer Height:";
             // 
+            // labelLayerCurrentZValue
+            // 
+            this.labelLayerCurrentZValue.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.labelLayerCurrentZValue.AutoSize = true;
+            this.labelLayerCurrentZValue.ForeColor = System.Drawing.Color.FromArgb(40, 42, 50);
+            this.labelLayerCurrentZValue.Location = new System.Drawing.Point(119, 120);
+            this.labelLayerCurrentZValue.Margin = new System.Windows.Forms.Padding(3, 13, 3, 3);
+            this.labelLayerCurrentZValue.Name = "labelLayerCurrentZValue";
+            this.labelLayerCurrentZValue.Size = new System.Drawing.Size(10, 13);
+            this.labelLayerCurrentZValue.TabIndex = 21;
+            this.labelLayerCurrentZValue.Text = "-";
+            // 
             // labelLayerCurrentZ
             // 
             this.labelLayerCurrentZ.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.labelLayerCurrentZ.AutoSize = true;
             this.labelLayerCurrentZ.ForeColor = System.Drawing.Color.FromArgb(40, 42, 50);
-            this.labelLayerCurrentZ.Location = new System.Drawing.Point(119, 120);
+            this.labelLayerCurrentZ.Location = new System.Drawing.Point(8, 120);
             this.labelLayerCurrentZ.Margin = new System.Windows.Forms.Padding(3, 13, 3, 3);
             this.labelLayerCurrentZ.Name = "labelLayerCurrentZ";
-            this.labelLayerCurrentZ.Size = new System.Drawing.Size(10, 13);
+            this.labelLayerCurrentZ.Size = new System.Drawing.Size(54, 13);
             this.labelLayerCurrentZ.TabIndex = 21;
-            this.labelLayerCurrentZ.Text = "-";
+            this.labelLayerCurrentZ.Text = "Current Z:";
             // 
-            // labelLayerCurentZ
+            // panelEnableLayerEditor
             // 
-            this.labelLayerCurentZ.Anchor = System.Windows.Forms.AnchorStyles.Left;
-            this.labelLayerCurentZ.AutoSize = true;
-            this.labelLayerCurentZ.ForeColor = System.Drawing.Color.FromArgb(40, 42, 50);
-            this.labelLayerCurentZ.Location = new System.Drawing.Point(8, 120);
-            this.labelLayerCurentZ.Margin = new System.Windows.Forms.Padding(3, 13, 3, 3);
-            this.labelLayerCurentZ.Name = "labelLayerCurentZ";
-            this.labelLayerCurentZ.Size = new System.Drawing.Size(54, 13);
-            this.labelLayerCurentZ.TabIndex = 21;
-            this.labelLayerCurentZ.Text = "Current Z:";
+            this.panelEnableLayerEditor.AutoSize = true;
+            this.panelEnableLayerEditor.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.panelEnableLayerEditor.Controls.Add(this.tableEnableLayerEditor);
+            this.panelEnableLayerEditor.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panelEnableLayerEditor.Location = new System.Drawing.Point(0, 23);
+            this.panelEnableLayerEditor.Name = "panelEnableLayerEditor";
+            this.panelEnableLayerEditor.Size = new System.Drawing.Size(699, 23);
+            this.panelEnableLayerEditor.TabIndex = 0;
             // 
-            // panel2
+            // tableEnableLayerEditor
             // 
-            this.panel2.AutoSize = true;
-            this.panel2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.panel2.Controls.Add(this.tableLayoutPanel7);
-            this.panel2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.panel2.Location = new System.Drawing.Point(0, 23);
-            this.panel2.Name = "panel2";
-            this.panel2.Size = new System.Drawing.Size(699, 23);
-            this.panel2.TabIndex = 0;
-            // 
-            // tableLayoutPanel7
-            // 
-            this.tableLayoutPanel7.AutoSize = true;
-            this.tableLayoutPanel7.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.tableLayoutPanel7.ColumnCount = 1;
-            this.tableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-            this.tableLayoutPanel7.Controls.Add(this.checkEnableLayerEditor, 0, 0);
-            this.tableLayoutPanel7.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tableLayoutPanel7.Location = new System.Drawing.Point(0, 0);
-            this.tableLayoutPanel7.Name = "tableLayoutPanel7";
-            this.tableLayoutPanel7.Padding = new System.Windows.Forms.Padding(10, 0, 10, 0);
-            this.tableLayoutPanel7.RowCount = 1;
-            this.tableLayoutPanel7.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel7.Size = new System.Drawing.Size(699, 23);
-            this.tableLayoutPanel7.TabIndex = 1;
+            this.tableEnableLayerEditor.AutoSize = true;
+            this.tableEnableLayerEditor.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.tableEnableLayerEditor.ColumnCount = 1;
+            this.tableEnableLayerEditor.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            this.tableEnableLayerEditor.Controls.Add(this.checkEnableLayerEditor, 0, 0);
+            this.tableEnableLayerEditor.Dock = System.Windows.Forms.DockStyle.Top;
+            this.tableEnableLayerEditor.Location = new System.Drawing.Point(0, 0);
+            this.tableEnableLayerEditor.Name = "tableEnableLayerEditor";
+            this.tableEnableLayerEditor.Padding = new System.Windows.Forms.Padding(10, 0, 10, 0);
+            this.tableEnableLayerEditor.RowCount = 1;
+            this.tableEnableLayerEditor.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableEnableLayerEditor.Size = new System.Drawing.Size(699, 23);
+            this.tableEnableLayerEditor.TabIndex = 1;
             // 
             // checkEnableLayerEditor
             // 
@@ -1144,28 +1144,28 @@ namespace SlicerSlic3rPE
             // 
             this.panelIroning.AutoSize = true;
             this.panelIroning.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.panelIroning.Controls.Add(this.tableLayoutPanel6);
+            this.panelIroning.Controls.Add(this.tableIroning);
             this.panelIroning.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelIroning.Location = new System.Drawing.Point(0, 0);
             this.panelIroning.Name = "panelIroning";
             this.panelIroning.Size = new System.Drawing.Size(699, 23);
             this.panelIroning.TabIndex = 1;
             // 
-            // tableLayoutPanel6
+            // tableIroning
             // 
-            this.tableLayoutPanel6.AutoSize = true;
-            this.tableLayoutPanel6.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.tableLayoutPanel6.ColumnCount = 1;
-            this.tableLayoutPanel6.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
-            this.tableLayoutPanel6.Controls.Add(this.checkIroning, 0, 0);
-            this.tableLayoutPanel6.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tableLayoutPanel6.Location = new System.Drawing.Point(0, 0);
-            this.tableLayoutPanel6.Name = "tableLayoutPanel6";
-            this.tableLayoutPanel6.Padding = new System.Windows.Forms.Padding(10, 0, 10, 0);
-            this.tableLayoutPanel6.RowCount = 1;
-            this.tableLayoutPanel6.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50F));
-            this.tableLayoutPanel6.Size = new System.Drawing.Size(699, 23);
-            this.tableLayoutPanel6.TabIndex = 1;
+            this.tableIroning.AutoSize = true;
+            this.tableIroning.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.tableIroning.ColumnCount = 1;
+            this.tableIroning.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.tableIroning.Controls.Add(this.checkIroning, 0, 0);
+            this.tableIroning.Dock = System.Windows.Forms.DockStyle.Top;
+            this.tableIroning.Location = new System.Drawing.Point(0, 0);
+            this.tableIroning.Name = "tableIroning";
+            this.tableIroning.Padding = new System.Windows.Forms.Padding(10, 0, 10, 0);
+            this.tableIroning.RowCount = 1;
+            this.tableIroning.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.tableIroning.Size = new System.Drawing.Size(699, 23);
+            this.tableIroning.TabIndex = 1;
             // 
             // checkIroning
             // 
@@ -1288,7 +1288,7 @@ namespace SlicerSlic3rPE
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
             this.Controls.Add(this.labelSlic3rInfo);
-            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.panelIroningAndLayerEditor);
             this.Controls.Add(this.panelOverrides);
             this.Controls.Add(this.panelWipeAmount);
             this.Controls.Add(this.panelFilaments);
@@ -1300,8 +1300,8 @@ namespace SlicerSlic3rPE
             this.VisibleChanged += new System.EventHandler(this.Slic3rPanelPE_VisibleChanged);
             this.panelProgress.ResumeLayout(false);
             this.panelProgress.PerformLayout();
-            this.tableLayoutPanel1.ResumeLayout(false);
-            this.tableLayoutPanel1.PerformLayout();
+            this.tableProgress.ResumeLayout(false);
+            this.tableProgress.PerformLayout();
             this.panelData.ResumeLayout(false);
             this.panelData.PerformLayout();
             this.tableConfig.ResumeLayout(false);
@@ -1309,30 +1309,30 @@ namespace SlicerSlic3rPE
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();
             this.panelWipeAmount.ResumeLayout(false);
             this.panelWipeAmount.PerformLayout();
-            this.tableLayoutPanel3.ResumeLayout(false);
-            this.tableLayoutPanel3.PerformLayout();
+            this.tableWipeAmount.ResumeLayout(false);
+            this.tableWipeAmount.PerformLayout();
             this.panelOverrides.ResumeLayout(false);
             this.panelOverrides.PerformLayout();
-            this.tableLayoutPanel4.ResumeLayout(false);
-            this.tableLayoutPanel4.PerformLayout();
-            this.tableLayoutPanel5.ResumeLayout(false);
-            this.tableLayoutPanel5.PerformLayout();
-            this.panel1.ResumeLayout(false);
-            this.panel1.PerformLayout();
+            this.tableOverrides.ResumeLayout(false);
+            this.tableOverrides.PerformLayout();
+            this.tableLayerHeight.ResumeLayout(false);
+            this.tableLayerHeight.PerformLayout();
+            this.panelIroningAndLayerEditor.ResumeLayout(false);
+            this.panelIroningAndLayerEditor.PerformLayout();
             this.panelLayerEditor.ResumeLayout(false);
             this.panelLayerEditor.PerformLayout();
-            this.tableLayoutPanel2.ResumeLayout(false);
-            this.tableLayoutPanel2.PerformLayout();
-            this.tableLayoutPanel8.ResumeLayout(false);
-            this.tableLayoutPanel8.PerformLayout();
-            this.panel2.ResumeLayout(false);
-            this.panel2.PerformLayout();
-            this.tableLayoutPanel7.ResumeLayout(false);
-            this.tableLayoutPanel7.PerformLayout();
+            this.tableLayerEditor.ResumeLayout(false);
+            this.tableLayerEditor.PerformLayout();
+            this.tableLayerEditorSettings.ResumeLayout(false);
+            this.tableLayerEditorSettings.PerformLayout();
+            this.panelEnableLayerEditor.ResumeLayout(false);
+            this.panelEnableLayerEditor.PerformLayout();
+            this.tableEnableLayerEditor.ResumeLayout(false);
+            this.tableEnableLayerEditor.PerformLayout();
             this.panelIroning.ResumeLayout(false);
             this.panelIroning.PerformLayout();
-            this.tableLayoutPanel6.ResumeLayout(false);
-            this.tableLayoutPanel6.PerformLayout();
+            this.tableIroning.ResumeLayout(false);
+            this.tableIroning.PerformLayout();
             this.panelFilaments.ResumeLayout(false);
             this.panelFilaments.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.layerHeightEditor)).EndInit();

@@ -145,7 +145,7 @@ namespace SlicerSlic3rPE
             this.checkUseVariableLayerHeights.Text = Trans.T("L_USE_VARIABLE_LAYER_HEIGHTS");
             this.labelMinLayerHeight.Text = Trans.T("L_MIN_LAYER_HEIGHT");
             this.labelMaxLayerHeight.Text = Trans.T("L_MAX_LAYER_HEIGHT");
-            labelLayerCurentZ.Text = Trans.T("L_CURRENT_Z");
+            labelLayerCurrentZ.Text = Trans.T("L_CURRENT_Z");
             labelLayerHeightSet.Text = Trans.T("L_LAYER_HEIGHT_SET");
             labelLayerHeightMouse.Text = Trans.T("L_LAYER_HEIGHT_MOUSE");
             labelLayerInfluenceHeight.Text = Trans.T("L_LAYER_INFLUENCE_HEIGHT");
@@ -1023,7 +1023,7 @@ namespace SlicerSlic3rPE
             EnsureLayerSelection();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void buttonResetLayerHeights_Click(object sender, EventArgs e)
         {
             layerHeightEditor.Reset();
         }
@@ -1091,14 +1091,14 @@ namespace SlicerSlic3rPE
             if (LayerGroup == null) ena = false;
             if (ena)
             {
-                labelLayerCurrentZ.Text = layerHeightEditor.MouseZ.ToString("0.00 mm");
+                labelLayerCurrentZValue.Text = layerHeightEditor.MouseZ.ToString("0.00 mm");
                 labelLayerHeightSetValue.Text = layerHeightEditor.MouseH.ToString("0.00 mm");
                 labelLayerHeightMouseValue.Text = layerHeightEditor.MouseHHover.ToString("0.00 mm");
                 labelLayerInfluenceHeightValue.Text = layerHeightEditor.AdjustHeight.ToString("0.00 mm");
             }
             else
             {
-                labelLayerCurrentZ.Text = "- mm";
+                labelLayerCurrentZValue.Text = "- mm";
                 labelLayerHeightSetValue.Text = "- mm";
                 labelLayerHeightMouseValue.Text = "- mm"; 
                 labelLayerInfluenceHeightValue.Text = "- mm";
