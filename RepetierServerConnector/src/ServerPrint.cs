@@ -141,15 +141,15 @@ namespace RepetierServerConnector {
         }
         /// <summary>
         /// Thresholds sit just below 1.5 and 2.0, so a factor that comes out slightly low still
-        /// gets the larger icons. For example 1.25 gives state 0 and 1.5 gives state 1.
+        /// gets the larger icons. For example 1.25 gives sizeIndex 0 and 1.5 gives sizeIndex 1.
         /// </summary>
         private void UpdateIconSize() {
-            int state = 0;
+            int sizeIndex = 0;
             if(host.WindowScaleFactor.Height >= 1.49f)
-                state = 1;
+                sizeIndex = 1;
             if(host.WindowScaleFactor.Height >= 1.99f)
-                state = 2;
-            switch(state) {
+                sizeIndex = 2;
+            switch(sizeIndex) {
                 case 0: // Normal size
                     buttonDelete.Image = Properties.Resources.trash16;
                     buttonPrint.Image = Properties.Resources.runjob16;

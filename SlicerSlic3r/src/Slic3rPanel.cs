@@ -49,14 +49,14 @@ namespace SlicerSlic3r {
         /// ScaleMode.
         /// </summary>
         void UpdateIconSize() {
-            int tier = 0;
+            int sizeIndex = 0;
             if (Trans.host.WindowScaleFactor.Height >= 1.74f) {
-                tier = 1;
+                sizeIndex = 1;
             }
             if (Trans.host.WindowScaleFactor.Height >= 2.45f) {
-                tier = 2;
+                sizeIndex = 2;
             }
-            switch (tier) {
+            switch (sizeIndex) {
             case 0:
                 buttonSlic3rConfigure.Image = Properties.Resources.generate16;
             break;

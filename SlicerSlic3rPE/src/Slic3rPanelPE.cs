@@ -78,18 +78,18 @@ namespace SlicerSlic3rPE
         }
         private void UpdateIconSize()
         {
-            int iconSize = 0;
+            int sizeIndex = 0;
             // Scale factor 1.74 or more selects the 32 px icon, and so does 2.45 or more. Example:
             // 1.5 keeps the 16 px icon.
             if (Trans.host.WindowScaleFactor.Height >= 1.74f)
             {
-                iconSize = 1;
+                sizeIndex = 1;
             }
             if (Trans.host.WindowScaleFactor.Height >= 2.45f)
             {
-                iconSize = 2;
+                sizeIndex = 2;
             }
-            switch (iconSize)
+            switch (sizeIndex)
             {
                 case 0:
                     buttonSlic3rConfigure.Image = Properties.Resources.generate16;
